@@ -29,10 +29,10 @@ namespace LedshowZK {
             if((TableInitialized == false)) {
                 lock(this) {
                     if((TableInitialized == false)) {
-                        if((((global::System.Resources.ResourceSet)(this)).Table == null)) {
-                            ((global::System.Resources.ResourceSet)(this)).Table = new global::System.Collections.Hashtable();
+                        if((this.Table == null)) {
+                            this.Table = new global::System.Collections.Hashtable();
                         }
-                        resources = ((global::System.Resources.ResourceSet)(this)).Table;
+                        resources = this.Table;
                         resources.Add("File", "檔案");
                         resources.Add("New program file", "新建節目檔案");
                         resources.Add("Open program file", "打開節目檔案");
