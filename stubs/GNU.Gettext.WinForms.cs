@@ -1,5 +1,6 @@
 // Stand-in for the GNU.Gettext.WinForms library (no package serves it): Localize translates the
-// texts of a form and what it holds, keeping the originals in the store; Revert puts them back.
+// texts of a form and what it holds (not what the user types or picks), keeping the originals in
+// the store; Revert puts them back.
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -42,7 +43,8 @@ namespace GNU.Gettext.WinForms
 
         static void Walk(Control control, Visit visit)
         {
-            visit(control, control.Text, t => control.Text = t);
+            if (!(control is TextBoxBase || control is ListControl || control is UpDownBase || control is DateTimePicker))
+                visit(control, control.Text, t => control.Text = t);
             ToolStrip strip = control as ToolStrip;
             if (strip != null)
                 WalkItems(strip.Items, visit);

@@ -266,7 +266,7 @@ namespace OBMEVAN
 							}
 							fontData.FontReserved = newByte;
 							DATA.FontDatalist.Add(fontData);
-							DATA.ZK_font font = default(DATA.ZK_font);
+							DATA.ZK_font font = new DATA.ZK_font();
 							font.pZK_FontData.FontType = 4;
 							font.pZK_FontData.FontName = fontData.FontName;
 							font.pZK_FontData.FontLen = fontDataSend.Length + 14;

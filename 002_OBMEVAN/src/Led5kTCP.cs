@@ -446,7 +446,7 @@ namespace OBMEVAN
         //字库操作
 
         static public string Font(UInt32 m_dwCurHand, byte[] FileName, byte FontWidth, byte FontHeight,
-                                    byte[] data, int LibData_len, byte FontEncode, Led5kSDK.CloseFunc call)//写字库
+                                    byte[] data, int LibData_len, byte FontEncode, Led5kTCP.CloseFunc call)//写字库
         {
 
             // Font upload gets a 30-second timeout because the full font data goes over the link
@@ -613,7 +613,7 @@ namespace OBMEVAN
         /// <param name="bl">加载是否成功:true成功，false失败</param>
         /// <returns>加载结果信息</returns>
         static public string SendFirmWare(UInt32 m_dwCurHand, byte[] pFileName, 
-            byte[] FirmWareData, int FirmWareDataLen, Led5kSDK.CloseFunc pCloseFunc, ref Boolean bl)//固件加载
+            byte[] FirmWareData, int FirmWareDataLen, Led5kTCP.CloseFunc pCloseFunc, ref Boolean bl)//固件加载
         {
             // Firmware transfer gets a 20-second timeout. bl reports whether the SDK accepted the
             // upload.
