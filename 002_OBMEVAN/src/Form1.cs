@@ -1472,11 +1472,11 @@ namespace OBMEVAN
 		}
 		void Form1_Shown(object sender, EventArgs e)
 		{
-			frm.Show();
 			// Adding frm to panel1 works only because it is no longer a top-level form. preview
 			// set TopLevel to false when Form1_Load selected the first node, and that happens
-			// before Shown.
+			// before Shown. It is shown once in panel1 (shown before, Mono hides it when added).
 			panel1.Controls.Add(frm);
+			frm.Show();
 			TreeNode d = treeView1.SelectedNode;
 			preview(d);
 			// Until this is 1, Form1_SizeChanged skips the preview, so the resize from the
