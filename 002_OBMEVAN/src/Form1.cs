@@ -275,7 +275,8 @@ namespace OBMEVAN
 		/// </summary>
 		public void preview(TreeNode e)
 		{
-			frm.TopLevel = false;
+			// Set once: under Mono setting TopLevel again hides the form.
+			if (frm.TopLevel) frm.TopLevel = false;
 			frm.Dock = DockStyle.None;
 			frm.All_delete();
 			string b = "";
@@ -857,7 +858,7 @@ namespace OBMEVAN
 			// The tree node is removed only when delete reports the buffer item gone. Screen nodes
 			// have no parent, so they are never deleted here.
 			if (treeView1.SelectedNode.Parent != null && this.delete()) {
-				treeView1.Nodes.Remove(treeView1.SelectedNode);
+				treeView1.SelectedNode.Remove();
 			}
 		}
 		//删除区
@@ -1472,11 +1473,11 @@ namespace OBMEVAN
 		}
 		void Form1_Shown(object sender, EventArgs e)
 		{
+			frm.Show();
 			// Adding frm to panel1 works only because it is no longer a top-level form. preview
 			// set TopLevel to false when Form1_Load selected the first node, and that happens
-			// before Shown. It is shown once in panel1 (shown before, Mono hides it when added).
+			// before Shown.
 			panel1.Controls.Add(frm);
-			frm.Show();
 			TreeNode d = treeView1.SelectedNode;
 			preview(d);
 			// Until this is 1, Form1_SizeChanged skips the preview, so the resize from the
