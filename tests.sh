@@ -5,4 +5,4 @@ set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build Tests/Tests.csproj -nologo -v q -o out/tests
 cd out/tests
-MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none "$@"
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain "$@"

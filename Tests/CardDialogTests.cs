@@ -24,6 +24,8 @@ namespace OBMEVAN.Tests
         readonly List<string> lines = new List<string>();
         string reply = "";
         readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        readonly string savedFile = Hand.SaveSFile;
+        readonly Screen savedBuffer = GobalData.ScreenBuffer;
 
         public CardDialogTests()
         {
@@ -57,6 +59,8 @@ namespace OBMEVAN.Tests
         {
             card.Stop();
             Directory.Delete(dir, true);
+            Hand.SaveSFile = savedFile;
+            GobalData.ScreenBuffer = savedBuffer;
         }
 
         static T Get<T>(Form f, string field) => (T)f.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);

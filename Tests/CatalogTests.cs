@@ -6,6 +6,10 @@ using GNU.Gettext.WinForms;
 using Xunit;
 using YBLedAsynColorCard.Language;
 
+// The tests share the program's static state and its settings files, and Mono's GDI+ is not safe
+// with forms built on two threads at once: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OBMEVAN.Tests
 {
     public class CatalogTests

@@ -119,6 +119,7 @@ namespace OBMEVAN.Tests
             var card = new TcpListener(IPAddress.Loopback, 0);
             card.Start();
             uint hand = Led5kSDK.CreateClient(Encoding.ASCII.GetBytes("127.0.0.1"), (uint)((IPEndPoint)card.LocalEndpoint).Port, Led5kSDK.bx_5k_card_type.BX_Any, 2, 0, null);
+            Assert.True(SpinWait.SpinUntil(card.Pending, 5000));
             using (TcpClient c = card.AcceptTcpClient())
             {
                 IntPtr p = Marshal.AllocHGlobal(3);
@@ -153,6 +154,7 @@ namespace OBMEVAN.Tests
                 Assert.Equal(scanMode, scan);
                 return h;
             });
+            Assert.True(SpinWait.SpinUntil(card.Pending, 5000));
             using (TcpClient c = card.AcceptTcpClient())
             {
                 c.ReceiveTimeout = 2000;

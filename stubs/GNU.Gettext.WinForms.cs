@@ -52,8 +52,6 @@ namespace GNU.Gettext.WinForms
             if (grid != null)
                 foreach (DataGridViewColumn column in grid.Columns)
                     visit(column, column.HeaderText, t => column.HeaderText = t);
-            if (control.ContextMenuStrip != null)
-                WalkItems(control.ContextMenuStrip.Items, visit);
             foreach (Control child in control.Controls)
                 Walk(child, visit);
         }

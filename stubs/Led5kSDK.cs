@@ -56,6 +56,7 @@ namespace OBMEVAN
             public BlockingCollection<string> In = new BlockingCollection<string>();
             public int Timeout = 5000;
             public bool Gprs;
+            public Thread Reader;
         }
         static readonly Dictionary<uint, Link> links = new Dictionary<uint, Link>();
         static uint last;
@@ -122,7 +123,7 @@ namespace OBMEVAN
             uint h;
             lock (links)
                 links[h = ++last] = l;
-            new Thread(() =>
+            l.Reader = new Thread(() =>
             {
                 string id = null;
                 try
@@ -140,7 +141,8 @@ namespace OBMEVAN
                 Destroy(h);
                 if (id != null)
                     close(h, id);
-            }) { IsBackground = true }.Start();
+            }) { IsBackground = true };
+            l.Reader.Start();
             return h;
         }
 
@@ -307,10 +309,11 @@ namespace OBMEVAN
             if (gprs != null)
                 gprs.Stop();
             gprs = null;
-            List<TcpClient> cards;
+            List<Link> cards;
             lock (links)
-                cards = links.Values.Where(l => l.Gprs).Select(l => l.Tcp).ToList();
-            cards.ForEach(c => c.Close());
+                cards = links.Values.Where(l => l.Gprs).ToList();
+            // The close callbacks have run when this returns, before the caller clears its lists.
+            cards.ForEach(c => { c.Tcp.Close(); c.Reader.Join(2000); });
         }
     }
 }

@@ -59,8 +59,10 @@ namespace OBMEVAN
 			this.InitializeComponent();
 			Localizer.Localize(this, GobalData.allcatalog, store);
 			this.index = index;
-			// SoundPerson numbers the voices in this order.
-			foreach (string person in new string[] { "Female voice 1", "Female voice 2", "Men's voice 1", "Men's voice 2", "Children's voice", "Donald Duck" })
+			// SoundPerson numbers the voices in the order of Area.xml's areaSoundPerson.
+			GobalData lists = new GobalData();
+			lists.xxx();
+			foreach (string person in lists.nList[6])
 			{
 				this.cmb_SoundPerson.Items.Add(GobalData.allcatalog.GetString(person));
 			}

@@ -138,29 +138,13 @@ namespace OBMEVAN
 			Lock(0);
 		}
 
-		/// <summary>
-		/// Connects the way Form1's commands do: a handle made and destroyed for this command in
-		/// the direct modes, the Server's handle for the card's ID in modes 1 (GPRS) and 4 (4G).
-		/// </summary>
 		void Lock(int locked)
 		{
-			uint hand = 0;
-			int result;
-			if (screen.SendMode != 1 && screen.SendMode != 4) {
-				Led5kTCP.Client(screen, ref hand);
-				result = Led5kTCP.Lock_Program(hand, locked, program.ProgramID);
-				Led5kTCP.Destroy(hand);
-			} else {
-				if (Server.stop && Server.ID_list.Count > 0) {
-					hand = Server.ref_hand(screen.SendMode == 1 ? screen.GprsID : screen.DTUID);
-				}
-				result = Led5kTCP.Lock_Program(hand, locked, program.ProgramID);
-			}
-			if (result == 0) {
-				labelTips.Text = screen.ScreenName + GobalData.allcatalog.GetString("Set successfully!");
-			} else {
-				labelTips.Text = screen.ScreenName + GobalData.allcatalog.GetString("Setup failed!") + Led5kSDK.GetError(result) + ":" + result;
-			}
+			labelTips.Text = ScreenCommand.Run(screen, hand => {
+				int result = Led5kTCP.Lock_Program(hand, locked, program.ProgramID);
+				return screen.ScreenName + (result == 0 ? GobalData.allcatalog.GetString("Set successfully!")
+					: GobalData.allcatalog.GetString("Setup failed!") + Led5kSDK.GetError(result) + ":" + result);
+			});
 		}
 	}
 }
