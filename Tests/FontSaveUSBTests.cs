@@ -66,7 +66,7 @@ namespace OBMEVAN.Tests
         public void SaveWritesConfAndDataIntoOnbonbxOnTheDrive()
         {
             var drives = (ComboBox)typeof(FontSaveUSB).GetField("cmb_directory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            drives.Items.Add(drive + "/");
+            drives.Items.Add(drive);   // a mount point as Mono lists it, with no trailing separator
             drives.SelectedIndex = 0;
             // The user picks the encoding in the grid (Mono formats an unset combo cell as "", not
             // as the NullValue Load gives it).

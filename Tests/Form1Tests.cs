@@ -194,21 +194,25 @@ namespace OBMEVAN.Tests
         }
 
         [Theory]
-        [InlineData(0, 0, false)]     // Program1's zone and the dynamic zone overlap
-        [InlineData(1, 0, true)]      // DisplayMode 1: dynamic zones are not tested
-        [InlineData(0, 128, true)]    // touching edges do not overlap
-        public void SendRefusesOverlappingZonesOtherwiseSendsToTheCard(int displayMode, int dynamicX, bool sent)
+        [InlineData(0, 0, false, 0)]     // Program1's zone and the dynamic zone overlap
+        [InlineData(0, 64, false, 1)]    // Program3 checked too: its zone only touches the dynamic zone
+        [InlineData(1, 0, true, 0)]      // DisplayMode 1: dynamic zones are not tested
+        [InlineData(0, 128, true, 0)]    // touching edges do not overlap
+        public void SendRefusesOverlappingZonesOtherwiseSendsToTheCard(int displayMode, int dynamicX, bool sent, int program3Checked)
         {
             Select(0);
             ScreenType st = GobalData.ScreenBuffer.Items[0];
             st.DisplayMode = displayMode;
             st.Items1[0].AreaX = dynamicX;
-            st.Items[1].is_checked = 0;
+            st.Items[1].is_checked = program3Checked;
             List<string> shown = Answer(DialogResult.OK, () => Click("toolStripButton15_Click"));
             Assert.Equal(sent, card.Pending());
             if (!sent)
             {
+                // SendF and SendD name only the programs that overlap, and send nothing.
                 Assert.Equal(new[] { "Program1" + T("Regional overlap") }, shown);
+                Assert.Equal(shown, Answer(DialogResult.OK, () => Click("toolStripButton16_Click")));
+                Assert.False(card.Pending());
                 return;
             }
             Assert.Empty(shown);

@@ -194,9 +194,12 @@ namespace OBMEVAN.Tests
             Get<TextBox>(panel, "textName").Text = "Title";
             Get<NumericUpDown>(panel, "numWidth").Value = 40;
             Get<ComboBox>(panel, "comboSoundPerson").SelectedIndex = 3;
+            var times = Get<ComboBox>(panel, "comboTimes");
+            Assert.Equal("1", times.Text);   // the saved times="1"
+            times.SelectedItem = "4";
             Assert.Equal("Title", zoneNode.Text);
             foreach (ScreenProgramAreaFont z in new[] { Buffer.Items[0].Items[0], Saved.Items[0].Items[0] })
-                Assert.Equal(new object[] { "Title", 40, 3 }, new object[] { z.name, z.AreaWidth, z.SoundPerson });
+                Assert.Equal(new object[] { "Title", 40, 3, 4 }, new object[] { z.name, z.AreaWidth, z.SoundPerson, z.times });
             Assert.Equal(40, frm.Controls["1"].Width);
 
             var list = Get<ListBox>(panel, "listFiles");

@@ -138,9 +138,9 @@ namespace OBMEVAN
 				}
 				if (newBinPath != null)
 				{
-					// Drive names from GetLogicalDrives end with a backslash, so the folder sits
-					// at the drive root.
-					newBinPath += "onbonbx";
+					// Drive names from GetLogicalDrives end with a separator on Windows ("C:\")
+					// but not under Mono ("/media/usb"); Path.Combine puts the folder inside either.
+					newBinPath = Path.Combine(newBinPath, "onbonbx");
 					if (!Directory.Exists(newBinPath))
 					{
 						Directory.CreateDirectory(newBinPath);

@@ -1329,6 +1329,7 @@ namespace OBMEVAN
 			bool flga = false;
 			for (int i = 0; i < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items.Count(); i++) {
 				areasize.Clear();
+				bool overlap = false;
 				if (GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].is_checked == 1) {
 					for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items.Count(); j++) {
 						area_size a = default(area_size);
@@ -1357,11 +1358,12 @@ namespace OBMEVAN
 							// IntersectsWith needs a shared area, so touching edges pass:
 							// {0,0,64,16} and {64,0,64,16} do not overlap.
 							if (rect1.IntersectsWith(rect2)) {
-								flga = true;
+								overlap = true;
 								break;
 							}
 						}
-						if (flga) {
+						if (overlap) {
+							flga = true;
 							MessageBox.Show(GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].name + GobalData.allcatalog.GetString("Regional overlap"));
 							break;
 						}
@@ -1414,6 +1416,7 @@ namespace OBMEVAN
 			bool flga = false;
 			for (int i = 0; i < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items.Count(); i++) {
 				areasize.Clear();
+				bool overlap = false;
 				if (GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].is_checked == 1) {
 					// Here the dynamic zones are always tested, and text zones only when
 					// DisplayMode is 0. If no program is checked, nothing is tested and the send
@@ -1441,11 +1444,12 @@ namespace OBMEVAN
 						for (int y = j + 1; y < areasize.Count(); y++) {
 							Rectangle rect2 = new Rectangle(areasize[y].X, areasize[y].Y, areasize[y].width, areasize[y].height);
 							if (rect1.IntersectsWith(rect2)) {
-								flga = true;
+								overlap = true;
 								break;
 							}
 						}
-						if (flga) {
+						if (overlap) {
+							flga = true;
 							MessageBox.Show(GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].name + GobalData.allcatalog.GetString("Regional overlap"));
 							break;
 						}
