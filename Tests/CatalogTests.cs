@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
@@ -43,6 +45,19 @@ namespace OBMEVAN.Tests
             Assert.Equal("File", In("kk", "File"));
             Assert.Equal("File", In("de", "File"));
             Assert.Equal("no such msgid", In("ja", "no such msgid"));
+        }
+
+        [Fact]
+        public void SuccessMessagesDoNotSayFailed()
+        {
+            foreach (var catalog in new[] { Tuple.Create<GettextResourceSet, string>(new LedshowZK.LedshowZK_zh_CHT(), "失敗"),
+                Tuple.Create<GettextResourceSet, string>(new LedshowZK.LedshowZK_zh_CHS(), "失败"), Tuple.Create<GettextResourceSet, string>(new LedshowZK.LedshowZK_ja(), "失敗") })
+            {
+                catalog.Item1.GetString("File");
+                foreach (DictionaryEntry e in catalog.Item1)
+                    if (((string)e.Key).IndexOf("success", StringComparison.OrdinalIgnoreCase) >= 0)
+                        Assert.DoesNotContain(catalog.Item2, (string)e.Value);
+            }
         }
 
         [Fact]

@@ -255,6 +255,71 @@ namespace OBMEVAN.Tests
             Assert.Equal("1 1 1 1 4 4 4 4", Checks());
         }
 
+        [Theory]
+        [InlineData("timer1_Tick")]              // a GPRS card came online or went offline
+        [InlineData("toolStripButton1_Click")]   // New program file
+        public void RebuildingTheTreeSelectsTheScreenSoResizeDeleteAndLanguageWork(string handler)
+        {
+            string screenXml = Path.Combine(Application.StartupPath, "ScreenPrograms", "Screen.xml"), saved = File.ReadAllText(screenXml);
+            int listNum = Server.list_num;
+            try
+            {
+                Select(0, 1, 0);
+                Server.list_num = -1;
+                Answer(DialogResult.OK, () => Click(handler));
+                Assert.Same(Tree.Nodes[0], Tree.SelectedNode);
+
+                typeof(Form1).GetField("number", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 1);
+                Click("Form1_SizeChanged");
+                Click("toolStripButton8_Click");
+                Call("englishToolStripMenuItem_Click", Get<ToolStripMenuItem>("japaneseToolStripMenuItem"), EventArgs.Empty);
+                Call("englishToolStripMenuItem_Click", Get<ToolStripMenuItem>("englishToolStripMenuItem"), EventArgs.Empty);
+            }
+            finally
+            {
+                File.WriteAllText(screenXml, saved);
+                Server.list_num = listNum;
+            }
+        }
+
+        [Fact]
+        public void SaveAsTwiceIntoTheSameFolderCopiesTheZoneFiles()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), text = Path.GetTempFileName();
+            File.WriteAllText(text, "Hello");
+            GobalData.ScreenBuffer.Items[0].Items[0].Items[0].Items.Add(new ScreenProgramAreaFileType { file = text });
+            try
+            {
+                // Mono's folder dialog: its form's owner is the dialog; choose dir and OK.
+                Action saveAs = () =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                        {
+                            object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, dir);
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    timer.Start();
+                    Click("toolStripButton3_Click");
+                    timer.Dispose();
+                };
+                saveAs();
+                saveAs();   // the zone's file is already the copy there
+                string copy = dir + "\\ONBON_Screen\\Screen1\\Program1\\Fonts1\\" + Path.GetFileName(text);
+                Assert.Equal("Hello", File.ReadAllText(copy));
+                Assert.Equal(copy, Helper.Load(dir + "\\ONBON_Screen\\screen.xml").Items[0].Items[0].Items[0].Items[0].file);
+            }
+            finally
+            {
+                File.Delete(text);
+                Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void LanguageMenuRelabelsTheFormAndBack()
         {

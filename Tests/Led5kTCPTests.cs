@@ -198,6 +198,7 @@ namespace OBMEVAN.Tests
         [InlineData(2, 1, true, true)]    // network, manual address
         [InlineData(3, 0, true, true)]    // WiFi
         [InlineData(3, 0, false, true)]
+        [InlineData(4, 0, true, true)]    // 4G DTU: the WiFi address, as without the password
         [InlineData(2, 0, true, false)]   // network, automatic address: broadcast, nothing opened here
         [InlineData(0, 0, true, false)]   // serial: retries the three baud rates, no port here
         [InlineData(0, 0, false, false)]
@@ -241,7 +242,7 @@ namespace OBMEVAN.Tests
         [InlineData("中A", "D6D041")]
         [InlineData("", "2020")]
         [InlineData("A\\nB", "415C6E42")]
-        [InlineData("\\FK001", "5C46004B00300030003100")]   // short FK piece: little-endian UTF-16
+        [InlineData("\\FK001", "5C464B303031")]   // a bare FK code: GBK, like the other codes
         [InlineData("\\FK001AB\\nC", "5C464B303031" + "00410042" + "5C6E" + "0043")]
         [InlineData("\\FK001AB\\FE001C\\C1D", "5C464B303031" + "00410042" + "5C464530303143" + "5C433144")]
         [InlineData("￦￦FE001A", "5C464530303141")]
@@ -253,11 +254,12 @@ namespace OBMEVAN.Tests
         }
 
         [Fact]
-        public void SendProgramNamesProgramsPAndSendsGbkText()
+        public void SendProgramNamesProgramsPAndSendsItsDisplayTypeAndGbkText()
         {
             string line;
-            Send((st, h) => { Program(st, 10, "中文"); return Led5kTCP.SendProgram(st, h); }, out line);
-            Like("OFS_SendFileData 1 50303039 *D6D0CEC4", line);   // ID 10 is P009, ID 12 P011 (above)
+            Send((st, h) => { ScreenProgramType p = Program(st, 10, "中文"); p.DisplayType = 1; p.PlayTimes = 5; return Led5kTCP.SendProgram(st, h); }, out line);
+            // ID 10 is P009, ID 12 P011 (above). Time play: display type 1, for 5 seconds.
+            Like("OFS_SendFileData 1 50303039 51 017F00000000000000010000000000000000010501*D6D0CEC4", line);
         }
 
         [Theory]

@@ -68,6 +68,9 @@ namespace OBMEVAN.Tests
             var screen = new ScreenNode();
             var program = new ScreenProgramNode();
             screen.AddChildNode(program);
+            // A view that listens to the node is not copied with it.
+            var view = new TreeView();
+            screen.PropertyChanged += (s, e) => view.Text = e.PropertyName;
 
             var copy = (ScreenNode)screen.Clone();
             ((ScreenType)copy.DataType).ScreenName = "changed";
@@ -100,6 +103,15 @@ namespace OBMEVAN.Tests
             Assert.Equal(new[] { "D", "A", "C", "B" }, seen);
 
             Assert.True(new FindTreeNode(tree).FindNextNode(n => n.Text == "C"));
+
+            // "Find next" again on the same finder goes on from the node it found.
+            var finder = new FindTreeNode(tree);
+            TreeNode found = null;
+            YBValidTreeNodeDelegate leaf = n => (found = n).Nodes.Count == 0;
+            Assert.True(finder.FindNextNode(a, leaf));
+            Assert.Same(b, found);
+            Assert.True(finder.FindNextNode(found, leaf));
+            Assert.Same(c, found);
         }
 
         static int Crc16(byte[] data, int start, int count)
@@ -140,6 +152,7 @@ namespace OBMEVAN.Tests
                 Assert.Equal(new byte[] { 0x00, 0x80 }, file.Take(2));
                 Assert.Equal(body + 2, BitConverter.ToInt32(file, 2));
                 Assert.Equal(Crc16(file, 6, body), BitConverter.ToUInt16(file, 6 + body));
+                Assert.Equal(6 + body + 2, file.Length);   // the CRC takes two bytes
             }
             Assert.Equal(1, DATA.SaveConf_Font(new List<DATA.FontData> { Font() })[6 + 61]);
         }

@@ -79,6 +79,7 @@ namespace OBMEVAN.Tests
         [InlineData(2, "en", "Network communication", "IP Address: 127.0.0.1")]
         [InlineData(4, "en", "4G communication", "Server IP Address: 127.0.0.1")]
         [InlineData(2, "ja", "インターネット通信", "IPアドレス: 127.0.0.1")]
+        [InlineData(2, "vi", "Mạng lưới liên lạc", "mặt nạ mạng con: 255.255.255.0")]   // each label on its own field
         public void ScreenSummaryShowsControllerSizeAndTheModesFields(int mode, string culture, string first, string field)
         {
             Buffer.SendMode = mode;
@@ -92,6 +93,16 @@ namespace OBMEVAN.Tests
             string shown = Get<Label>(panel, "labelMode").Text;
             Assert.StartsWith(first + Environment.NewLine, shown);
             Assert.Contains(field, shown);
+        }
+
+        [Fact]
+        public void ProgramWeekDaysAreNamedInTheLanguage()
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("vi");
+            var panel = new UCprogram();
+            GNU.Gettext.WinForms.Localizer.Localize(panel, GobalData.allcatalog, new GNU.Gettext.WinForms.ObjectPropertiesStore());
+            Assert.Equal(new[] { "Thứ 2.", "Thứ 3", "Thứ 4", "Thứ 5", "Thứ 6", "Thứ 7", "Chủ nhật" },
+                new[] { "checkMon", "checkTues", "checkWed", "checkThur", "checkFri", "checkSat", "checkSun" }.Select(n => Get<CheckBox>(panel, n).Text));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace LedshowZK {
         
         public override string PluralForms {
             get {
-                return "nplurals=2; plural=(n > 1;";
+                return "nplurals=2; plural=(n > 1);";
             }
         }
         
@@ -305,7 +305,7 @@ namespace LedshowZK {
                         resources.Add("Forced shutdown failed!", "強制關機失敗!");
                         resources.Add("Send brightness adjustment command successfully!", "發送亮度調整命令成功!");
                         resources.Add("Send brightness adjustment command failed!", "發送亮度調整命令失敗!");
-                        resources.Add("Send the ping command successfully!", "發送ping命令失敗成功!");
+                        resources.Add("Send the ping command successfully!", "發送ping命令成功!");
                         resources.Add("Send the ping command failed!", "發送ping命令失敗!");
                         resources.Add("Send format command successfully!", "發送格式化命令成功!");
                         resources.Add("Send format command failed!", "發送格式化命令失敗!");

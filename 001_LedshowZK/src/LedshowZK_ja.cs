@@ -9,7 +9,7 @@ public LedshowZK_ja() {
 }
 
 public override string 
-PluralForms { get{return "nplurals=2; plural=(n > 1;";}}
+PluralForms { get{return "nplurals=2; plural=(n > 1);";}}
 
 /// <summary>
 /// Fills the table under a lock on this instance, so concurrent callers never add the same entries
@@ -143,7 +143,7 @@ table.Add ("Wed","水曜日");
 table.Add ("Thur","木曜日");
 table.Add ("Fri","金曜日");
 table.Add ("Sat","土曜日");
-table.Add ("Sun","曜日");
+table.Add ("Sun","日曜日");
 table.Add ("Lock program","ロック番組");
 table.Add ("Unlock program","アンロック番組");
 table.Add ("Screen list","ディスプレイリスト");
@@ -264,7 +264,7 @@ table.Add ("Network communication,Stand-alone direct","ネットワーク通信�
 // Each of these keys holds several labels joined by commas, and the value is looked up as a whole
 // string rather than label by label.
 table.Add ("Serial communication,Serial:,BaudRate:,Screen No:,","シリアル通信、シリアル:,ボーレート:,ついたて号:,");
-table.Add ("単機直結モード(AP),Network Name(BX-WIFI):,IP Address:,Port:,","Direct link mode(AP),インターネット名称(BX-WIFI):,IPアドレス:,ポート:,");
+table.Add ("Direct link mode(AP),Network Name(BX-WIFI):,IP Address:,Port:,","単機直結モード(AP),インターネット名称(BX-WIFI):,IPアドレス:,ポート:,");
 table.Add ("GPRS communication,GPRS module type:,Server IP Address:,Server Port:,GPRS Terminal Number:,SIM number:,","テキスト無線通信、テキストモジュールタイプ:,サーバーのIPアドレス:,サーバーポート:,テキスト端子番号:,SIM番号:,");
 table.Add ("Fixed IP mode(STA),Network Name(Wireless router):,IP Address:,Port:,Subnet Mask:,Gateway:,","固定IPモード(STA),インターネット名称（無線のルータ）:,IPアドレス:,ポート:,サブネットマスク:,ゲートウェイ:,");
 table.Add ("Network communication,IP Address:,Port:,Subnet Mask:,Gateway:,","インターネット通信、IPアドレス:,ポート:,サブネットマスク:,ゲートウェイ:,");
@@ -359,7 +359,7 @@ table.Add ("GPRS takes time to line up. Please check after the control card is o
 table.Add ("Are you sure you want to turn off the application?","あなたがあなたのアプリケーションをオフにしたいと確信しますか？");
 table.Add ("Are you sure you want to create a new program for","あなたがあなたのスクリーンのために新しいプログラムを作成したいと確信しますか？");
 table.Add ("times","タイムズ");
-table.Add ("Hold time(0.5s)","ホールド時間（5秒）");
+table.Add ("Hold time(0.5s)","ホールド時間（0.5秒）");
 table.Add ("English","英語");
 table.Add ("SimplifiedChinese","簡體中文");
 table.Add ("TraditionalChinese","繁體中文");
@@ -438,7 +438,7 @@ table.Add ("Save USB","保存するUSB");
 table.Add ("FontSaveUSB","FontSaveUSB");
 table.Add ("Save successful","保存成功");
 table.Add ("Please select usb!","USBを選択してください！");
-table.Add ("4G communication,Server IP Address:,Server Port:,4G_DTU Terminal Number:,","4G通信,サーバのIPアドレス:,サーバポート:,4G_DTU端末番号:");
+table.Add ("4G communication,Server IP Address:,Server Port:,4G_DTU Terminal Number:,","4G通信,サーバのIPアドレス:,サーバポート:,4G_DTU端末番号:,");
 table.Add ("4G_DTU Number","4Gdtu数");
 table.Add ("Server setup","サーバセットアップ");
 table.Add ("Advanced setting","高設定");

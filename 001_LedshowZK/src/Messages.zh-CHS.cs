@@ -17,7 +17,7 @@ namespace LedshowZK
 		public LedshowZK_zh_CHS() {}
 		
 		public override string PluralForms {
-			get { return "nplurals=2; plural=(n > 1;"; }
+			get { return "nplurals=2; plural=(n > 1);"; }
 		}
 		
 		/// <summary>
@@ -469,7 +469,7 @@ namespace LedshowZK
 						table.Add ("FontSaveUSB", "字库导入U盘");
 						table.Add ("Save successful", "保存成功");
 						table.Add ("Please select usb!", "请选择U盘！");
-						table.Add ("4G communication,Server IP Address:,Server Port:,4G_DTU Terminal Number:,", "4G无线通讯,服务器IP地址:,服务器端口:,4G_DTU终端编号:");
+						table.Add ("4G communication,Server IP Address:,Server Port:,4G_DTU Terminal Number:,", "4G无线通讯,服务器IP地址:,服务器端口:,4G_DTU终端编号:,");
 						table.Add ("4G_DTU Number", "4G_DTU编号");
 						table.Add ("Server setup", "服务器设置");
 						table.Add ("Advanced setting", "高级设置");

@@ -99,7 +99,7 @@ namespace OBMEVAN
             Array.Copy(FirmWareData, 0, conf_tag_b, conf_tag.Length + FontData1.Length, FirmWareData.Length);
             conf_tag_b[conf_tag_b.Length - 1] = (byte)0x00;
             // The CRC covers only the body, not the lead bytes or the length.
-            byte[] crca = BitConverter.GetBytes(crc16(conf_tag_b));
+            byte[] crca = BitConverter.GetBytes((ushort)crc16(conf_tag_b));
             byte[] FileData = new byte[first.Length + packlen.Length + conf_tag_b.Length + crca.Length];
             Array.Copy(first, FileData, first.Length);
             Array.Copy(packlen, 0, FileData, first.Length, packlen.Length);
@@ -133,7 +133,7 @@ namespace OBMEVAN
             conf_tag_b[conf_tag_b.Length - 2] = (byte)0x00;
             conf_tag_b[conf_tag_b.Length - 1] = (byte)0x00;
 
-            byte[] crca = BitConverter.GetBytes(crc16(conf_tag_b));
+            byte[] crca = BitConverter.GetBytes((ushort)crc16(conf_tag_b));
             byte[] FileData = new byte[first.Length + packlen.Length + conf_tag_b.Length + crca.Length];
             Array.Copy(first, FileData, first.Length);
             Array.Copy(packlen, 0, FileData, first.Length, packlen.Length);
@@ -268,7 +268,7 @@ namespace OBMEVAN
 
             for (int i = 0; i < pFontDataFile.Count; i++)
             {
-                flag += pFontDataFile[i].pFontData.Length + 14;
+                flag += pFontDataFile[i].pFontData.Length + 13;
             }
             byte[] buffter = new byte[flag];
 

@@ -292,10 +292,12 @@ namespace OBMEVAN
 						confW.Close();
 						byte[] newByteData = DATA.SaveConf_Font(DATA.FontDatalist);
 						MemoryStream stream = new MemoryStream(newByteData);
-						confStream = new FileStream(confBinPath, FileMode.OpenOrCreate);
-						stream.WriteTo(confStream);
-						stream.Close();
-						confStream.Close();
+						using (confStream = new FileStream(confBinPath, FileMode.OpenOrCreate))
+						{
+							stream.WriteTo(confStream);
+							stream.Close();
+							confStream.Close();
+						}
 					}
 					FileStream dataStream = null;
 					using (StreamWriter confW = new StreamWriter(dataBinPatn, false, Encoding.Unicode))
@@ -303,10 +305,12 @@ namespace OBMEVAN
 						confW.Close();
 						byte[] newByteData = DATA.SaveFont(DATA.FontFile);
 						MemoryStream stream = new MemoryStream(newByteData);
-						dataStream = new FileStream(dataBinPatn, FileMode.OpenOrCreate);
-						stream.WriteTo(dataStream);
-						stream.Close();
-						dataStream.Close();
+						using (dataStream = new FileStream(dataBinPatn, FileMode.OpenOrCreate))
+						{
+							stream.WriteTo(dataStream);
+							stream.Close();
+							dataStream.Close();
+						}
 					}
 					MessageBox.Show(GobalData.allcatalog.GetString("Save successful"));
 				}
@@ -340,9 +344,9 @@ namespace OBMEVAN
 				else
 				{
 					this.cmb_directory.DataSource = str;
-					// On the first tick the list is still empty, so the first drive is selected
-					// and remembered.
-					this.cmb_directory.SelectedIndex = 0;
+					// On the first tick the list is still empty: the remembered drive is selected
+					// again, else the first drive is selected and remembered.
+					this.cmb_directory.SelectedIndex = Math.Max(0, this.cmb_directory.FindStringExact(FontSaveUSB.USB));
 					FontSaveUSB.USB = this.cmb_directory.Text;
 				}
 			}

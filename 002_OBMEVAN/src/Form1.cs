@@ -334,7 +334,6 @@ namespace OBMEVAN
 							}
 							catch (System.Exception) {
 								MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
-								break;
 							}
 						}
 						frm.add(srprogram.AreaID.ToString() + srprogram.Area, srprogram.AreaWidth, srprogram.AreaHeight, text);
@@ -355,7 +354,6 @@ namespace OBMEVAN
 							}
 							catch (System.Exception) {
 								MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
-								break;
 							}
 						}
 						frm.add(srprogramfont.AreaID.ToString(), srprogramfont.AreaWidth, srprogramfont.AreaHeight, text);
@@ -385,7 +383,6 @@ namespace OBMEVAN
 										}
 										catch (System.Exception) {
 											MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
-											break;
 										}
 									}
 									frm.add(areafont.AreaID.ToString(), areafont.AreaWidth, areafont.AreaHeight, text);
@@ -470,6 +467,7 @@ namespace OBMEVAN
 				}
 				OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
 				this.add();
+				treeView1.SelectedNode = treeView1.Nodes[node.Name];
 				this.VisiBle(node);
 			}
 		}
@@ -542,10 +540,12 @@ namespace OBMEVAN
 								string fileName = Path.GetFileName(screenba.Items[j].Items[k].Items[y].file);
 								string filepath4 = filepath3 + @"\" + fileName; 
 								FileInfo MySvsr_file=new FileInfo(screenba.Items[j].Items[k].Items[y].file); 
-								MySvsr_file.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
+								if (screenba.Items[j].Items[k].Items[y].file != filepath4)
+									MySvsr_file.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
 								// The buffer path is switched to the copy, so the XML saved below
 								// points into the new folder. CopyTo with true overwrites a file
-								// of the same name.
+								// of the same name; a file that already is the copy (packed there
+								// before) is not copied onto itself.
 								GobalData.ScreenBuffer.Items[i].Items[j].Items[k].Items[y].file = filepath4;
 							}
 						}
@@ -558,7 +558,8 @@ namespace OBMEVAN
 							string fileName = Path.GetFileName(screenba.Items1[j].Items[y].file);
 							string filepath4 = filepath2 + @"\" + fileName; 
 							FileInfo MySvsr_file = new FileInfo(screenba.Items1[j].Items[y].file); 
-							MySvsr_file.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
+							if (screenba.Items1[j].Items[y].file != filepath4)
+								MySvsr_file.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
 							GobalData.ScreenBuffer.Items[i].Items1[j].Items[y].file = filepath4;
 						}
 					}
@@ -1179,8 +1180,9 @@ namespace OBMEVAN
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
 				// For modes 1 and 4 the handle comes from Server.ref_hand, by GprsID or DTUID.
-				// When Server.stop is false or Server.ID_list is empty, m_dwCurHand keeps whatever
-				// handle the last command left in it.
+				// When Server.stop is false or Server.ID_list is empty, m_dwCurHand stays 0, and the
+				// command reports an invalid handle.
+				m_dwCurHand = 0;
 				if (Server.stop && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1203,6 +1205,7 @@ namespace OBMEVAN
 				toolStripStatusLabel1.Text = Led5kTCP.OnOff(m_dwCurHand, 2);
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
+				m_dwCurHand = 0;
 				if (Server.stop && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1228,6 +1231,7 @@ namespace OBMEVAN
 					toolStripStatusLabel1.Text = Led5kTCP.TCP(a, m_dwCurHand);
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
+					m_dwCurHand = 0;
 					if (Server.stop && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1251,6 +1255,7 @@ namespace OBMEVAN
 				toolStripStatusLabel1.Text = Led5kTCP.Ping(m_dwCurHand);
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
+				m_dwCurHand = 0;
 				if (Server.stop && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1273,6 +1278,7 @@ namespace OBMEVAN
 				toolStripStatusLabel1.Text = Led5kTCP.Time(m_dwCurHand);
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
+				m_dwCurHand = 0;
 				if (Server.stop && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1297,6 +1303,7 @@ namespace OBMEVAN
 					toolStripStatusLabel1.Text = Led5kTCP.Format(m_dwCurHand);
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
+					m_dwCurHand = 0;
 					if (Server.stop && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1377,6 +1384,7 @@ namespace OBMEVAN
 					toolStripStatusLabel1.Text = Led5kTCP.SendProgram(a, m_dwCurHand);
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
+					m_dwCurHand = 0;
 					if (Server.stop && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1463,6 +1471,7 @@ namespace OBMEVAN
 					toolStripStatusLabel1.Text = Led5kTCP.SendDynamic(a, m_dwCurHand);
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
+					m_dwCurHand = 0;
 					if (Server.stop && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1522,6 +1531,7 @@ namespace OBMEVAN
 				toolStripStatusLabel1.Text = Led5kTCP.Delete_dynamic(m_dwCurHand);
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
+				m_dwCurHand = 0;
 				if (Server.stop && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
@@ -1583,11 +1593,13 @@ namespace OBMEVAN
 		void timer1_Tick(object sender, EventArgs e)
 		{
 			// Rebuilds the tree only when the count in Server.ID_list changes, so the screen
-			// images follow it. list_num holds the last count seen.
+			// images follow it, and selects the screen at index_screen again. list_num holds the
+			// last count seen.
 			if (timer1.Interval == 2000) {
 				if (Server.list_num != Server.ID_list.Count) {
 					Server.list_num = Server.ID_list.Count;
 					this.add();
+					treeView1.SelectedNode = treeView1.Nodes[GobalData.index_screen];
 				}
 			}
 		}

@@ -101,7 +101,7 @@ namespace OBMEVAN
 
                     }
                 }
-                else if (st.SendMode == 3)    //表示以太网   自动获取
+                else if (st.SendMode == 3 || st.SendMode == 4)    //表示以太网   自动获取
                 {
                     byte[] ip = Encoding.ASCII.GetBytes(st.WiFiIP);
                     uint Port = Convert.ToUInt32(st.WiFiPort);
@@ -776,9 +776,9 @@ namespace OBMEVAN
                                 }
                                 else
                                 {
-                                    // When the FK piece has five characters or fewer, the whole
-                                    // piece is sent in little-endian UTF-16 without the swap.
-                                    byte[] CodeONs = Encoding.GetEncoding("Unicode").GetBytes(sArray[i]);
+                                    // When the FK piece has five characters or fewer, it is only
+                                    // the code, sent in GBK like the other codes.
+                                    byte[] CodeONs = Encoding.GetEncoding("GBK").GetBytes(sArray[i]);
                                     byte[] CodeONs1 = new byte[CodeONs.Length + 1];
                                     CodeONs1[0] = 0x5C;
                                     for (int l = 0; l < CodeONs.Length; l++)
@@ -1028,10 +1028,9 @@ namespace OBMEVAN
                     m_Program.AreaNum = (byte)st.Items[i].Items.Count;//设置区域数量
                     m_Program.overwrite = true;
 
-                    // The name is "P" plus ProgramID-1 padded to three digits: ID 1 becomes P000
-                    // and ID 12 becomes P011. The ">100" branch comes after ">10", so it is never
-                    // reached.
-                    if (st.Items[i].ProgramID > 10)
+                    // The name is "P" plus ProgramID-1 padded to three digits: ID 1 becomes P000,
+                    // ID 12 becomes P011 and ID 101 P100.
+                    if (st.Items[i].ProgramID > 10 && st.Items[i].ProgramID <= 100)
                     {
                         m_Program.name = "P0" + (st.Items[i].ProgramID - 1);   //设置节目名字
                     }
@@ -1105,9 +1104,7 @@ namespace OBMEVAN
                     }
                     else
                     {
-                        // In the non-zero display type, PlayTimes is sent as both the display type
-                        // and the play count.
-                        m_Program.DisplayType = (byte)(st.Items[i].PlayTimes);
+                        m_Program.DisplayType = (byte)(st.Items[i].DisplayType);
                         m_Program.PlayTimes = (byte)(st.Items[i].PlayTimes);//设置播放次数   
                     }
 
@@ -1293,17 +1290,17 @@ namespace OBMEVAN
 
         /// <summary>
         /// Builds the same P### name as SendProgram, so ID 1 maps to P000. Returns the raw SDK
-        /// result rather than a message. The "&gt;99" branch is never reached.
+        /// result rather than a message.
         /// </summary>
         static public int Lock_Program(UInt32 m_dwCurHand, int Lock, int name)//节目锁
         {
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
             string name1 = "";
-            if (name > 10)
+            if (name > 10 && name <= 100)
             {
                 name1 = "P0" + (name - 1);   //设置节目名字
             }
-            else if (name > 99)
+            else if (name > 100)
             {
                 name1 = "P" + (name - 1);   //设置节目名字
             }

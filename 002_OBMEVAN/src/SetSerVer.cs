@@ -184,7 +184,7 @@ namespace OBMEVAN
 			this.groupBox8.Text = "Server setup";
 			this.num_ServerPort.BackColor = Color.LightGray;
 			this.num_ServerPort.Location = new Point(244, 36);
-			this.num_ServerPort.Maximum = new decimal(new int[] { 65536, 0, 0, 0 });
+			this.num_ServerPort.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
 			this.num_ServerPort.Minimum = new decimal(new int[] { 4000, 0, 0, 0 });
 			this.num_ServerPort.Name = "num_ServerPort";
 			this.num_ServerPort.Size = new Size(86, 23);

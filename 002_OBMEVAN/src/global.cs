@@ -511,6 +511,9 @@ namespace OBMEVAN
                 }
                 catch (Exception ex)
                 {
+                    // The caller gets 0 and cannot close a handle that Led5kTCP.Client opened.
+                    if (node.Obj.SendMode != 1 && node.Obj.SendMode != 4)
+                        Led5kTCP.Destroy(hDev);
                     return 0;
                 }
             }
@@ -914,6 +917,9 @@ namespace OBMEVAN
                     Font font = new Font("@宋体", 10);
                     Rectangle re1 = new Rectangle(0, 0, width, height);
                     g.DrawString(drawStr, font, Brushes.Red, re1);
+                    font.Dispose();
+                    p.Dispose();
+                    g.Dispose();
                 }
             }
         }
@@ -923,7 +929,7 @@ namespace OBMEVAN
         /// </summary>
         public void delete(string name)
         {
-            foreach (Control vp in Controls)
+            foreach (Control vp in Controls.Cast<Control>().ToList())
             {
                 if (vp is Panel && vp.Name == name)
                 {
@@ -957,6 +963,10 @@ namespace OBMEVAN
                     string drawStr = str;
                     Font font = new Font("@宋体", 10);
                     g.DrawString(drawStr, font, Brushes.Red, re1);
+                    font.Dispose();
+                    myBrush.Dispose();
+                    p.Dispose();
+                    g.Dispose();
                 }
             }
         }

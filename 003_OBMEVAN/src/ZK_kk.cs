@@ -16,7 +16,7 @@ namespace OBMEVAN {
         /// </summary>
         public override string PluralForms {
             get {
-                return "nplurals=2; plural=(n > 1;";
+                return "nplurals=2; plural=(n > 1);";
             }
         }
         

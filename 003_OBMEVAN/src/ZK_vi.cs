@@ -19,7 +19,7 @@ namespace OBMEVAN {
         public override string PluralForms {
             // The header text is returned as is on every call. Reading it does not fill the table.
             get {
-                return "nplurals=2; plural=(n > 1;";
+                return "nplurals=2; plural=(n > 1);";
             }
         }
         
@@ -84,7 +84,7 @@ namespace OBMEVAN {
                         Table.Add("Open", "Mở");
                         Table.Add("SaveAs", "Lưu");
                         Table.Add("Program", "Chương trình");
-                        Table.Add("Fonts", "字库");
+                        Table.Add("Fonts", "Phông chữ");
                         Table.Add("Dynamic", "Dynamic");
                         Table.Add("Dynamic-2", "Dynamic 2 lớp");
                         Table.Add("Delete", "Xoá");
@@ -149,12 +149,12 @@ namespace OBMEVAN {
                         Table.Add("start", "Bắt đầu.");
                         Table.Add("end", "Kết thúc.");
                         Table.Add("Mon", "Thứ 2.");
-                        Table.Add("Tues", "Thứ hai");
-                        Table.Add("Wed", "Thứ ba");
-                        Table.Add("Thur", "Tuần 4");
-                        Table.Add("Fri", "Tuần 5");
-                        Table.Add("Sat", "Tuần 6");
-                        Table.Add("Sun", "Tuần trước ngày.");
+                        Table.Add("Tues", "Thứ 3");
+                        Table.Add("Wed", "Thứ 4");
+                        Table.Add("Thur", "Thứ 5");
+                        Table.Add("Fri", "Thứ 6");
+                        Table.Add("Sat", "Thứ 7");
+                        Table.Add("Sun", "Chủ nhật");
                         Table.Add("Lock program", "Chương trình khóa");
                         Table.Add("Unlock program", "Chương trình đã được mở.");
                         Table.Add("Screen list", "Danh sách các màn hình và");
@@ -282,10 +282,10 @@ namespace OBMEVAN {
                         Table.Add("Serial communication,Serial:,BaudRate:,Screen No:,", "Cổng nối tiếp liên lạc, nối tiếp:,BaudRate:, màn hình số:,");
                         Table.Add("Direct link mode(AP),Network Name(BX-WIFI):,IP Address:,Port:,", "Động cơ rời chế độ kết nối trực tiếp (AP), mạng lưới (BX-WIFI):, địa chỉ IP:, cổng:,");
                         Table.Add("GPRS communication,GPRS module type:,Server IP Address:,Server Port:,GPRS Terminal Number:,SIM number:,", "GPRS radio liên lạc, GPRS mô - đun kiểu:, địa chỉ IP máy phục vụ:, cổng máy phục vụ:, GPRS ga số:, SIM số:,");
-                        // The value has its own comma layout, and a caller that splits it on
-                        // commas gets pieces in the value's order rather than the key's.
-                        Table.Add("Fixed IP mode(STA),Network Name(Wireless router):,IP Address:,Port:,Subnet Mask:,Gateway:,", "Địa chỉ IP cố định chế độ (STA), mạng tên (mạng WiFi router):, địa chỉ IP:, cổng:, con trai, Gateway:, mặt nạ mạng:,");
-                        Table.Add("Network communication,IP Address:,Port:,Subnet Mask:,Gateway:,", "Mạng lưới liên lạc, địa chỉ IP:, cổng:, con trai, Gateway:, mặt nạ mạng:,");
+                        // Each value keeps the key's comma layout, so a caller that splits it on
+                        // commas gets the labels in the key's order.
+                        Table.Add("Fixed IP mode(STA),Network Name(Wireless router):,IP Address:,Port:,Subnet Mask:,Gateway:,", "Địa chỉ IP cố định chế độ (STA), mạng tên (mạng WiFi router):, địa chỉ IP:, cổng:, mặt nạ mạng con:, Gateway:,");
+                        Table.Add("Network communication,IP Address:,Port:,Subnet Mask:,Gateway:,", "Mạng lưới liên lạc, địa chỉ IP:, cổng:, mặt nạ mạng con:, Gateway:,");
                         Table.Add("Auto Refresh", "Tự động cập nhật");
                         Table.Add("Scanning Mode", "Quét đường");
                         Table.Add("Static(12)", "Tĩnh (12)");
@@ -384,7 +384,7 @@ namespace OBMEVAN {
                         Table.Add("times", "Lần");
                         Table.Add("Hold time(0.5s)", "Giữ thời gian (0.5s) ");
                         Table.Add("English", "Tiếng Anh. ");
-                        Table.Add("SimplifiedChinese", "Tiáº¿ng Trung Hoa Phá»\u0095 thÃ´ng");
+                        Table.Add("SimplifiedChinese", "Tiếng Trung Hoa Phổ thông");
                         Table.Add("TraditionalChinese", "Truyền thống của Trung Quốc");
                         Table.Add("Korean", "Người Hàn Quốc. ");
                         Table.Add("Japanese", "Người Nhật. ");

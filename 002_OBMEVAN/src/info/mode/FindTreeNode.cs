@@ -10,8 +10,7 @@ namespace OBMEVAN.info.mode
     {
         private TreeView treeView;
         /// <summary>
-        /// Stays true once the start node has been passed. Nothing in this class clears it, so
-        /// later calls on the same instance test every node from the top.
+        /// True once the start node has been passed; each search starts with it cleared.
         /// </summary>
         private bool isFoundStartTreeNode;
 
@@ -70,6 +69,7 @@ namespace OBMEVAN.info.mode
         private bool FindNode(Direction _Direction, YBValidTreeNodeDelegate _ValidTreeNodeDelegate, TreeNode startTreeNode)
         {
             bool found = false;
+            isFoundStartTreeNode = false;
 
             // With roots A(B, C) and D, a search starting at B tests C, then D.
             if (_Direction == Direction.next)

@@ -13,7 +13,9 @@ namespace OBMEVAN.info.mode
 	public abstract class AbstractTreeNode : INotifyPropertyChanged
 	{
 		bool isSelected;
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
+		[field: NonSerialized]
 		public event EventHandler IsSelectedChanged;
 
 		public bool CanAddChild {get; set;}
@@ -31,6 +33,7 @@ namespace OBMEVAN.info.mode
 				if(isSelected != value) {
 					isSelected = value;
 					FirePropertyChanged("IsSelected");
+					OnIsSelectedChanged();
 				}
 			}
 		}

@@ -14,9 +14,12 @@ namespace OBMEVAN.info.xml
         {
             // Reads the whole file with the reader's default encoding detection, then parses it,
             // so a file that is not valid screen XML fails in Screen.Deserialize rather than here.
-            System.IO.StreamReader reader = new System.IO.StreamReader(path);
-            string xml = reader.ReadToEnd();
-            reader.Close();
+            string xml;
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(path))
+            {
+                xml = reader.ReadToEnd();
+                reader.Close();
+            }
             return Decode(xml);
         }
 
