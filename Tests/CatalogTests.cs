@@ -50,13 +50,14 @@ namespace OBMEVAN.Tests
         [Fact]
         public void SuccessMessagesDoNotSayFailed()
         {
-            foreach (var catalog in new[] { Tuple.Create<GettextResourceSet, string>(new LedshowZK.LedshowZK_zh_CHT(), "失敗"),
-                Tuple.Create<GettextResourceSet, string>(new LedshowZK.LedshowZK_zh_CHS(), "失败"), Tuple.Create<GettextResourceSet, string>(new LedshowZK.LedshowZK_ja(), "失敗") })
+            var catalogs = new (GettextResourceSet, string)[] {
+                (new LedshowZK.LedshowZK_zh_CHT(), "失敗"), (new LedshowZK.LedshowZK_zh_CHS(), "失败"), (new LedshowZK.LedshowZK_ja(), "失敗") };
+            foreach (var (catalog, failed) in catalogs)
             {
-                catalog.Item1.GetString("File");
-                foreach (DictionaryEntry e in catalog.Item1)
+                catalog.GetString("File");
+                foreach (DictionaryEntry e in catalog)
                     if (((string)e.Key).IndexOf("success", StringComparison.OrdinalIgnoreCase) >= 0)
-                        Assert.DoesNotContain(catalog.Item2, (string)e.Value);
+                        Assert.DoesNotContain(failed, (string)e.Value);
             }
         }
 

@@ -100,22 +100,29 @@ namespace OBMEVAN.Tests
         string Shown() => string.Join(" ", Tree.Nodes[0].Nodes.Cast<TreeNode>().OrderBy(n => n.Name == "Area")
             .Select(n => n.Name == "Area" ? n.Text : n.Text + "[" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(z => z.Text)) + "]"));
 
-        // Runs the handler, answering each message box it shows; gives their texts.
-        List<string> Answer(DialogResult answer, Action handler)
+        // Runs the handler, passing each form of that Mono type it shows to answer.
+        static void Answering(string formType, Action<Form> answer, Action handler)
         {
-            var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = answer;
-                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == formType).ToList())
+                    answer(f);
             };
             timer.Start();
             handler();
             timer.Dispose();
+        }
+
+        // Runs the handler, answering each message box it shows; gives their texts.
+        List<string> Answer(DialogResult answer, Action handler)
+        {
+            var texts = new List<string>();
+            Answering("MessageBoxForm", f =>
+            {
+                texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.DialogResult = answer;
+            }, handler);
             return texts;
         }
 
@@ -291,22 +298,12 @@ namespace OBMEVAN.Tests
             try
             {
                 // Mono's folder dialog: its form's owner is the dialog; choose dir and OK.
-                Action saveAs = () =>
+                Action saveAs = () => Answering("DialogForm", f =>
                 {
-                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
-                        {
-                            object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                            typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, dir);
-                            f.DialogResult = DialogResult.OK;
-                        }
-                    };
-                    timer.Start();
-                    Click("toolStripButton3_Click");
-                    timer.Dispose();
-                };
+                    object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, dir);
+                    f.DialogResult = DialogResult.OK;
+                }, () => Click("toolStripButton3_Click"));
                 saveAs();
                 saveAs();   // the zone's file is already the copy there
                 string copy = dir + "\\ONBON_Screen\\Screen1\\Program1\\Fonts1\\" + Path.GetFileName(text);
