@@ -447,9 +447,9 @@ namespace OBMEVAN
 				}
 				catch(Exception er)
 				{
-					// A failed write only reaches the console; the buffer is still saved to
-					// Hand.SaveSFile below.
-					Console.WriteLine(er.Message);
+					// A failed write is shown, and the buffer is left as it is and not saved.
+					MessageBox.Show(er.Message);
+					return;
 				}
 				for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
 					ScreenType screenba = GobalData.ScreenBuffer.Items[i];

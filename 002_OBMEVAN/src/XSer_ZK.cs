@@ -430,9 +430,9 @@ namespace OBMEVAN{
 				int bCurrent_Save
 				){
 				// The native call takes a pointer rather than a string, so the path is copied into
-				// a null-terminated UTF-16 unmanaged block first.
+				// a null-terminated UTF-16 unmanaged block first, and freed after the call.
 				IntPtr ScreenFile_p = Marshal.StringToHGlobalUni(ScreenFile);
-				return (int)(RefreshScreenInfo(
+				int result = (int)(RefreshScreenInfo(
 					nScreenOrd,
 					ScreenFile_p,
 					nControllerType_TW,
@@ -445,6 +445,8 @@ namespace OBMEVAN{
 					DefConf_Num,
 					bCurrent_Save
 				));
+				Marshal.FreeHGlobal(ScreenFile_p);
+				return result;
 			}
 			
 			
@@ -479,7 +481,8 @@ namespace OBMEVAN{
 				string File
 				){
 				// Each string is copied into a separate null-terminated UTF-16 block from the
-				// unmanaged heap. The native function receives only these pointers.
+				// unmanaged heap. The native function receives only these pointers, and the
+				// blocks are freed after the call.
 				IntPtr ScreenRemark_p = Marshal.StringToHGlobalUni(ScreenRemark);
 				// The count is in UTF-16 characters, not bytes, and leaves out the terminator. For
 				// example "A1" gives 2 here, while its unmanaged buffer holds 6 bytes. A null
@@ -487,7 +490,7 @@ namespace OBMEVAN{
 				int ScreenRemarkLen = ScreenRemark.Length;
 				IntPtr ScreenFile_p = Marshal.StringToHGlobalUni(ScreenFile);
 				IntPtr File_p = Marshal.StringToHGlobalUni(File);
-				return (int)(SendScreenInfo(
+				int result = (int)(SendScreenInfo(
 					nScreenOrd,
 					ScreenRemark_p, 
 					ScreenRemarkLen, 
@@ -497,6 +500,10 @@ namespace OBMEVAN{
 					nSendCmd,
 					File_p
 				));
+				Marshal.FreeHGlobal(ScreenRemark_p);
+				Marshal.FreeHGlobal(ScreenFile_p);
+				Marshal.FreeHGlobal(File_p);
+				return result;
 			}
 			
 			
@@ -514,7 +521,7 @@ namespace OBMEVAN{
 				// remark throws NullReferenceException on this line.
 				int ScreenRemarkLen = ScreenRemark.Length;
 				IntPtr ScreenFile_p = Marshal.StringToHGlobalUni(ScreenFile);
-				return (int)(SendScreenSize(
+				int result = (int)(SendScreenSize(
 					nScreenOrd,
 					ScreenRemark_p, 
 					ScreenRemarkLen,
@@ -524,6 +531,9 @@ namespace OBMEVAN{
 					nWidth, nHeight,
 					nDoorNum
 				));
+				Marshal.FreeHGlobal(ScreenRemark_p);
+				Marshal.FreeHGlobal(ScreenFile_p);
+				return result;
 			}
 			
 			
