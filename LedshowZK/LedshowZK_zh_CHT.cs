@@ -7,8 +7,7 @@ namespace LedshowZK {
     public class LedshowZK_zh_CHT : global::GNU.Gettext.GettextResourceSet {
         
         /// <summary>
-        ///    Constructs a new <code>LedshowZK_zh_CHT</code> that loads the definitions 
-        ///    from <code>LedshowZK.Messages.zh_CHT.Designer.cs</code>.
+        ///    Constructs a new <code>LedshowZK_zh_CHT</code>; ReadResources loads the definitions.
         /// </summary>
         public LedshowZK_zh_CHT()  {
         }
@@ -437,8 +436,7 @@ namespace LedshowZK {
         /// </summary>
         /// <returns>Mapping of msgids to plural messages.</returns>
         public static global::System.Collections.Hashtable GetMsgidPluralTable() {
-            global::System.Collections.Hashtable resources = new global::System.Collections.Hashtable();
-            return resources;
+            return new global::System.Collections.Hashtable();
         }
     }
 }

@@ -486,8 +486,7 @@ namespace LedshowZK
 		/// Callers get their own instance each time.
 		/// </summary>
 		public static System.Collections.Hashtable GetMsgidPluralTable() {
-			System.Collections.Hashtable msgidPluralTable = new System.Collections.Hashtable();
-			return msgidPluralTable;
+			return new System.Collections.Hashtable();
 		}
 	}
 }

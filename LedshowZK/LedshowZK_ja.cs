@@ -20,15 +20,12 @@ protected override void ReadResources() {
     // Set by Monitor.Enter only once the lock is actually held, so the finally block releases only
     // a lock this call took.
     bool tableLocked = false;
-    LedshowZK_ja _resources = null;
     try {
         // The unlocked check is a fast path that skips locking once the table is complete.
         if (TableInitialized)
             return;  
         
-        // The lock object is kept in _resources so that Exit releases the same object Enter
-        // locked.
-        System.Threading.Monitor.Enter (_resources = this, ref tableLocked);
+        System.Threading.Monitor.Enter (this, ref tableLocked);
         
         // Checked again under the lock because another thread may have finished filling the table
         // while this one waited.
@@ -450,7 +447,7 @@ TableInitialized = true;
         // This runs on every exit path, including the early returns above and any exception from
         // Add. A return taken before Enter leaves tableLocked false, so nothing is released.
         if (tableLocked)
-            System.Threading.Monitor.Exit (_resources);
+            System.Threading.Monitor.Exit (this);
     }
 }
 
@@ -460,8 +457,7 @@ TableInitialized = true;
 /// </summary>
 public static System.Collections.Hashtable 
 GetMsgidPluralTable() { 
-    System.Collections.Hashtable table = new System.Collections.Hashtable ();
-    return table;
+    return new System.Collections.Hashtable ();
 }
 
 } }
