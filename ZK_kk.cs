@@ -458,7 +458,7 @@ namespace OBMEVAN {
                         table.Add("Please input a password", "");
                         // The flag is set only after every Add has succeeded. If any Add throws,
                         // the flag stays false, so the next call runs the fill again and reuses
-                        // the table from line 24.
+                        // the table already there.
                         this.TableInitialized = true;
                     }
                 }
@@ -470,8 +470,7 @@ namespace OBMEVAN {
         /// mappings. Callers that change the returned table do not affect later calls.
         /// </summary>
         public static System.Collections.Hashtable GetMsgidPluralTable() {
-            System.Collections.Hashtable msgidPluralTable = new System.Collections.Hashtable();
-            return msgidPluralTable;
+            return new System.Collections.Hashtable();
         }
     }
 }

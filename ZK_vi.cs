@@ -30,8 +30,8 @@ namespace OBMEVAN {
         /// table again.
         /// </summary>
         protected override void ReadResources() {
-            // This first check is made without the lock. It can read true only after line 416 has
-            // run, and that line runs after every entry has been added.
+            // This first check is made without the lock. It can read true only after the last line
+            // of the fill has run, and that line runs after every entry has been added.
             if (!TableInitialized) {
                 // The lock is taken on this instance, so any other code that locks the same object
                 // will wait on the fill, and the fill will wait on it.
@@ -48,10 +48,10 @@ namespace OBMEVAN {
                         }
                         // Each key is the exact English msgid and each value is the Vietnamese
                         // text shown for it. Lookups are case-sensitive and match the whole
-                        // string, so "Open" and "open" (line 90), "Times" and "times" (line 345),
-                        // and "hold time(0.5s)" and "Hold time(0.5s)" (line 346) are separate
-                        // entries. Every key must stay unique, because Add throws on a duplicate
-                        // and the fill would stop part way.
+                        // string, so "Open" and "open", "Times" and "times", and "hold
+                        // time(0.5s)" and "Hold time(0.5s)" are separate entries. Every key must
+                        // stay unique, because Add throws on a duplicate and the fill would stop
+                        // part way.
                         Table.Add("File", "Tập tin");
                         Table.Add("New program file", "Chương trình mới tập tin");
                         Table.Add("Open program file", "Chương trình mở tập tin");
@@ -276,9 +276,10 @@ namespace OBMEVAN {
                         Table.Add("Communication mode:", "Chế độ truyền thông:");
                         Table.Add("Play File:", "Chơi tập tin:");
                         Table.Add("Network communication,Stand-alone direct", "Liên lạc qua mạng kết nối trực tiếp, động cơ rời");
-                        // This key and the ones through line 254 are single strings that contain
-                        // commas, not lists. A lookup must pass the whole text with the same
-                        // commas, spaces and trailing comma, or it finds nothing.
+                        // This key and the ones through "Network communication,IP Address:,..."
+                        // are single strings that contain commas, not lists. A lookup must pass the
+                        // whole text with the same commas, spaces and trailing comma, or it finds
+                        // nothing.
                         Table.Add("Serial communication,Serial:,BaudRate:,Screen No:,", "Cổng nối tiếp liên lạc, nối tiếp:,BaudRate:, màn hình số:,");
                         Table.Add("Direct link mode(AP),Network Name(BX-WIFI):,IP Address:,Port:,", "Động cơ rời chế độ kết nối trực tiếp (AP), mạng lưới (BX-WIFI):, địa chỉ IP:, cổng:,");
                         Table.Add("GPRS communication,GPRS module type:,Server IP Address:,Server Port:,GPRS Terminal Number:,SIM number:,", "GPRS radio liên lạc, GPRS mô - đun kiểu:, địa chỉ IP máy phục vụ:, cổng máy phục vụ:, GPRS ga số:, SIM số:,");
@@ -360,9 +361,9 @@ namespace OBMEVAN {
                         Table.Add("Controller firmware activation failed!", "Bộ điều khiển phần mềm hoạt động thất bại!");
                         Table.Add("Dynamic zone send successfully!", "Khu vực được cử động!");
                         Table.Add("Dynamic zone send failed!", "Khu vực động gửi thất bại! ");
-                        // The numbered keys here and at lines 379–385 carry their number and
-                        // punctuation inside the key, so "1.Maximun pixels(dots):" must be passed
-                        // in that exact spelling.
+                        // The numbered keys here and the numbered language names below carry their
+                        // number and punctuation inside the key, so "1.Maximun pixels(dots):" must
+                        // be passed in that exact spelling.
                         Table.Add("1.Maximun pixels(dots):", "1: tối đa điểm ảnh (của hồi môn). ");
                         Table.Add("2.Display mode:", "2: chế độ hiển thị.");
                         Table.Add("3.Communication interface:", "Giao diện truyền thông: 3.");
@@ -476,8 +477,7 @@ namespace OBMEVAN {
             // A new empty table is returned on every call, so this catalog lists no msgid that
             // needs GetPluralString. Callers get their own instance and may change it without
             // affecting other callers.
-            System.Collections.Hashtable Table = new System.Collections.Hashtable();
-            return Table;
+            return new System.Collections.Hashtable();
         }
     }
 }
