@@ -60,7 +60,7 @@ namespace OBMEVAN
 			Localizer.Localize(this, GobalData.allcatalog, store);
 			this.screen = ((ScreenNode)GobalData.AddXml().ToList()[0].Children[0]).Obj;
 			this.cmb_Controller.Items.AddRange(this.nS.Controller);
-			this.cmb_Mode.Items.AddRange(this.nS.ConnnectMode);
+			this.cmb_Mode.Items.AddRange(this.nS.ConnectMode);
 			this.num_W.Value = this.screen.w;
 			this.num_H.Value = this.screen.h;
 			// Selecting the controller holds the width and height to its limits.
@@ -86,7 +86,7 @@ namespace OBMEVAN
 			// The new screen keeps the template's program without its text zone, as addprogram
 			// does, and none of the template's dynamic zones.
 			this.screen.Items[0].Items.Clear();
-			this.screen.Items1.Clear();
+			this.screen.DynamicAreas.Clear();
 			// The smallest positive ID not yet in use: IDs {1, 3} give 2.
 			int id = 1;
 			while (GobalData.ScreenBuffer.Items.Exists(s => s.ScreenID == id))

@@ -20,7 +20,7 @@ namespace OBMEVAN
         /// kept and vanish when the panel repaints itself. Does nothing when no panel has that
         /// name.
         /// </summary>
-        public void add(string name, int width, int height, string str)
+        public void DrawArea(string name, int width, int height, string str)
         {
             foreach (Control vp in Controls)
             {
@@ -54,7 +54,7 @@ namespace OBMEVAN
                 }
             }
         }
-        public void All_delete()
+        public void DeleteAll()
         {
             Controls.Clear();
         }

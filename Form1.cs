@@ -67,7 +67,7 @@ namespace OBMEVAN
 		}
 		private void OnInitParamSettings()
 		{
-			SelectLanguage = testread.GetDescription(GobalData.languageTypeEnum);
+			SelectLanguage = LanguageTypeDescription.GetDescription(GobalData.languageTypeEnum);
 			GobalData.CurrentLanguage = SelectLanguage;
 		}
 
@@ -82,9 +82,9 @@ namespace OBMEVAN
 		{
 			// OnInitXml is given the window handle, which exists by the time Load runs.
 			GobalData.OnInitXml(this.Handle);
-			uCscreen1.uc_sound(frm); //上
-			uCfontarea1.fuyu(frm); //中
-			uCprogram1.xml(frm); //下
+			uCscreen1.SetPreview(frm); //上
+			uCfontarea1.SetPreview(frm); //中
+			uCprogram1.SetPreview(frm); //下
 			this.add();
 			// Needs at least one screen. Selecting it raises AfterSelect, which runs the first
 			// preview.
@@ -191,10 +191,10 @@ namespace OBMEVAN
 				// Node Name carries the ID and Text the display name; the handlers look up buffer
 				// items by Name.
 				tn.Name = screenba.ScreenID.ToString();
-				// Send modes 1 and 4 show image 6 unless Server.stop is true and Server.ID_list
+				// Send modes 1 and 4 show image 6 unless Server.running is true and Server.ID_list
 				// holds the screen's GprsID or DTUID. Other modes always show image 0.
 				if (screenba.SendMode == 4 || screenba.SendMode == 1) {
-					if (Server.stop && Server.ID_list.Count > 0) {
+					if (Server.running && Server.ID_list.Count > 0) {
 						if (Server.ID_list.Contains(screenba.GprsID) || Server.ID_list.Contains(screenba.DTUID)) {
 							tn.SelectedImageIndex = 0;
 							tn.ImageIndex = 0;
@@ -250,8 +250,8 @@ namespace OBMEVAN
 				}
 				// Dynamic zones hang directly under the screen, at the same level as programs and
 				// after them.
-				for (int j1 = 0; j1 < screenba.Items1.Count; j1++) {
-					ScreenProgramAreaDynamic dynamAlarea = screenba.Items1[j1];
+				for (int j1 = 0; j1 < screenba.DynamicAreas.Count; j1++) {
+					ScreenProgramAreaDynamic dynamAlarea = screenba.DynamicAreas[j1];
 					System.Windows.Forms.TreeNode tn1 = new System.Windows.Forms.TreeNode();
 					tn1.Text = dynamAlarea.name;
 					tn1.Name = dynamAlarea.AreaID.ToString();
@@ -278,7 +278,7 @@ namespace OBMEVAN
 			// Set once: under Mono setting TopLevel again hides the form.
 			if (frm.TopLevel) frm.TopLevel = false;
 			frm.Dock = DockStyle.None;
-			frm.All_delete();
+			frm.DeleteAll();
 			string b = "";
 			string c = "";
 			//得到当前选中的界面
@@ -318,11 +318,11 @@ namespace OBMEVAN
 						y = 0;
 					}
 					frm.Location = new Point(x, y);
-					for (int dd = 0; dd < screens.Items1.Count(); dd++) {
-						ScreenProgramAreaDynamic srprogram = screens.Items1[dd];
+					for (int dd = 0; dd < screens.DynamicAreas.Count(); dd++) {
+						ScreenProgramAreaDynamic srprogram = screens.DynamicAreas[dd];
 						Panel pnl = new Panel();
 						// The key joins AreaID and Area, so dynamic zones that share an AreaID
-						// still get distinct controls. The frm.add call below uses the same key.
+						// still get distinct controls. The frm.DrawArea call below uses the same key.
 						pnl.Name = srprogram.AreaID + srprogram.Area;
 						pnl.Location = new Point(srprogram.AreaX, srprogram.AreaY);
 						pnl.Size = new Size(srprogram.AreaWidth, srprogram.AreaHeight);
@@ -336,7 +336,7 @@ namespace OBMEVAN
 								MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
 							}
 						}
-						frm.add(srprogram.AreaID.ToString() + srprogram.Area, srprogram.AreaWidth, srprogram.AreaHeight, text);
+						frm.DrawArea(srprogram.AreaID.ToString() + srprogram.Area, srprogram.AreaWidth, srprogram.AreaHeight, text);
 					}
 					// The first program's text zones are drawn by default. This needs every screen
 					// to hold at least one program.
@@ -356,7 +356,7 @@ namespace OBMEVAN
 								MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
 							}
 						}
-						frm.add(srprogramfont.AreaID.ToString(), srprogramfont.AreaWidth, srprogramfont.AreaHeight, text);
+						frm.DrawArea(srprogramfont.AreaID.ToString(), srprogramfont.AreaWidth, srprogramfont.AreaHeight, text);
 					}
 					if (c != "") {
 						for (int i1 = 0; i1 < screens.Items.Count; i1++) {
@@ -385,7 +385,7 @@ namespace OBMEVAN
 											MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
 										}
 									}
-									frm.add(areafont.AreaID.ToString(), areafont.AreaWidth, areafont.AreaHeight, text);
+									frm.DrawArea(areafont.AreaID.ToString(), areafont.AreaWidth, areafont.AreaHeight, text);
 								}
 								break;
 							}
@@ -460,7 +460,7 @@ namespace OBMEVAN
 						screenba.Items[0].Items.Clear();
 						ScreenProgramType sp = screenba.Items[0];
 						screenba.Items.Clear();
-						screenba.Items1.Clear();
+						screenba.DynamicAreas.Clear();
 						screenba.Items.Add(sp);
 					}
 					GobalData.ScreenBuffer.Items[i] = screenba;
@@ -550,17 +550,17 @@ namespace OBMEVAN
 							}
 						}
 					}
-					for (int j = 0; j < screenba.Items1.Count; j++) {
-						ScreenProgramAreaDynamic dyna = screenba.Items1[j];
+					for (int j = 0; j < screenba.DynamicAreas.Count; j++) {
+						ScreenProgramAreaDynamic dyna = screenba.DynamicAreas[j];
 						string filepath2 = filepath1 + @"\" + dyna.name; 
 						Directory.CreateDirectory(filepath2);
-						for (int y = 0; y < screenba.Items1[j].Items.Count; y++) {
-							string fileName = Path.GetFileName(screenba.Items1[j].Items[y].file);
+						for (int y = 0; y < screenba.DynamicAreas[j].Items.Count; y++) {
+							string fileName = Path.GetFileName(screenba.DynamicAreas[j].Items[y].file);
 							string filepath4 = filepath2 + @"\" + fileName; 
-							FileInfo MySvsr_file = new FileInfo(screenba.Items1[j].Items[y].file); 
-							if (screenba.Items1[j].Items[y].file != filepath4)
+							FileInfo MySvsr_file = new FileInfo(screenba.DynamicAreas[j].Items[y].file); 
+							if (screenba.DynamicAreas[j].Items[y].file != filepath4)
 								MySvsr_file.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
-							GobalData.ScreenBuffer.Items[i].Items1[j].Items[y].file = filepath4;
+							GobalData.ScreenBuffer.Items[i].DynamicAreas[j].Items[y].file = filepath4;
 						}
 					}
 				}
@@ -824,34 +824,34 @@ namespace OBMEVAN
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
 				ScreenType screens = GobalData.ScreenBuffer.Items[i];
 				//遍历查找节目列表
-				int[] ProgramList = new int[screens.Items1.Count];
+				int[] ProgramList = new int[screens.DynamicAreas.Count];
 				//遍历观察每个界面是否与点击的界面相同
 				if (Fname == screens.ScreenID.ToString()) {
-					if (screens.Items1.Count > 0) {
-						for (int j = 0; j < screens.Items1.Count; j++) {
-							ProgramList[j] = screens.Items1[j].Area;
+					if (screens.DynamicAreas.Count > 0) {
+						for (int j = 0; j < screens.DynamicAreas.Count; j++) {
+							ProgramList[j] = screens.DynamicAreas[j].Area;
 						}
 						// Dynamic zones are numbered by Area, not AreaID. The smallest free Area
 						// is used, e.g. Areas {1, 3} give 2.
 						for (int j = 0; j < ProgramList.Length + 1; j++) {
 							int index2 = Array.IndexOf(ProgramList, j + 1);
 							if (index2 == -1) {
-								node.Obj.Items1[0].Area = j + 1;
-								node.Obj.Items1[0].name = Aname + node.Obj.Items1[0].Area;
-								GobalData.ScreenBuffer.Items[i].Items1.Add(node.Obj.Items1[0]);
+								node.Obj.DynamicAreas[0].Area = j + 1;
+								node.Obj.DynamicAreas[0].name = Aname + node.Obj.DynamicAreas[0].Area;
+								GobalData.ScreenBuffer.Items[i].DynamicAreas.Add(node.Obj.DynamicAreas[0]);
 								break;
 							}
 						}
 					} else {
-						node.Obj.Items1[0].Area = 1;
-						node.Obj.Items1[0].name = Aname + node.Obj.Items1[0].Area;
-						GobalData.ScreenBuffer.Items[i].Items1.Add(node.Obj.Items1[0]);
+						node.Obj.DynamicAreas[0].Area = 1;
+						node.Obj.DynamicAreas[0].name = Aname + node.Obj.DynamicAreas[0].Area;
+						GobalData.ScreenBuffer.Items[i].DynamicAreas.Add(node.Obj.DynamicAreas[0]);
 					}
 					break;
 				}
 			}
 			OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
-			return node.Obj.Items1[0];
+			return node.Obj.DynamicAreas[0];
 		}
 		//删除区
 		void toolStripButton8_Click(object sender, EventArgs e)
@@ -873,11 +873,11 @@ namespace OBMEVAN
 				if (currentNode.Level == 1) {
 					if (currentNode.Name == "Area") {
 						if (currentNode.Parent.Name == screens.ScreenID.ToString()) {
-							for (int j = 0; j < screens.Items1.Count; j++) {
+							for (int j = 0; j < screens.DynamicAreas.Count; j++) {
 								// Dynamic zones and text zones are found by display name, programs
 								// by ProgramID.
-								if (currentNode.Text == screens.Items1[j].name) {
-									GobalData.ScreenBuffer.Items[i].Items1.Remove(screens.Items1[j]);
+								if (currentNode.Text == screens.DynamicAreas[j].name) {
+									GobalData.ScreenBuffer.Items[i].DynamicAreas.Remove(screens.DynamicAreas[j]);
 									flga = true;
 									break;
 								}
@@ -957,13 +957,13 @@ namespace OBMEVAN
 								if (b.Name == screens.ScreenID.ToString()) {
 									GobalData.ScreenBuffer.Items[i].ScreenCheck = 1;
 									if (c.Name.Equals("Area")) {
-										for (int j = 0; j < screens.Items1.Count; j++) {
-											ScreenProgramAreaDynamic areadynamic = screens.Items1[j];
+										for (int j = 0; j < screens.DynamicAreas.Count; j++) {
+											ScreenProgramAreaDynamic areadynamic = screens.DynamicAreas[j];
 											// Only dynamic zones with Type 0 and programs with
 											// Type 1 are matched.
 											if (areadynamic.AreaID.ToString() == c.Name
 											    && areadynamic.name == c.Text && areadynamic.Type == 0) {
-												GobalData.ScreenBuffer.Items[i].Items1[j].is_checked = 1;
+												GobalData.ScreenBuffer.Items[i].DynamicAreas[j].is_checked = 1;
 												break;
 											}
 										}
@@ -992,8 +992,8 @@ namespace OBMEVAN
 									for (int j = 0; j < screens.Items.Count; j++) {
 										GobalData.ScreenBuffer.Items[i].Items[j].is_checked = 1;
 									}
-									for (int y = 0; y < screens.Items1.Count; y++) {
-										GobalData.ScreenBuffer.Items[i].Items1[y].is_checked = 1;
+									for (int y = 0; y < screens.DynamicAreas.Count; y++) {
+										GobalData.ScreenBuffer.Items[i].DynamicAreas[y].is_checked = 1;
 									}
 								}
 							}
@@ -1023,8 +1023,8 @@ namespace OBMEVAN
 										for (int j = 0; j < screens.Items.Count; j++) {
 											GobalData.ScreenBuffer.Items[i].Items[j].is_checked = 0;
 										}
-										for (int y = 0; y < screens.Items1.Count; y++) {
-											GobalData.ScreenBuffer.Items[i].Items1[y].is_checked = 0;
+										for (int y = 0; y < screens.DynamicAreas.Count; y++) {
+											GobalData.ScreenBuffer.Items[i].DynamicAreas[y].is_checked = 0;
 										}
 									}
 								}
@@ -1035,11 +1035,11 @@ namespace OBMEVAN
 									if (node.Name == screens.ScreenID.ToString()) {
 										GobalData.ScreenBuffer.Items[i].ScreenCheck = 1;
 										if (c.Name.Equals("Area")) {
-											for (int j = 0; j < screens.Items1.Count; j++) {
-												ScreenProgramAreaDynamic areadynamic = screens.Items1[j];
+											for (int j = 0; j < screens.DynamicAreas.Count; j++) {
+												ScreenProgramAreaDynamic areadynamic = screens.DynamicAreas[j];
 												if (areadynamic.AreaID.ToString() == c.Name
 												    && areadynamic.name == c.Text && areadynamic.Type == 0) {
-													GobalData.ScreenBuffer.Items[i].Items1[j].is_checked = 0;
+													GobalData.ScreenBuffer.Items[i].DynamicAreas[j].is_checked = 0;
 													break;
 												}
 											}
@@ -1068,8 +1068,8 @@ namespace OBMEVAN
 									for (int j = 0; j < screens.Items.Count; j++) {
 										GobalData.ScreenBuffer.Items[i].Items[j].is_checked = 0;
 									}
-									for (int y = 0; y < screens.Items1.Count; y++) {
-										GobalData.ScreenBuffer.Items[i].Items1[y].is_checked = 0;
+									for (int y = 0; y < screens.DynamicAreas.Count; y++) {
+										GobalData.ScreenBuffer.Items[i].DynamicAreas[y].is_checked = 0;
 									}
 								}
 							}
@@ -1132,11 +1132,11 @@ namespace OBMEVAN
 			string selectLanguageString = "";
 			if (languageobj == 0) {
 				languageTypeEnum = MUI.YB_Get_Language_Type();
-				selectLanguageString = testread.GetDescription(languageTypeEnum);
+				selectLanguageString = LanguageTypeDescription.GetDescription(languageTypeEnum);
 			}
 			else
 			{
-				selectLanguageString = testread.GetDescription((LanguageTypeEnum)languageobj);
+				selectLanguageString = LanguageTypeDescription.GetDescription((LanguageTypeEnum)languageobj);
 				languageTypeEnum = (LanguageTypeEnum)languageobj;
 			}
 
@@ -1149,17 +1149,17 @@ namespace OBMEVAN
 				GobalData.languageTypeEnum = languageTypeEnum;
 				OnInitParamSettings();
 				Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-				// visable is reset on both panels before they are re-localized and re-bound to
+				// Bound is reset on both panels before they are re-localized and re-bound to
 				// frm.
-				uCfontarea1.visable = 0;
-				uCprogram1.visable = 0;
+				uCfontarea1.Bound = 0;
+				uCprogram1.Bound = 0;
 				Localizer.Revert(this, store);
 				Localizer.Localize(this, GobalData.allcatalog, store);
 				OnInitLanguage();
 								
-				uCscreen1.uc_sound(frm); //上
-				uCfontarea1.fuyu(frm); //中
-				uCprogram1.xml(frm); //下
+				uCscreen1.SetPreview(frm); //上
+				uCfontarea1.SetPreview(frm); //中
+				uCprogram1.SetPreview(frm); //下
 				VisiBle(treeView1.SelectedNode);
 			}
 			GobalData.OnInitXml(this.Handle);
@@ -1180,10 +1180,10 @@ namespace OBMEVAN
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
 				// For modes 1 and 4 the handle comes from Server.ref_hand, by GprsID or DTUID.
-				// When Server.stop is false or Server.ID_list is empty, m_dwCurHand stays 0, and the
+				// When Server.running is false or Server.ID_list is empty, m_dwCurHand stays 0, and the
 				// command reports an invalid handle.
 				m_dwCurHand = 0;
-				if (Server.stop && Server.ID_list.Count > 0) {
+				if (Server.running && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
 					}
@@ -1206,7 +1206,7 @@ namespace OBMEVAN
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
 				m_dwCurHand = 0;
-				if (Server.stop && Server.ID_list.Count > 0) {
+				if (Server.running && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
 					}
@@ -1228,11 +1228,11 @@ namespace OBMEVAN
 				ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 				if (a.SendMode != 1 && a.SendMode != 4) {
 					toolStripStatusLabel1.Text = Led5kTCP.Client(a, ref m_dwCurHand);
-					toolStripStatusLabel1.Text = Led5kTCP.TCP(a, m_dwCurHand);
+					toolStripStatusLabel1.Text = Led5kTCP.SendScreenParameters(a, m_dwCurHand);
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
 					m_dwCurHand = 0;
-					if (Server.stop && Server.ID_list.Count > 0) {
+					if (Server.running && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
 						}
@@ -1240,7 +1240,7 @@ namespace OBMEVAN
 							m_dwCurHand = Server.ref_hand(a.DTUID);
 						}
 					}
-					toolStripStatusLabel1.Text = Led5kTCP.TCP(a, m_dwCurHand);
+					toolStripStatusLabel1.Text = Led5kTCP.SendScreenParameters(a, m_dwCurHand);
 				}
 			}
 		}
@@ -1256,7 +1256,7 @@ namespace OBMEVAN
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
 				m_dwCurHand = 0;
-				if (Server.stop && Server.ID_list.Count > 0) {
+				if (Server.running && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
 					}
@@ -1279,7 +1279,7 @@ namespace OBMEVAN
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
 				m_dwCurHand = 0;
-				if (Server.stop && Server.ID_list.Count > 0) {
+				if (Server.running && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
 					}
@@ -1304,7 +1304,7 @@ namespace OBMEVAN
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
 					m_dwCurHand = 0;
-					if (Server.stop && Server.ID_list.Count > 0) {
+					if (Server.running && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
 						}
@@ -1349,12 +1349,12 @@ namespace OBMEVAN
 					// A checked program's text zones are tested against each other and, when
 					// DisplayMode is 0, against the dynamic zones. Any overlap blocks the send.
 					if (GobalData.ScreenBuffer.Items[GobalData.index_screen].DisplayMode == 0) {
-						for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1.Count(); j++) {
+						for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas.Count(); j++) {
 							area_size a = default(area_size);
-							a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaX;
-							a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaY;
-							a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaWidth;
-							a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaHeight;
+							a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaX;
+							a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaY;
+							a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaWidth;
+							a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaHeight;
 							areasize.Add(a);
 						}	
 					}
@@ -1385,7 +1385,7 @@ namespace OBMEVAN
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
 					m_dwCurHand = 0;
-					if (Server.stop && Server.ID_list.Count > 0) {
+					if (Server.running && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
 						}
@@ -1439,12 +1439,12 @@ namespace OBMEVAN
 							areasize.Add(a);
 						}	
 					}
-					for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1.Count(); j++) {
+					for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas.Count(); j++) {
 						area_size a = default(area_size);
-						a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaX;
-						a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaY;
-						a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaWidth;
-						a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items1[j].AreaHeight;
+						a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaX;
+						a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaY;
+						a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaWidth;
+						a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaHeight;
 						areasize.Add(a);
 					}	
 					for (int j = 0; j < areasize.Count(); j++) {
@@ -1472,7 +1472,7 @@ namespace OBMEVAN
 					Led5kTCP.Destroy(m_dwCurHand);
 				} else {
 					m_dwCurHand = 0;
-					if (Server.stop && Server.ID_list.Count > 0) {
+					if (Server.running && Server.ID_list.Count > 0) {
 						if (a.SendMode == 1) {
 							m_dwCurHand = Server.ref_hand(a.GprsID);
 						}
@@ -1532,7 +1532,7 @@ namespace OBMEVAN
 				Led5kTCP.Destroy(m_dwCurHand);
 			} else {
 				m_dwCurHand = 0;
-				if (Server.stop && Server.ID_list.Count > 0) {
+				if (Server.running && Server.ID_list.Count > 0) {
 					if (a.SendMode == 1) {
 						m_dwCurHand = Server.ref_hand(a.GprsID);
 					}
@@ -1581,14 +1581,14 @@ namespace OBMEVAN
 		{
 			SetServer set = new SetServer();
 			set.ShowDialog();
-			// The tree is rebuilt only when Server.stop is true; the screen at index_screen is
+			// The tree is rebuilt only when Server.running is true; the screen at index_screen is
 			// reselected either way.
-			if (Server.stop) {
+			if (Server.running) {
 				this.add();
 			}
 			treeView1.SelectedNode = treeView1.Nodes[GobalData.index_screen];
-			// The timer runs only while Server.stop is true.
-			timer1.Enabled = Server.stop;
+			// The timer runs only while Server.running is true.
+			timer1.Enabled = Server.running;
 		}
 		void timer1_Tick(object sender, EventArgs e)
 		{

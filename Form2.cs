@@ -23,9 +23,9 @@ namespace OBMEVAN
 			this.InitializeComponent();
 			Localizer.Localize(this, GobalData.allcatalog, store);
 			this.cmb_Controller.Items.AddRange(this.nS.Controller);
-			this.cmb_Mode.Items.AddRange(this.nS.ConnnectMode);
+			this.cmb_Mode.Items.AddRange(this.nS.ConnectMode);
 			this.cmb_Color.Items.AddRange(this.nS.ScreenColor);
-			this.cmb_DA.Items.AddRange(this.nS.DatdPolarity);
+			this.cmb_DA.Items.AddRange(this.nS.DataPolarity);
 			this.cmb_OE.Items.AddRange(this.nS.OEPolarity);
 			this.cmb_Pixels.Items.AddRange(this.nS.Pixels);
 			this.cmb_Scan.Items.AddRange(this.nS.ScanFrequency);
@@ -33,8 +33,8 @@ namespace OBMEVAN
 			this.cmb_DataFlow.Items.AddRange(this.nS.DataFlow);
 			this.cmb_Line.Items.AddRange(this.nS.Line);
 			this.cmb_Baud.Items.AddRange(this.nS.Baudrate);
-			this.cmb_Net.Items.AddRange(this.nS.Connnect);
-			this.cmb_WiFiType.Items.AddRange(this.nS.Connnect);
+			this.cmb_Net.Items.AddRange(this.nS.Connect);
+			this.cmb_WiFiType.Items.AddRange(this.nS.Connect);
 			this.cmb_Gprs.Items.AddRange(this.nS.GPRSStyle);
 			ScreenType st = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 			this.txt_Name.Text = st.ScreenName;
@@ -161,7 +161,7 @@ namespace OBMEVAN
 		private void btn_Write_Click(object sender, EventArgs e)
 		{
 			ScreenType st = this.Save();
-			this.StatusLabel_Tips.Text = ScreenCommand.Run(st, hand => Led5kTCP.TCP(st, hand));
+			this.StatusLabel_Tips.Text = ScreenCommand.Run(st, hand => Led5kTCP.SendScreenParameters(st, hand));
 		}
 
 		private void btn_Read_Click(object sender, EventArgs e)

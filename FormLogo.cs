@@ -9,7 +9,7 @@ using OBMEVAN.info.mode;
 namespace OBMEVAN
 {
 	/// <summary>
-	/// Start LOGO configuration: the text of the LOGO of the screen at index (Items2[0], a
+	/// Start LOGO configuration: the text of the LOGO of the screen at index (Logos[0], a
 	/// program named "LOGO" holding one zone). "Set Logo" saves it and sends it with
 	/// Led5kTCP.SendLOGO; "Delete Logo" deletes the LOGO file on the card with Led5kTCP.DelLOGO.
 	/// </summary>
@@ -39,28 +39,28 @@ namespace OBMEVAN
 			Localizer.Localize(this, GobalData.allcatalog, store);
 			this.index = index;
 			ScreenType st = GobalData.ScreenBuffer.Items[index];
-			if (st.Items2.Count > 0)
+			if (st.Logos.Count > 0)
 			{
-				this.txt_Logo.Text = st.Items2[0].Items[0].Items[0].file;
+				this.txt_Logo.Text = st.Logos[0].Items[0].Items[0].file;
 			}
 		}
 
 		private void btn_SetLogo_Click(object sender, EventArgs e)
 		{
 			ScreenType st = GobalData.ScreenBuffer.Items[this.index];
-			if (st.Items2.Count == 0)
+			if (st.Logos.Count == 0)
 			{
 				// The LOGO's zone is a copy of the dynamic zone of the Add.xml template, with one
 				// entry for its text. DelLOGO deletes the file by the name "LOGO".
 				ScreenNode node = (ScreenNode)GobalData.AddXml().ToList()[0].Children[0];
 				ScreenLOGO logo = new ScreenLOGO();
 				logo.name = "LOGO";
-				logo.Items.Add(node.Obj.Items1[0]);
+				logo.Items.Add(node.Obj.DynamicAreas[0]);
 				logo.Items[0].Items.Add(new ScreenProgramAreaFileType());
-				st.Items2.Add(logo);
+				st.Logos.Add(logo);
 			}
 			// SendLOGO sends this entry's file value itself as the LOGO text.
-			st.Items2[0].Items[0].Items[0].file = this.txt_Logo.Text;
+			st.Logos[0].Items[0].Items[0].file = this.txt_Logo.Text;
 			OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
 			this.StatusLabel_Tips.Text = ScreenCommand.Run(st, hand => Led5kTCP.SendLOGO(st, hand));
 		}

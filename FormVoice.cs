@@ -61,7 +61,7 @@ namespace OBMEVAN
 			this.index = index;
 			// SoundPerson numbers the voices in the order of Area.xml's areaSoundPerson.
 			GobalData lists = new GobalData();
-			lists.xxx();
+			lists.ReadAreaLists();
 			foreach (string person in lists.nList[6])
 			{
 				this.cmb_SoundPerson.Items.Add(GobalData.allcatalog.GetString(person));

@@ -47,7 +47,7 @@ namespace OBMEVAN
         public struct n_nScreen
         {
             public string[] Controller;
-            public string[] ConnnectMode;
+            public string[] ConnectMode;
             public string[] Baudrate;
             public string[] ScreenColor;
             public int[] Hmax;
@@ -58,7 +58,7 @@ namespace OBMEVAN
             /// to the same array as WH_list[2].
             /// </summary>
             public List<int[]> WH_list;
-            public string[] DatdPolarity;
+            public string[] DataPolarity;
             public string[] OEPolarity;
             public string[] Pixels;
             public string[] ScanFrequency;
@@ -67,22 +67,19 @@ namespace OBMEVAN
             public string[] Line;
             public string[] GPRSStyle;
             public string[] Str;
-            public string[] Connnect;
+            public string[] Connect;
             public int[] Wmax;
             public int[] Wmin;
         }
         /// <summary>
-        /// Filled by xxx() in a fixed order: index 0 is areaDisplayMode, then single line, new
+        /// Filled by ReadAreaLists() in a fixed order: index 0 is areaDisplayMode, then single line, new
         /// line, speed, run mode, sound mode, sound person, sound speed, sound volume, and index 9
-        /// areatimes. Calling xxx() again appends a second set after the first.
+        /// areatimes. Calling ReadAreaLists() again appends a second set after the first.
         /// </summary>
         public List<List<string>> nList = new List<List<string>>();
-        public const int USER_INFO = 0x0400;// WM_USER=0x0400;
+        public const int WM_USER = 0x0400;
         public const int WM_COPYDATA = 0x004A;
-        /// <summary>
-        /// WM_USER + 100, that is 1024 + 100.
-        /// </summary>
-        public const int WM_SENDSTATUS_XSer = 1124;
+        public const int WM_SENDSTATUS_XSer = WM_USER + 100;
         /// <summary>
         /// stdcall_CloseClient_TW reads ScreenBuffer.Items at this index.
         /// </summary>
@@ -119,7 +116,7 @@ namespace OBMEVAN
         /// texts are not passed through the translation catalog. A missing file throws on Load; a
         /// missing group makes SelectSingleNode return null, which then throws on ChildNodes.
         /// </summary>
-        public void xxx()
+        public void ReadAreaLists()
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(Application.StartupPath + "\\settings\\Area.xml"); //把xml文件当做一个数据类加载进内存
@@ -227,10 +224,10 @@ namespace OBMEVAN
                 nS.Controller[i] = allcatalog.GetString(firstNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode LintNode = xmlDoc.SelectSingleNode("/group/ConnnectMode");
-            nS.ConnnectMode = new string[LintNode.ChildNodes.Count];
+            nS.ConnectMode = new string[LintNode.ChildNodes.Count];
             for (int i = 0; i < LintNode.ChildNodes.Count; i++)
             {
-                nS.ConnnectMode[i] = allcatalog.GetString(LintNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.ConnectMode[i] = allcatalog.GetString(LintNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode BandNode = xmlDoc.SelectSingleNode("/group/Band");
             nS.Baudrate = new string[BandNode.ChildNodes.Count];
@@ -287,10 +284,10 @@ namespace OBMEVAN
             nS.WH_list.Add(nS.WH);
 
             XmlNode DatdNode = xmlDoc.SelectSingleNode("/group/DA");
-            nS.DatdPolarity = new string[DatdNode.ChildNodes.Count];
+            nS.DataPolarity = new string[DatdNode.ChildNodes.Count];
             for (int i = 0; i < DatdNode.ChildNodes.Count; i++)
             {
-                nS.DatdPolarity[i] = allcatalog.GetString(DatdNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.DataPolarity[i] = allcatalog.GetString(DatdNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode OENode = xmlDoc.SelectSingleNode("/group/OE");
             nS.OEPolarity = new string[OENode.ChildNodes.Count];
@@ -341,10 +338,10 @@ namespace OBMEVAN
                 nS.Str[i] = allcatalog.GetString(StrNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode ConnnectNode = xmlDoc.SelectSingleNode("/group/Connnect");
-            nS.Connnect = new string[ConnnectNode.ChildNodes.Count];
+            nS.Connect = new string[ConnnectNode.ChildNodes.Count];
             for (int i = 0; i < ConnnectNode.ChildNodes.Count; i++)
             {
-                nS.Connnect[i] = allcatalog.GetString(ConnnectNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.Connect[i] = allcatalog.GetString(ConnnectNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode WmaxNode = xmlDoc.SelectSingleNode("/group/Wmax");
             nS.Wmax = new int[WmaxNode.ChildNodes.Count];
@@ -457,7 +454,7 @@ namespace OBMEVAN
                     ScreenType screeninfo = node.Obj;
                     // SendMode 1 (GPRS) and 4 (DTU) reuse a handle that Server holds for the
                     // screen's ID; every other mode opens a new TCP client. For GPRS/DTU when
-                    // Server.stop is false or ID_list is empty, hDev stays 0, and 0 is what the
+                    // Server.running is false or ID_list is empty, hDev stays 0, and 0 is what the
                     // method returns.
                     if (screeninfo.SendMode != 1 /*GPRS*/ && screeninfo.SendMode != 4 /*DTU*/ ) 
                     {
@@ -465,7 +462,7 @@ namespace OBMEVAN
                     }
                     else
                     {
-                        if (Server.stop && Server.ID_list.Count > 0)
+                        if (Server.running && Server.ID_list.Count > 0)
                         {
                             if (screeninfo.SendMode == 1 /*GPRS*/ )
                             {
@@ -809,7 +806,7 @@ namespace OBMEVAN
         /// Count gets null from the XmlNodeList indexer. A child that is not an element, such as a
         /// comment, throws InvalidCastException on the cast.
         /// </summary>
-        public static XmlElement Get_DeviceFormDeviceIndex(XmlDocument temp_device_list_xml, int ndevice_index)
+        public static XmlElement Get_DeviceFromDeviceIndex(XmlDocument temp_device_list_xml, int ndevice_index)
         {
             if (temp_device_list_xml != null)
             {
@@ -865,7 +862,7 @@ namespace OBMEVAN
         }
         /// <summary>
         /// Registers the seven static delegates with the native module, then applies the language.
-        /// Type.xml is loaded last into g_device_list_xml, which Get_DeviceFormDeviceIndex reads.
+        /// Type.xml is loaded last into g_device_list_xml, which Get_DeviceFromDeviceIndex reads.
         /// If that load throws, the callbacks are already registered.
         /// </summary>
         public static void OnInitXml(IntPtr App)

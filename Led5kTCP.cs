@@ -186,7 +186,7 @@ namespace OBMEVAN
         /// Sends the screen reference parameters (size, colour, scan and timing) under the fixed
         /// name "C000".
         /// </summary>
-        static public string TCP(ScreenType st, UInt32 m_dwCurHand) //设置参数
+        static public string SendScreenParameters(ScreenType st, UInt32 m_dwCurHand) //设置参数
         {
             // 通过句柄来设置参数
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
@@ -678,47 +678,47 @@ namespace OBMEVAN
 
             string str = "";
 
-            for (int k = 0; k < st.Items1.Count; k++)
+            for (int k = 0; k < st.DynamicAreas.Count; k++)
             {
-                if (st.Items1[k].is_checked == 1)//判断是否勾选
+                if (st.DynamicAreas[k].is_checked == 1)//判断是否勾选
                 {
                     bx_5k.AreaType = 0;
                     // These device types take pixel coordinates with bit 15 set as a flag. The
                     // other types take X and width in 8-pixel units, so 100 becomes 12.
                     if (st.DeviceType == 6 || st.DeviceType == 7 || st.DeviceType == 8 || st.DeviceType == 9 || st.DeviceType == 10 || st.DeviceType == 11)
                     {
-                        bx_area.AreaX = (ushort)(st.Items1[k].AreaX | 0x8000);
-                        bx_area.AreaWidth = (ushort)(st.Items1[k].AreaWidth | 0x8000);
+                        bx_area.AreaX = (ushort)(st.DynamicAreas[k].AreaX | 0x8000);
+                        bx_area.AreaWidth = (ushort)(st.DynamicAreas[k].AreaWidth | 0x8000);
                     }
                     else
                     {
-                        bx_area.AreaX = (ushort)(st.Items1[k].AreaX / 8);
-                        bx_area.AreaWidth = (ushort)(st.Items1[k].AreaWidth / 8);
+                        bx_area.AreaX = (ushort)(st.DynamicAreas[k].AreaX / 8);
+                        bx_area.AreaWidth = (ushort)(st.DynamicAreas[k].AreaWidth / 8);
                     }
-                    bx_area.AreaY = (ushort)st.Items1[k].AreaY;
-                    bx_area.AreaHeight = (ushort)st.Items1[k].AreaHeight;
+                    bx_area.AreaY = (ushort)st.DynamicAreas[k].AreaY;
+                    bx_area.AreaHeight = (ushort)st.DynamicAreas[k].AreaHeight;
 
-                    bx_area.SingleLine = (byte)st.Items1[k].SingleLine;
-                    bx_area.NewLine = (byte)st.Items1[k].NewLine;
-                    bx_area.Lines_sizes = (byte)st.Items1[k].Lines_sizes;
+                    bx_area.SingleLine = (byte)st.DynamicAreas[k].SingleLine;
+                    bx_area.NewLine = (byte)st.DynamicAreas[k].NewLine;
+                    bx_area.Lines_sizes = (byte)st.DynamicAreas[k].Lines_sizes;
                     bx_area.Reserved1 = 0;
                     bx_area.Reserved2 = 0;
                     bx_area.Reserved3 = 0;
-                    bx_area.DisplayMode = (byte)st.Items1[k].DisplayMode;
+                    bx_area.DisplayMode = (byte)st.DynamicAreas[k].DisplayMode;
                     // The UI numbers zones from 1 and the controller from 0.
-                    bx_area.DynamicAreaLoc = (byte)(st.Items1[k].Area - 1);
-                    bx_area.RunMode = (byte)st.Items1[k].Run;
-                    bx_area.Timeout = (byte)st.Items1[k].Timeout;
+                    bx_area.DynamicAreaLoc = (byte)(st.DynamicAreas[k].Area - 1);
+                    bx_area.RunMode = (byte)st.DynamicAreas[k].Run;
+                    bx_area.Timeout = (byte)st.DynamicAreas[k].Timeout;
                     bx_area.ExitMode = 0;
-                    bx_area.Speed = (byte)st.Items1[k].Speed;
-                    bx_area.StayTime = (byte)st.Items1[k].StayTime;
+                    bx_area.Speed = (byte)st.DynamicAreas[k].Speed;
+                    bx_area.StayTime = (byte)st.DynamicAreas[k].StayTime;
 
                     string text = "";
-                    for (int i = 0; i < st.Items1[k].Items.Count; i++)//获取文本内容
+                    for (int i = 0; i < st.DynamicAreas[k].Items.Count; i++)//获取文本内容
                     {
                         // The text files of the zone are concatenated in list order. A missing
                         // file makes ReadAllText throw and aborts the remaining zones.
-                        text += File.ReadAllText(st.Items1[k].Items[i].file);
+                        text += File.ReadAllText(st.DynamicAreas[k].Items[i].file);
                     }
                     if (text == "")
                     {
@@ -970,21 +970,21 @@ namespace OBMEVAN
                     // command.
                     if (st.DeviceType == 4 || st.DeviceType == 9 || st.DeviceType == 10 || st.DeviceType == 11)
                     {
-                        if (st.Items1[k].SoundCheck == 1)
+                        if (st.DynamicAreas[k].SoundCheck == 1)
                         {
-                            byte bMode = (byte)st.Items1[k].SoundMode;//语音模式
+                            byte bMode = (byte)st.DynamicAreas[k].SoundMode;//语音模式
                             // The repeat count goes into the high nibble and the voice into the
                             // low nibble. Both are masked to 4 bits, so times 2 with voice 3 gives
                             // 0x23.
-                            byte CntAndSoundPerson = (byte)((((byte)st.Items1[k].times & 0xF) << 4) | ((byte)st.Items1[k].SoundPerson & 0xF));
-                            byte Volume = (byte)st.Items1[k].SoundVolume;//语音音量
-                            byte Speed = (byte)st.Items1[k].SoundSpeed;//语音播放速度
+                            byte CntAndSoundPerson = (byte)((((byte)st.DynamicAreas[k].times & 0xF) << 4) | ((byte)st.DynamicAreas[k].SoundPerson & 0xF));
+                            byte Volume = (byte)st.DynamicAreas[k].SoundVolume;//语音音量
+                            byte Speed = (byte)st.DynamicAreas[k].SoundSpeed;//语音播放速度
                             byte[] Data_Voice;
                             // Mode 2 speaks its own text in the default encoding. Other modes
                             // speak the encoded zone text itself.
-                            if (st.Items1[k].SoundMode == 2)//语音+文本模式
+                            if (st.DynamicAreas[k].SoundMode == 2)//语音+文本模式
                             {
-                                Data_Voice = Encoding.Default.GetBytes(st.Items1[k].SoundText);
+                                Data_Voice = Encoding.Default.GetBytes(st.DynamicAreas[k].SoundText);
                             }
                             else
                                 Data_Voice = AreaText;//这里传进区域文本
@@ -1180,7 +1180,7 @@ namespace OBMEVAN
             return str;
         }
         /// <summary>
-        /// Builds a one-area program from the first entry of Items2 and always plays it without
+        /// Builds a one-area program from the first entry of Logos and always plays it without
         /// time or date limits.
         /// </summary>
         static public string SendLOGO(ScreenType st, UInt32 m_dwCurHand)//发送LOGO
@@ -1188,48 +1188,48 @@ namespace OBMEVAN
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
             string str = "";
             Led5kProgram m_Program = new Led5kProgram();
-            m_Program.AreaNum = (byte)st.Items2[0].Items.Count; ;
-            m_Program.name = st.Items2[0].name;
+            m_Program.AreaNum = (byte)st.Logos[0].Items.Count; ;
+            m_Program.name = st.Logos[0].name;
             m_Program.overwrite = true;
-            m_Program.ProgramWeek = st.Items2[0].play_week;//设置播放星期
+            m_Program.ProgramWeek = st.Logos[0].play_week;//设置播放星期
             m_Program.IsPlayOnTime = false;
             m_Program.IsValidAlways = true;
-            m_Program.DisplayType = (byte)st.Items2[0].DisplayType;
-            m_Program.PlayTimes = (byte)st.Items2[0].PlayTimes;
+            m_Program.DisplayType = (byte)st.Logos[0].DisplayType;
+            m_Program.PlayTimes = (byte)st.Logos[0].PlayTimes;
 
             bx_5k.AreaType = 0;
             if (st.DeviceType == 6 || st.DeviceType == 7 || st.DeviceType == 8 || st.DeviceType == 9 || st.DeviceType == 10 || st.DeviceType == 11)
             {
-                bx_5k.AreaX = (ushort)(st.Items2[0].Items[0].AreaX | 0x8000);
-                bx_5k.AreaWidth = (ushort)(st.Items2[0].Items[0].AreaWidth | 0x8000);
+                bx_5k.AreaX = (ushort)(st.Logos[0].Items[0].AreaX | 0x8000);
+                bx_5k.AreaWidth = (ushort)(st.Logos[0].Items[0].AreaWidth | 0x8000);
             }
             else
             {
-                bx_5k.AreaX = (ushort)(st.Items2[0].Items[0].AreaX / 8);
-                bx_5k.AreaWidth = (ushort)(st.Items2[0].Items[0].AreaWidth / 8);
+                bx_5k.AreaX = (ushort)(st.Logos[0].Items[0].AreaX / 8);
+                bx_5k.AreaWidth = (ushort)(st.Logos[0].Items[0].AreaWidth / 8);
             }
-            bx_5k.AreaY = (ushort)st.Items2[0].Items[0].AreaY;
-            bx_5k.AreaHeight = (ushort)st.Items2[0].Items[0].AreaHeight;
+            bx_5k.AreaY = (ushort)st.Logos[0].Items[0].AreaY;
+            bx_5k.AreaHeight = (ushort)st.Logos[0].Items[0].AreaHeight;
 
-            bx_5k.SingleLine = (byte)st.Items2[0].Items[0].SingleLine;
-            bx_5k.NewLine = (byte)st.Items2[0].Items[0].NewLine;
-            bx_5k.Lines_sizes = (byte)st.Items2[0].Items[0].Lines_sizes;
+            bx_5k.SingleLine = (byte)st.Logos[0].Items[0].SingleLine;
+            bx_5k.NewLine = (byte)st.Logos[0].Items[0].NewLine;
+            bx_5k.Lines_sizes = (byte)st.Logos[0].Items[0].Lines_sizes;
             bx_5k.Reserved1 = 0;
             bx_5k.Reserved2 = 0;
             bx_5k.Reserved3 = 0;
-            bx_5k.DisplayMode = (byte)st.Items2[0].Items[0].DisplayMode;
+            bx_5k.DisplayMode = (byte)st.Logos[0].Items[0].DisplayMode;
             bx_5k.DynamicAreaLoc = 255;
-            bx_5k.RunMode = (byte)st.Items2[0].Items[0].Run;
-            bx_5k.Timeout = (byte)st.Items2[0].Items[0].Timeout;
+            bx_5k.RunMode = (byte)st.Logos[0].Items[0].Run;
+            bx_5k.Timeout = (byte)st.Logos[0].Items[0].Timeout;
             bx_5k.ExitMode = 0;
-            bx_5k.Speed = (byte)st.Items2[0].Items[0].Speed;
-            bx_5k.StayTime = (byte)st.Items2[0].Items[0].StayTime;
+            bx_5k.Speed = (byte)st.Logos[0].Items[0].Speed;
+            bx_5k.StayTime = (byte)st.Logos[0].Items[0].StayTime;
 
          
             {
                 // The file path itself becomes the area text. The file is not read here, unlike in
                 // SendProgram.
-                string file = st.Items2[0].Items[0].Items[0].file;
+                string file = st.Logos[0].Items[0].Items[0].file;
                 string Text;
                 if (file == "")
                 {

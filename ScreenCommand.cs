@@ -20,7 +20,7 @@ namespace OBMEVAN
 				Led5kTCP.Destroy(m_dwCurHand);
 				return str;
 			}
-			if (Server.stop && Server.ID_list.Count > 0) {
+			if (Server.running && Server.ID_list.Count > 0) {
 				if (a.SendMode == 1) {
 					m_dwCurHand = Server.ref_hand(a.GprsID);
 				}

@@ -13,13 +13,13 @@ namespace OBMEVAN {
         private System.Collections.Generic.List<ScreenProgramType> itemsField;
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        private System.Collections.Generic.List<ScreenProgramAreaDynamic> items1Field;
+        private System.Collections.Generic.List<ScreenProgramAreaDynamic> dynamicAreasField;
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        private System.Collections.Generic.List<ScreenLOGO> items2Field;
+        private System.Collections.Generic.List<ScreenLOGO> logosField;
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        private System.Collections.Generic.List<ScreenProgramAreaD2> items3Field;
+        private System.Collections.Generic.List<ScreenProgramAreaD2> d2AreasField;
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         private string unique_identifierField;
@@ -310,34 +310,34 @@ namespace OBMEVAN {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("areaDynamic")]
-        public System.Collections.Generic.List<ScreenProgramAreaDynamic> Items1 {
+        public System.Collections.Generic.List<ScreenProgramAreaDynamic> DynamicAreas {
             get {
-                return this.items1Field;
+                return this.dynamicAreasField;
             }
             set {
-                this.items1Field = value;
+                this.dynamicAreasField = value;
             }
         }
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("LOGO")]
-        public System.Collections.Generic.List<ScreenLOGO> Items2 {
+        public System.Collections.Generic.List<ScreenLOGO> Logos {
             get {
-                return this.items2Field;
+                return this.logosField;
             }
             set {
-                this.items2Field = value;
+                this.logosField = value;
             }
         }
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("D2")]
-        public System.Collections.Generic.List<ScreenProgramAreaD2> Items3 {
+        public System.Collections.Generic.List<ScreenProgramAreaD2> D2Areas {
             get {
-                return this.items3Field;
+                return this.d2AreasField;
             }
             set {
-                this.items3Field = value;
+                this.d2AreasField = value;
             }
         }
 
@@ -1356,9 +1356,9 @@ namespace OBMEVAN {
         private static System.Xml.Serialization.XmlSerializer serializer;
         
         public ScreenType() {
-            this.items3Field = new System.Collections.Generic.List<ScreenProgramAreaD2>();
-            this.items2Field = new System.Collections.Generic.List<ScreenLOGO>();
-            this.items1Field = new System.Collections.Generic.List<ScreenProgramAreaDynamic>();
+            this.d2AreasField = new System.Collections.Generic.List<ScreenProgramAreaD2>();
+            this.logosField = new System.Collections.Generic.List<ScreenLOGO>();
+            this.dynamicAreasField = new System.Collections.Generic.List<ScreenProgramAreaDynamic>();
             this.itemsField = new System.Collections.Generic.List<ScreenProgramType>();
         }
         

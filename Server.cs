@@ -15,9 +15,9 @@ namespace OBMEVAN
         /// <summary>
         /// True while the server runs.
         /// </summary>
-        public static bool stop = false;
+        public static bool running = false;
         /// <summary>
-        /// IDs of the cards online, kept in step with CallBac.
+        /// IDs of the cards online, kept in step with cards.
         /// </summary>
         public static List<string> ID_list = new List<string>();
         /// <summary>
@@ -27,7 +27,7 @@ namespace OBMEVAN
         /// <summary>
         /// The cards online: handle to ID. Locked while read or changed.
         /// </summary>
-        public static Dictionary<uint, string> CallBac = new Dictionary<uint, string>();
+        public static Dictionary<uint, string> cards = new Dictionary<uint, string>();
         public static string ServerIP = Read("ServerIP");
         public static uint ServerPort = uint.Parse(Read("ServerPort"));
         /// <summary>
@@ -45,18 +45,18 @@ namespace OBMEVAN
 
         static void OnLine(uint dwHand, string pid)
         {
-            lock (CallBac)
+            lock (cards)
             {
-                CallBac[dwHand] = pid;
+                cards[dwHand] = pid;
                 ID_list.Add(pid);
             }
         }
 
         static void OnClose(uint dwHand, string pid)
         {
-            lock (CallBac)
+            lock (cards)
             {
-                CallBac.Remove(dwHand);
+                cards.Remove(dwHand);
                 ID_list.Remove(pid);
             }
         }
@@ -66,9 +66,9 @@ namespace OBMEVAN
         /// </summary>
         public static uint ref_hand(string id)
         {
-            lock (CallBac)
+            lock (cards)
             {
-                foreach (KeyValuePair<uint, string> card in CallBac)
+                foreach (KeyValuePair<uint, string> card in cards)
                 {
                     if (card.Value == id)
                         return card.Key;
@@ -78,21 +78,21 @@ namespace OBMEVAN
         }
 
         /// <summary>
-        /// While stop is true, a background thread makes ID_list hold the IDs in CallBac (which
+        /// While running is true, a background thread makes ID_list hold the IDs in cards (which
         /// SetServer clears without touching ID_list).
         /// </summary>
         public static void Run()
         {
             thread = new Thread(() =>
             {
-                while (stop)
+                while (running)
                 {
-                    lock (CallBac)
+                    lock (cards)
                     {
-                        if (!ID_list.SequenceEqual(CallBac.Values))
+                        if (!ID_list.SequenceEqual(cards.Values))
                         {
                             ID_list.Clear();
-                            ID_list.AddRange(CallBac.Values);
+                            ID_list.AddRange(cards.Values);
                         }
                     }
                     Thread.Sleep(100);
@@ -103,13 +103,13 @@ namespace OBMEVAN
         }
 
         /// <summary>
-        /// Called after stop is set false: waits for the Run thread to end and empties ID_list.
+        /// Called after running is set false: waits for the Run thread to end and empties ID_list.
         /// </summary>
         public static void Stop()
         {
             if (thread != null)
                 thread.Join();
-            lock (CallBac)
+            lock (cards)
             {
                 ID_list.Clear();
             }

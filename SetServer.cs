@@ -48,10 +48,8 @@ namespace OBMEVAN
 			// Srever.xml.
 			this.txt_ServerIP.Text = Server.ServerIP;
 			this.num_ServerPort.Value = Server.ServerPort;
-			// Server.stop is true while the server runs; btn_StartServer_Click sets it only after
-			// a successful start.
-			bool stop = Server.stop;
-			if (stop)
+			// btn_StartServer_Click sets Server.running only after a successful start.
+			if (Server.running)
 			{
 				this.btn_StartServer.Enabled = false;
 				this.btn_StopServer.Enabled = true;
@@ -66,11 +64,11 @@ namespace OBMEVAN
 		private void btn_StartServer_Click(object sender, EventArgs e)
 		{
 			// Callbacks left over from an earlier run are cleared before the new server starts.
-			Server.CallBac.Clear();
+			Server.cards.Clear();
 			bool flag = Led5kSDK.StartGprsServer((uint)this.num_ServerPort.Value, Server.callBack, Server.callBackLedClose);
 			if (flag)
 			{
-				Server.stop = true;
+				Server.running = true;
 				Server.Run();
 				this.StatusLabel_Tips.Text = GobalData.allcatalog.GetString("Set successfully!");
 				this.btn_StartServer.Enabled = false;
@@ -78,7 +76,7 @@ namespace OBMEVAN
 			}
 			else
 			{
-				Server.stop = false;
+				Server.running = false;
 				this.StatusLabel_Tips.Text = GobalData.allcatalog.GetString("Setup failed!");
 				this.btn_StartServer.Enabled = true;
 				this.btn_StopServer.Enabled = false;
@@ -89,10 +87,10 @@ namespace OBMEVAN
         {
             // The flag is cleared and Server.Stop runs before the SDK server is closed and the
             // callbacks are cleared.
-            Server.stop = false;
+            Server.running = false;
             Server.Stop();
             Led5kSDK.CloseGprsServer();
-            Server.CallBac.Clear();
+            Server.cards.Clear();
             this.btn_StartServer.Enabled = true;
             this.btn_StopServer.Enabled = false;
         }

@@ -19,7 +19,7 @@ namespace OBMEVAN
 		/// 0 until the next bind: the lists are refilled from Area.xml in the current language,
 		/// and changes (such as Form1's Localizer.Revert) are not written to the zone.
 		/// </summary>
-		public int visable;
+		public int Bound;
 		FPreview frm;
 		object zone;
 		TreeNode node;
@@ -37,7 +37,7 @@ namespace OBMEVAN
 				comboSoundMode, comboSoundPerson, comboSoundSpeed, comboSoundVolume, comboTimes };
 		}
 
-		public void fuyu(FPreview frm)
+		public void SetPreview(FPreview frm)
 		{
 			this.frm = frm;
 		}
@@ -59,9 +59,9 @@ namespace OBMEVAN
 		/// </summary>
 		internal void Bind(object zone, TreeNode node)
 		{
-			if (visable == 0) {
+			if (Bound == 0) {
 				GobalData data = new GobalData();
-				data.xxx();
+				data.ReadAreaLists();
 				for (int i = 0; i < lists.Length; i++) {
 					lists[i].Items.Clear();
 					foreach (string item in data.nList[i]) {
@@ -69,7 +69,7 @@ namespace OBMEVAN
 					}
 				}
 			}
-			visable = 0;
+			Bound = 0;
 			this.zone = zone;
 			this.node = node;
 			foreach (Control c in fields) {
@@ -87,7 +87,7 @@ namespace OBMEVAN
 			// Run mode and timeout are sent for dynamic zones only.
 			panelRun.Visible = zone is ScreenProgramAreaDynamic;
 			ShowFiles(0);
-			visable = 1;
+			Bound = 1;
 		}
 
 		List<ScreenProgramAreaFileType> Files {
@@ -124,7 +124,7 @@ namespace OBMEVAN
 
 		void Field_Changed(object sender, EventArgs e)
 		{
-			if (visable == 0) {
+			if (Bound == 0) {
 				return;
 			}
 			Control c = (Control)sender;

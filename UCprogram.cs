@@ -11,7 +11,7 @@ namespace OBMEVAN
 	/// </summary>
 	public partial class UCprogram : UserControl
 	{
-		int Visable;
+		int bound;
 		ScreenType screen;
 		ScreenProgramType program;
 		TreeNode node;
@@ -28,17 +28,17 @@ namespace OBMEVAN
 		/// Form1 sets 0 before it re-localizes: until the next bind no change is written, and the
 		/// hosted zone editor refills its lists in the current language.
 		/// </summary>
-		public int visable {
-			get { return Visable; }
+		public int Bound {
+			get { return bound; }
 			set {
-				Visable = value;
-				uCfontarea1.visable = value;
+				bound = value;
+				uCfontarea1.Bound = value;
 			}
 		}
 
-		public void xml(FPreview frm)
+		public void SetPreview(FPreview frm)
 		{
-			uCfontarea1.fuyu(frm);
+			uCfontarea1.SetPreview(frm);
 		}
 
 		/// <summary>
@@ -52,11 +52,11 @@ namespace OBMEVAN
 			panelProgram.Visible = e.Name != "Area";
 			uCfontarea1.Visible = e.Name == "Area";
 			if (e.Name == "Area") {
-				uCfontarea1.Bind(screen.Items1.First(a => a.name == e.Text), e);
+				uCfontarea1.Bind(screen.DynamicAreas.First(a => a.name == e.Text), e);
 				return;
 			}
 			program = screen.Items.First(p => p.ProgramID.ToString() == e.Name);
-			Visable = 0;
+			bound = 0;
 			labelTips.Text = "";
 			textName.Text = program.name;
 			radioOrder.Checked = program.DisplayType == 0;
@@ -73,12 +73,12 @@ namespace OBMEVAN
 			for (int i = 0; i < days.Length; i++) {
 				days[i].Checked = (program.play_week >> i & 1) == 1;
 			}
-			Visable = 1;
+			bound = 1;
 		}
 
 		void textName_TextChanged(object sender, EventArgs e)
 		{
-			if (Visable == 0) {
+			if (bound == 0) {
 				return;
 			}
 			if (textName.Text == "") {
@@ -97,7 +97,7 @@ namespace OBMEVAN
 		/// </summary>
 		void Program_Changed(object sender, EventArgs e)
 		{
-			if (Visable == 0) {
+			if (bound == 0) {
 				return;
 			}
 			string refused = null;

@@ -17,7 +17,7 @@ namespace OBMEVAN
 		/// <summary>
 		/// The summary draws nothing in the preview; Form1 binds all three panels alike.
 		/// </summary>
-		public void uc_sound(FPreview frm)
+		public void SetPreview(FPreview frm)
 		{
 		}
 

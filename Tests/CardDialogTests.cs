@@ -159,7 +159,7 @@ namespace OBMEVAN.Tests
                 Get<TextBox>(f, "txt_Logo").Text = "ABC";
                 Assert.EndsWith(Msg("Set successfully!"), Click(f, "btn_SetLogo_Click"));
                 Assert.EndsWith(Hex("ABC"), Sent("OFS_SendFileData 1 " + Hex("LOGO")));
-                ScreenLOGO logo = Saved().Items2.Single();
+                ScreenLOGO logo = Saved().Logos.Single();
                 Assert.Equal("LOGO", logo.name);
                 Assert.Equal("ABC", logo.Items[0].Items[0].file);
 

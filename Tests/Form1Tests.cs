@@ -94,7 +94,7 @@ namespace OBMEVAN.Tests
         string Saved()
         {
             ScreenType s = Screen1;
-            return string.Join(" ", s.Items.Select(p => p.name + "[" + string.Join(",", p.Items.Select(z => z.name)) + "]").Concat(s.Items1.Select(d => d.name)));
+            return string.Join(" ", s.Items.Select(p => p.name + "[" + string.Join(",", p.Items.Select(z => z.name)) + "]").Concat(s.DynamicAreas.Select(d => d.name)));
         }
 
         string Shown() => string.Join(" ", Tree.Nodes[0].Nodes.Cast<TreeNode>().OrderBy(n => n.Name == "Area")
@@ -210,7 +210,7 @@ namespace OBMEVAN.Tests
             Select(0);
             ScreenType st = GobalData.ScreenBuffer.Items[0];
             st.DisplayMode = displayMode;
-            st.Items1[0].AreaX = dynamicX;
+            st.DynamicAreas[0].AreaX = dynamicX;
             st.Items[1].is_checked = program3Checked;
             List<string> shown = Answer(DialogResult.OK, () => Click("toolStripButton15_Click"));
             Assert.Equal(sent, card.Pending());
@@ -244,7 +244,7 @@ namespace OBMEVAN.Tests
         {
             ScreenType s = Screen1;
             TreeNode n = Tree.Nodes[0];
-            return string.Join(" ", new[] { s.ScreenCheck, s.Items[0].is_checked, s.Items[1].is_checked, s.Items1[0].is_checked, n.StateImageIndex }
+            return string.Join(" ", new[] { s.ScreenCheck, s.Items[0].is_checked, s.Items[1].is_checked, s.DynamicAreas[0].is_checked, n.StateImageIndex }
                 .Concat(n.Nodes.Cast<TreeNode>().Select(c => c.StateImageIndex)));
         }
 

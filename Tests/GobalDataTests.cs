@@ -66,14 +66,14 @@ namespace OBMEVAN.Tests
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CHS");
             GobalData.n_nScreen n = GobalData.nScreen();
             var area = new GobalData();
-            area.xxx();
+            area.ReadAreaLists();
 
             Assert.Equal(14, n.Controller.Length); // one per card byte of Led5kTCP.Client's Com_card
             foreach (int[] perType in new[] { n.Hmax, n.Hmin, n.Wmax, n.Wmin, n.WH_list[0], n.WH_list[1], n.WH_list[2] })
                 Assert.Equal(n.Controller.Length, perType.Length);
             Assert.Same(n.WH_list[2], n.WH);
-            Assert.Equal(GobalData.allcatalog.GetString("Network communication"), n.ConnnectMode[2]);
-            Assert.NotEqual("Network communication", n.ConnnectMode[2]);
+            Assert.Equal(GobalData.allcatalog.GetString("Network communication"), n.ConnectMode[2]);
+            Assert.NotEqual("Network communication", n.ConnectMode[2]);
             Assert.Equal(10, area.nList.Count);
             Assert.Equal("Static", area.nList[0][0]);
             Assert.Equal("Automatic loop display", area.nList[4][0]);
@@ -86,9 +86,9 @@ namespace OBMEVAN.Tests
             doc.Load(Path.Combine(Application.StartupPath, "settings", "Type.xml"));
             int types = GobalData.nScreen().Controller.Length;
 
-            Assert.NotNull(GobalData.Get_DeviceFormDeviceIndex(doc, types - 1));
-            Assert.Null(GobalData.Get_DeviceFormDeviceIndex(doc, types));
-            Assert.Null(GobalData.Get_DeviceFormDeviceIndex(null, 0));
+            Assert.NotNull(GobalData.Get_DeviceFromDeviceIndex(doc, types - 1));
+            Assert.Null(GobalData.Get_DeviceFromDeviceIndex(doc, types));
+            Assert.Null(GobalData.Get_DeviceFromDeviceIndex(null, 0));
         }
 
         [Fact]
@@ -96,7 +96,7 @@ namespace OBMEVAN.Tests
         {
             GobalData.g_device_list_xml = null;
             GobalData.OnInitXml(IntPtr.Zero);
-            Assert.NotNull(GobalData.Get_DeviceFormDeviceIndex(GobalData.g_device_list_xml, 0));
+            Assert.NotNull(GobalData.Get_DeviceFromDeviceIndex(GobalData.g_device_list_xml, 0));
         }
 
         // WH 65536 and Wmax 2048 for every type: WH / colour planes / height, unless above Wmax.

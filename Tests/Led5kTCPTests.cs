@@ -99,7 +99,7 @@ namespace OBMEVAN.Tests
 
         void Zone(ScreenType st, string text)
         {
-            st.Items1.Add(new ScreenProgramAreaDynamic { is_checked = 1, Area = 1, AreaX = 16, AreaWidth = 64, AreaHeight = 16, Items = { new ScreenProgramAreaFileType { file = Text(text) } } });
+            st.DynamicAreas.Add(new ScreenProgramAreaDynamic { is_checked = 1, Area = 1, AreaX = 16, AreaWidth = 64, AreaHeight = 16, Items = { new ScreenProgramAreaFileType { file = Text(text) } } });
         }
 
         ScreenProgramType Program(ScreenType st, int id, string text)
@@ -117,7 +117,7 @@ namespace OBMEVAN.Tests
             string msg = "";
             switch (name)
             {
-                case "TCP": return Led5kTCP.TCP;
+                case "SendScreenParameters": return Led5kTCP.SendScreenParameters;
                 case "OnOff1": return (st, h) => Led5kTCP.OnOff(h, 1);
                 case "OnOff2": return (st, h) => Led5kTCP.OnOff(h, 2);
                 case "Ping": return (st, h) => Led5kTCP.Ping(h);
@@ -143,7 +143,7 @@ namespace OBMEVAN.Tests
                         p.ProgramYear = 1; p.YearON = "2024/01/31"; p.YearOFF = "2025/12/01";
                         return Led5kTCP.SendProgram(st, h);
                     };
-                case "SendLOGO": return (st, h) => { st.Items2.Add(new ScreenLOGO { name = "LOGO", Items = { new ScreenProgramAreaDynamic { Items = { new ScreenProgramAreaFileType { file = "logo.bmp" } } } } }); return Led5kTCP.SendLOGO(st, h); };
+                case "SendLOGO": return (st, h) => { st.Logos.Add(new ScreenLOGO { name = "LOGO", Items = { new ScreenProgramAreaDynamic { Items = { new ScreenProgramAreaFileType { file = "logo.bmp" } } } } }); return Led5kTCP.SendLOGO(st, h); };
                 case "DelLOGO": return (st, h) => Led5kTCP.DelLOGO(h);
                 case "Delete_dynamic": return (st, h) => Led5kTCP.Delete_dynamic(h);
                 case "Lock_Program": return (st, h) => Led5kTCP.Lock_Program(h, 1, 12).ToString();
@@ -157,7 +157,7 @@ namespace OBMEVAN.Tests
         }
 
         [Theory]
-        [InlineData("TCP", "OFS_SendScreenData 1 43303030 1 1 64 32 1 0 0 0 0 0 0 5 0 0", "Set screen reference successfully!")]
+        [InlineData("SendScreenParameters", "OFS_SendScreenData 1 43303030 1 1 64 32 1 0 0 0 0 0 0 5 0 0", "Set screen reference successfully!")]
         [InlineData("OnOff1", "SCREEN_ForceOnOff 1", "Forced boot success!")]
         [InlineData("OnOff2", "SCREEN_ForceOnOff 2", "Forced shutdown successful!")]
         [InlineData("Ping", "CON_PING", "Send the ping command successfully!")]

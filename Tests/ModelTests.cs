@@ -17,7 +17,7 @@ namespace OBMEVAN.Tests
             var program = new ScreenProgramType { name = "P1", ProgramID = 1, Items = new List<ScreenProgramAreaFont> { area } };
             var screen = new ScreenType { ScreenName = "S1", ScreenID = 1, IP = "127.0.0.1", Port = 5005 };
             screen.Items.Add(program);
-            screen.Items1.Add(new ScreenProgramAreaDynamic { AreaID = "Area", Area = 1 });
+            screen.DynamicAreas.Add(new ScreenProgramAreaDynamic { AreaID = "Area", Area = 1 });
             var file = new Screen();
             file.Items.Add(screen);
             return file;
@@ -36,7 +36,7 @@ namespace OBMEVAN.Tests
                 Assert.Same(root, screen.Parent);
                 Assert.Equal("S1", screen.DisplayName);
                 Assert.Equal("127.0.0.1", ((ScreenType)screen.DataType).IP);
-                Assert.Equal("Area", ((ScreenType)screen.DataType).Items1.Single().AreaID);
+                Assert.Equal("Area", ((ScreenType)screen.DataType).DynamicAreas.Single().AreaID);
                 AbstractTreeNode program = screen.Children.Single();
                 Assert.Equal("P1", program.DisplayName);
                 Assert.Equal("zone", program.Children.Single().DisplayName);

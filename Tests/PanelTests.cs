@@ -109,7 +109,7 @@ namespace OBMEVAN.Tests
         public void ProgramEditsLandInTheBufferAndTheFile()
         {
             var panel = new UCprogram();
-            panel.xml(frm);
+            panel.SetPreview(frm);
             panel.UC_program(programNode);
             var name = Get<TextBox>(panel, "textName");
             Assert.Equal("Program1", name.Text);
@@ -177,7 +177,7 @@ namespace OBMEVAN.Tests
         public void ProgramPanelEditsADynamicZoneThroughTheZoneEditor()
         {
             var panel = new UCprogram();
-            panel.xml(frm);
+            panel.SetPreview(frm);
             panel.UC_program(areaNode);
             var zone = Get<UCfontarea>(panel, "uCfontarea1");
             Assert.Equal("Dynamic1", Get<TextBox>(zone, "textName").Text);
@@ -185,8 +185,8 @@ namespace OBMEVAN.Tests
             Get<NumericUpDown>(zone, "numX").Value = 8;
             Get<ComboBox>(zone, "comboRun").SelectedIndex = 2;
 
-            Assert.Equal(new[] { 8, 2 }, new[] { Buffer.Items1[0].AreaX, Buffer.Items1[0].Run });
-            Assert.Equal(new[] { 8, 2 }, new[] { Saved.Items1[0].AreaX, Saved.Items1[0].Run });
+            Assert.Equal(new[] { 8, 2 }, new[] { Buffer.DynamicAreas[0].AreaX, Buffer.DynamicAreas[0].Run });
+            Assert.Equal(new[] { 8, 2 }, new[] { Saved.DynamicAreas[0].AreaX, Saved.DynamicAreas[0].Run });
             Assert.Equal(8, frm.Controls["Area1"].Left);
         }
 
@@ -197,7 +197,7 @@ namespace OBMEVAN.Tests
             File.WriteAllText(a, "first");
             File.WriteAllText(b, "second");
             var panel = new UCfontarea();
-            panel.fuyu(frm);
+            panel.SetPreview(frm);
             panel.UC_fontarea(zoneNode);
             Assert.Equal("Fonts1", Get<TextBox>(panel, "textName").Text);
             Assert.Equal("Move left", Get<ComboBox>(panel, "comboDisplayMode").Items[2]);
@@ -227,16 +227,16 @@ namespace OBMEVAN.Tests
         }
 
         [Fact]
-        public void AfterVisable0NothingIsWrittenAndTheNextBindRefillsTheListsInTheCurrentLanguage()
+        public void AfterBound0NothingIsWrittenAndTheNextBindRefillsTheListsInTheCurrentLanguage()
         {
             var panel = new UCprogram();
-            panel.xml(frm);
+            panel.SetPreview(frm);
             panel.UC_program(areaNode);
             var zone = Get<UCfontarea>(panel, "uCfontarea1");
 
-            panel.visable = 0;
+            panel.Bound = 0;
             Get<TextBox>(zone, "textName").Text = "";
-            Assert.Equal("Dynamic1", Buffer.Items1[0].name);
+            Assert.Equal("Dynamic1", Buffer.DynamicAreas[0].name);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("ja");
             panel.UC_program(areaNode);
 

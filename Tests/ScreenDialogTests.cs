@@ -78,7 +78,7 @@ namespace OBMEVAN.Tests
                 Assert.Equal((int)h.Value, added.h);
                 Assert.Equal("Program1", added.Items.Single().name);
                 Assert.Empty(added.Items[0].Items);
-                Assert.Empty(added.Items1);
+                Assert.Empty(added.DynamicAreas);
                 Assert.Equal(3, GobalData.ScreenBuffer.Items.Count);
             }
         }

@@ -28,7 +28,7 @@ namespace OBMEVAN.Tests
 
         public void Dispose()
         {
-            if (Server.stop)
+            if (Server.running)
                 Click("btn_StopServer_Click");
             form.Dispose();
             File.WriteAllText(srever, savedFile);
@@ -59,7 +59,7 @@ namespace OBMEVAN.Tests
             int port = FreePort();
             Get<NumericUpDown>("num_ServerPort").Value = port;
             Assert.Equal(GobalData.allcatalog.GetString("Set successfully!"), Click("btn_StartServer_Click"));
-            Assert.True(Server.stop);
+            Assert.True(Server.running);
 
             using (var card = new TcpClient("127.0.0.1", port))
             {
@@ -77,7 +77,7 @@ namespace OBMEVAN.Tests
             Assert.Equal(0u, Server.ref_hand("CARD1"));
 
             Click("btn_StopServer_Click");
-            Assert.False(Server.stop);
+            Assert.False(Server.running);
             Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
         }
 
@@ -89,7 +89,7 @@ namespace OBMEVAN.Tests
             Get<NumericUpDown>("num_ServerPort").Value = ((IPEndPoint)taken.LocalEndpoint).Port;
 
             Assert.Equal(GobalData.allcatalog.GetString("Setup failed!"), Click("btn_StartServer_Click"));
-            Assert.False(Server.stop);
+            Assert.False(Server.running);
             Assert.True(Get<Button>("btn_StartServer").Enabled);
             taken.Stop();
         }

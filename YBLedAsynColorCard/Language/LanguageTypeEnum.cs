@@ -96,7 +96,7 @@ namespace YBLedAsynColorCard.Language
         Turkish
     }
 
-    public class testread
+    public class LanguageTypeDescription
     {
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace YBLedAsynColorCard.Language
                 return LanguageTypeEnum.SimplifiedChinese;
             }
             foreach (LanguageTypeEnum language in Enum.GetValues(typeof(LanguageTypeEnum)))
-                if (testread.GetDescription(language) == culture.TwoLetterISOLanguageName)
+                if (LanguageTypeDescription.GetDescription(language) == culture.TwoLetterISOLanguageName)
                     return language;
             return LanguageTypeEnum.English;
         }
