@@ -135,11 +135,11 @@ namespace OBMEVAN
 		{
 			get
 			{
-				if (ScreenLOGO.serializer == null)
+				if (serializer == null)
 				{
-					ScreenLOGO.serializer = new System.Xml.Serialization.XmlSerializer(typeof(ScreenLOGO));
+					serializer = new XmlSerializer(typeof(ScreenLOGO));
 				}
-				return ScreenLOGO.serializer;
+				return serializer;
 			}
 		}
 
@@ -147,87 +147,79 @@ namespace OBMEVAN
 		{
 			StreamReader streamReader = null;
 			MemoryStream memoryStream = null;
-			string result;
 			try
 			{
 				memoryStream = new MemoryStream();
-				ScreenLOGO.Serializer.Serialize(memoryStream, this);
-				memoryStream.Seek(0L, SeekOrigin.Begin);
+				Serializer.Serialize(memoryStream, this);
+				memoryStream.Seek(0, SeekOrigin.Begin);
 				streamReader = new StreamReader(memoryStream);
-				result = streamReader.ReadToEnd();
+				return streamReader.ReadToEnd();
 			}
 			finally
 			{
 				if (streamReader != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					streamReader.Dispose();
 				}
 				if (memoryStream != null)
 				{
-					((IDisposable)memoryStream).Dispose();
+					memoryStream.Dispose();
 				}
 			}
-			return result;
 		}
 
 		public static bool Deserialize(string xml, out ScreenLOGO obj, out Exception exception)
 		{
 			exception = null;
 			obj = null;
-			bool result;
 			try
 			{
-				obj = ScreenLOGO.Deserialize(xml);
-				result = true;
+				obj = Deserialize(xml);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public static bool Deserialize(string xml, out ScreenLOGO obj)
 		{
 			Exception ex = null;
-			return ScreenLOGO.Deserialize(xml, out obj, out ex);
+			return Deserialize(xml, out obj, out ex);
 		}
 
 		public static ScreenLOGO Deserialize(string xml)
 		{
 			StringReader stringReader = null;
-			ScreenLOGO result;
 			try
 			{
 				stringReader = new StringReader(xml);
-				result = (ScreenLOGO)ScreenLOGO.Serializer.Deserialize(XmlReader.Create(stringReader));
+				return (ScreenLOGO)Serializer.Deserialize(XmlReader.Create(stringReader));
 			}
 			finally
 			{
 				if (stringReader != null)
 				{
-					((IDisposable)stringReader).Dispose();
+					stringReader.Dispose();
 				}
 			}
-			return result;
 		}
 
 		public virtual bool SaveToFile(string fileName, out Exception exception)
 		{
 			exception = null;
-			bool result;
 			try
 			{
 				this.SaveToFile(fileName);
-				result = true;
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public virtual void SaveToFile(string fileName)
@@ -245,7 +237,7 @@ namespace OBMEVAN
 			{
 				if (streamWriter != null)
 				{
-					((IDisposable)streamWriter).Dispose();
+					streamWriter.Dispose();
 				}
 			}
 		}
@@ -254,31 +246,28 @@ namespace OBMEVAN
 		{
 			exception = null;
 			obj = null;
-			bool result;
 			try
 			{
-				obj = ScreenLOGO.LoadFromFile(fileName);
-				result = true;
+				obj = LoadFromFile(fileName);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public static bool LoadFromFile(string fileName, out ScreenLOGO obj)
 		{
 			Exception ex = null;
-			return ScreenLOGO.LoadFromFile(fileName, out obj, out ex);
+			return LoadFromFile(fileName, out obj, out ex);
 		}
 
 		public static ScreenLOGO LoadFromFile(string fileName)
 		{
 			FileStream fileStream = null;
 			StreamReader streamReader = null;
-			ScreenLOGO result;
 			try
 			{
 				fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
@@ -286,20 +275,19 @@ namespace OBMEVAN
 				string xml = streamReader.ReadToEnd();
 				streamReader.Close();
 				fileStream.Close();
-				result = ScreenLOGO.Deserialize(xml);
+				return Deserialize(xml);
 			}
 			finally
 			{
 				if (fileStream != null)
 				{
-					((IDisposable)fileStream).Dispose();
+					fileStream.Dispose();
 				}
 				if (streamReader != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					streamReader.Dispose();
 				}
 			}
-			return result;
 		}
 	}
 }

@@ -208,11 +208,11 @@ namespace OBMEVAN
 		{
 			get
 			{
-				if (ScreenProgramAreaD2.serializer == null)
+				if (serializer == null)
 				{
-					ScreenProgramAreaD2.serializer = new System.Xml.Serialization.XmlSerializer(typeof(ScreenProgramAreaD2));
+					serializer = new XmlSerializer(typeof(ScreenProgramAreaD2));
 				}
-				return ScreenProgramAreaD2.serializer;
+				return serializer;
 			}
 		}
 
@@ -220,87 +220,79 @@ namespace OBMEVAN
 		{
 			StreamReader streamReader = null;
 			MemoryStream memoryStream = null;
-			string result;
 			try
 			{
 				memoryStream = new MemoryStream();
-				ScreenProgramAreaD2.Serializer.Serialize(memoryStream, this);
-				memoryStream.Seek(0L, SeekOrigin.Begin);
+				Serializer.Serialize(memoryStream, this);
+				memoryStream.Seek(0, SeekOrigin.Begin);
 				streamReader = new StreamReader(memoryStream);
-				result = streamReader.ReadToEnd();
+				return streamReader.ReadToEnd();
 			}
 			finally
 			{
 				if (streamReader != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					streamReader.Dispose();
 				}
 				if (memoryStream != null)
 				{
-					((IDisposable)memoryStream).Dispose();
+					memoryStream.Dispose();
 				}
 			}
-			return result;
 		}
 
 		public static bool Deserialize(string xml, out ScreenProgramAreaD2 obj, out Exception exception)
 		{
 			exception = null;
 			obj = null;
-			bool result;
 			try
 			{
-				obj = ScreenProgramAreaD2.Deserialize(xml);
-				result = true;
+				obj = Deserialize(xml);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public static bool Deserialize(string xml, out ScreenProgramAreaD2 obj)
 		{
 			Exception ex = null;
-			return ScreenProgramAreaD2.Deserialize(xml, out obj, out ex);
+			return Deserialize(xml, out obj, out ex);
 		}
 
 		public static ScreenProgramAreaD2 Deserialize(string xml)
 		{
 			StringReader stringReader = null;
-			ScreenProgramAreaD2 result;
 			try
 			{
 				stringReader = new StringReader(xml);
-				result = (ScreenProgramAreaD2)ScreenProgramAreaD2.Serializer.Deserialize(XmlReader.Create(stringReader));
+				return (ScreenProgramAreaD2)Serializer.Deserialize(XmlReader.Create(stringReader));
 			}
 			finally
 			{
 				if (stringReader != null)
 				{
-					((IDisposable)stringReader).Dispose();
+					stringReader.Dispose();
 				}
 			}
-			return result;
 		}
 
 		public virtual bool SaveToFile(string fileName, out Exception exception)
 		{
 			exception = null;
-			bool result;
 			try
 			{
 				this.SaveToFile(fileName);
-				result = true;
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public virtual void SaveToFile(string fileName)
@@ -318,7 +310,7 @@ namespace OBMEVAN
 			{
 				if (streamWriter != null)
 				{
-					((IDisposable)streamWriter).Dispose();
+					streamWriter.Dispose();
 				}
 			}
 		}
@@ -327,31 +319,28 @@ namespace OBMEVAN
 		{
 			exception = null;
 			obj = null;
-			bool result;
 			try
 			{
-				obj = ScreenProgramAreaD2.LoadFromFile(fileName);
-				result = true;
+				obj = LoadFromFile(fileName);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public static bool LoadFromFile(string fileName, out ScreenProgramAreaD2 obj)
 		{
 			Exception ex = null;
-			return ScreenProgramAreaD2.LoadFromFile(fileName, out obj, out ex);
+			return LoadFromFile(fileName, out obj, out ex);
 		}
 
 		public static ScreenProgramAreaD2 LoadFromFile(string fileName)
 		{
 			FileStream fileStream = null;
 			StreamReader streamReader = null;
-			ScreenProgramAreaD2 result;
 			try
 			{
 				fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
@@ -359,20 +348,19 @@ namespace OBMEVAN
 				string xml = streamReader.ReadToEnd();
 				streamReader.Close();
 				fileStream.Close();
-				result = ScreenProgramAreaD2.Deserialize(xml);
+				return Deserialize(xml);
 			}
 			finally
 			{
 				if (fileStream != null)
 				{
-					((IDisposable)fileStream).Dispose();
+					fileStream.Dispose();
 				}
 				if (streamReader != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					streamReader.Dispose();
 				}
 			}
-			return result;
 		}
 	}
 }

@@ -226,11 +226,11 @@ namespace OBMEVAN
 		{
 			get
 			{
-				if (ScreenProgramAreaDynamic.serializer == null)
+				if (serializer == null)
 				{
-					ScreenProgramAreaDynamic.serializer = new System.Xml.Serialization.XmlSerializer(typeof(ScreenProgramAreaDynamic));
+					serializer = new XmlSerializer(typeof(ScreenProgramAreaDynamic));
 				}
-				return ScreenProgramAreaDynamic.serializer;
+				return serializer;
 			}
 		}
 
@@ -238,87 +238,79 @@ namespace OBMEVAN
 		{
 			StreamReader streamReader = null;
 			MemoryStream memoryStream = null;
-			string result;
 			try
 			{
 				memoryStream = new MemoryStream();
-				ScreenProgramAreaDynamic.Serializer.Serialize(memoryStream, this);
-				memoryStream.Seek(0L, SeekOrigin.Begin);
+				Serializer.Serialize(memoryStream, this);
+				memoryStream.Seek(0, SeekOrigin.Begin);
 				streamReader = new StreamReader(memoryStream);
-				result = streamReader.ReadToEnd();
+				return streamReader.ReadToEnd();
 			}
 			finally
 			{
 				if (streamReader != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					streamReader.Dispose();
 				}
 				if (memoryStream != null)
 				{
-					((IDisposable)memoryStream).Dispose();
+					memoryStream.Dispose();
 				}
 			}
-			return result;
 		}
 
 		public static bool Deserialize(string xml, out ScreenProgramAreaDynamic obj, out Exception exception)
 		{
 			exception = null;
 			obj = null;
-			bool result;
 			try
 			{
-				obj = ScreenProgramAreaDynamic.Deserialize(xml);
-				result = true;
+				obj = Deserialize(xml);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public static bool Deserialize(string xml, out ScreenProgramAreaDynamic obj)
 		{
 			Exception ex = null;
-			return ScreenProgramAreaDynamic.Deserialize(xml, out obj, out ex);
+			return Deserialize(xml, out obj, out ex);
 		}
 
 		public static ScreenProgramAreaDynamic Deserialize(string xml)
 		{
 			StringReader stringReader = null;
-			ScreenProgramAreaDynamic result;
 			try
 			{
 				stringReader = new StringReader(xml);
-				result = (ScreenProgramAreaDynamic)ScreenProgramAreaDynamic.Serializer.Deserialize(XmlReader.Create(stringReader));
+				return (ScreenProgramAreaDynamic)Serializer.Deserialize(XmlReader.Create(stringReader));
 			}
 			finally
 			{
 				if (stringReader != null)
 				{
-					((IDisposable)stringReader).Dispose();
+					stringReader.Dispose();
 				}
 			}
-			return result;
 		}
 
 		public virtual bool SaveToFile(string fileName, out Exception exception)
 		{
 			exception = null;
-			bool result;
 			try
 			{
 				this.SaveToFile(fileName);
-				result = true;
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public virtual void SaveToFile(string fileName)
@@ -336,7 +328,7 @@ namespace OBMEVAN
 			{
 				if (streamWriter != null)
 				{
-					((IDisposable)streamWriter).Dispose();
+					streamWriter.Dispose();
 				}
 			}
 		}
@@ -345,31 +337,28 @@ namespace OBMEVAN
 		{
 			exception = null;
 			obj = null;
-			bool result;
 			try
 			{
-				obj = ScreenProgramAreaDynamic.LoadFromFile(fileName);
-				result = true;
+				obj = LoadFromFile(fileName);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				result = false;
+				return false;
 			}
-			return result;
 		}
 
 		public static bool LoadFromFile(string fileName, out ScreenProgramAreaDynamic obj)
 		{
 			Exception ex = null;
-			return ScreenProgramAreaDynamic.LoadFromFile(fileName, out obj, out ex);
+			return LoadFromFile(fileName, out obj, out ex);
 		}
 
 		public static ScreenProgramAreaDynamic LoadFromFile(string fileName)
 		{
 			FileStream fileStream = null;
 			StreamReader streamReader = null;
-			ScreenProgramAreaDynamic result;
 			try
 			{
 				fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
@@ -377,20 +366,19 @@ namespace OBMEVAN
 				string xml = streamReader.ReadToEnd();
 				streamReader.Close();
 				fileStream.Close();
-				result = ScreenProgramAreaDynamic.Deserialize(xml);
+				return Deserialize(xml);
 			}
 			finally
 			{
 				if (fileStream != null)
 				{
-					((IDisposable)fileStream).Dispose();
+					fileStream.Dispose();
 				}
 				if (streamReader != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					streamReader.Dispose();
 				}
 			}
-			return result;
 		}
 	}
 }
