@@ -167,8 +167,8 @@ namespace OBMEVAN
 		private void btn_Read_Click(object sender, EventArgs e)
 		{
 			ScreenType st = this.Save();
-			byte[] ScreenStatus = new byte[512];
-			this.StatusLabel_Tips.Text = ScreenCommand.Run(st, hand => Led5kTCP.ReadScreen(hand, ScreenStatus, ScreenStatus.Length, st));
+			byte[] status = new byte[512];
+			this.StatusLabel_Tips.Text = ScreenCommand.Run(st, hand => Led5kTCP.ReadScreen(hand, status, status.Length, st));
 		}
 
 		private void btn_IP_Click(object sender, EventArgs e)

@@ -46,11 +46,11 @@ namespace OBMEVAN
 		/// A level-2 node: its Name is the AreaID, its parent's the ProgramID, its grandparent's
 		/// the ScreenID.
 		/// </summary>
-		public void UC_fontarea(TreeNode e)
+		public void UC_fontarea(TreeNode treeNode)
 		{
-			ScreenType screen = GobalData.ScreenBuffer.Items.First(s => s.ScreenID.ToString() == e.Parent.Parent.Name);
-			ScreenProgramType program = screen.Items.First(p => p.ProgramID.ToString() == e.Parent.Name);
-			Bind(program.Items.First(a => a.AreaID.ToString() == e.Name), e);
+			ScreenType screen = GobalData.ScreenBuffer.Items.First(s => s.ScreenID.ToString() == treeNode.Parent.Parent.Name);
+			ScreenProgramType program = screen.Items.First(p => p.ProgramID.ToString() == treeNode.Parent.Name);
+			Bind(program.Items.First(a => a.AreaID.ToString() == treeNode.Name), treeNode);
 		}
 
 		/// <summary>

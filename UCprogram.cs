@@ -45,17 +45,17 @@ namespace OBMEVAN
 		/// A level-1 node: its parent's Name is the ScreenID, its own the ProgramID, or "Area" for
 		/// a dynamic zone, which is found by its name (the node's Text).
 		/// </summary>
-		public void UC_program(TreeNode e)
+		public void UC_program(TreeNode treeNode)
 		{
-			screen = GobalData.ScreenBuffer.Items.First(s => s.ScreenID.ToString() == e.Parent.Name);
-			node = e;
-			panelProgram.Visible = e.Name != "Area";
-			uCfontarea1.Visible = e.Name == "Area";
-			if (e.Name == "Area") {
-				uCfontarea1.Bind(screen.DynamicAreas.First(a => a.name == e.Text), e);
+			screen = GobalData.ScreenBuffer.Items.First(s => s.ScreenID.ToString() == treeNode.Parent.Name);
+			node = treeNode;
+			panelProgram.Visible = treeNode.Name != "Area";
+			uCfontarea1.Visible = treeNode.Name == "Area";
+			if (treeNode.Name == "Area") {
+				uCfontarea1.Bind(screen.DynamicAreas.First(a => a.name == treeNode.Text), treeNode);
 				return;
 			}
-			program = screen.Items.First(p => p.ProgramID.ToString() == e.Name);
+			program = screen.Items.First(p => p.ProgramID.ToString() == treeNode.Name);
 			bound = 0;
 			labelTips.Text = "";
 			textName.Text = program.name;

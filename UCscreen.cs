@@ -27,9 +27,9 @@ namespace OBMEVAN
 		/// by its value. The sets are in the order of values below: serial, GPRS, network direct
 		/// (Net 0), network fixed IP (Net 1), WiFi AP (WiFiType 0), WiFi STA (WiFiType 1), 4G.
 		/// </summary>
-		public void UC_Screen(TreeNode e)
+		public void UC_Screen(TreeNode treeNode)
 		{
-			ScreenType s = GobalData.ScreenBuffer.Items.First(x => x.ScreenID.ToString() == e.Name);
+			ScreenType s = GobalData.ScreenBuffer.Items.First(x => x.ScreenID.ToString() == treeNode.Name);
 			GobalData.n_nScreen nS = GobalData.nScreen();
 			labelController.Text = nS.Controller[s.DeviceType];
 			labelSize.Text = s.w + "*" + s.h;
