@@ -83,7 +83,7 @@ namespace OBMEVAN
 				this.StatusLabel_Tips.Text = GobalData.allcatalog.GetString("Screen name cannot be empty");
 				return;
 			}
-			// The new screen keeps the template's program without its text zone, as addprogram
+			// The new screen keeps the template's program without its text zone, as AddProgram
 			// does, and none of the template's dynamic zones.
 			this.screen.Items[0].Items.Clear();
 			this.screen.DynamicAreas.Clear();

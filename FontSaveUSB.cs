@@ -73,8 +73,8 @@ namespace OBMEVAN
 				// copy with the same name is kept.
 				if (!File.Exists(Application.StartupPath + "\\" + newFilePath))
 				{
-					FileInfo targetDir = new FileInfo(ofd.FileName);
-					targetDir.CopyTo(Application.StartupPath + "\\" + newFilePath, true);
+					FileInfo sourceFile = new FileInfo(ofd.FileName);
+					sourceFile.CopyTo(Application.StartupPath + "\\" + newFilePath, true);
 				}
 				int n = this.dataGV_Font.Rows.Add();
 				this.dataGV_Font.Rows[n].Cells[0].Value = true;
@@ -90,33 +90,27 @@ namespace OBMEVAN
 
 		private void FontSaveUSB_Load(object sender, EventArgs e)
 		{
-			string str_XmlFile = Application.StartupPath + "\\FontFile\\Font.xml";
-			XmlDocument newXmlDoc = new XmlDocument();
-			newXmlDoc.Load(str_XmlFile);
+			string xmlFile = Application.StartupPath + "\\FontFile\\Font.xml";
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(xmlFile);
 			// Requires FontFile\Font.xml with a Font_file root; each entry's children go flag,
 			// file, name, width, height, encoding.
-			XmlNode nodeFilepath = newXmlDoc.SelectSingleNode("Font_file");
-			XmlNodeList nodePathList = nodeFilepath.ChildNodes;
-			foreach (XmlElement pathElement in nodePathList)
+			XmlNode root = xmlDoc.SelectSingleNode("Font_file");
+			foreach (XmlElement fontElement in root.ChildNodes)
 			{
 				// Only entries whose first child parses to 0 are listed; a non-numeric value
 				// throws.
-				if (int.Parse(pathElement.ChildNodes[0].InnerText) != 0)
+				if (int.Parse(fontElement.ChildNodes[0].InnerText) != 0)
 				{
 					continue;
 				}
 				int n = this.dataGV_Font.Rows.Add();
 				this.dataGV_Font.Rows[n].Cells[0].Value = true;
-				string newfileName = pathElement.ChildNodes[1].InnerText;
-				this.dataGV_Font.Rows[n].Cells[1].Value = newfileName;
-				string newname = pathElement.ChildNodes[2].InnerText;
-				this.dataGV_Font.Rows[n].Cells[2].Value = newname;
-				int width = int.Parse(pathElement.ChildNodes[3].InnerText);
-				this.dataGV_Font.Rows[n].Cells[3].Value = width;
-				int height = int.Parse(pathElement.ChildNodes[4].InnerText);
-				this.dataGV_Font.Rows[n].Cells[4].Value = height;
-				string encoding = pathElement.ChildNodes[5].InnerText;
-				this.dataGV_Font.Rows[n].Cells[5].Style.NullValue = encoding;
+				this.dataGV_Font.Rows[n].Cells[1].Value = fontElement.ChildNodes[1].InnerText;
+				this.dataGV_Font.Rows[n].Cells[2].Value = fontElement.ChildNodes[2].InnerText;
+				this.dataGV_Font.Rows[n].Cells[3].Value = int.Parse(fontElement.ChildNodes[3].InnerText);
+				this.dataGV_Font.Rows[n].Cells[4].Value = int.Parse(fontElement.ChildNodes[4].InnerText);
+				this.dataGV_Font.Rows[n].Cells[5].Style.NullValue = fontElement.ChildNodes[5].InnerText;
 			}
 		}
 
@@ -131,31 +125,29 @@ namespace OBMEVAN
 		{
 			try
 			{
-				string newBinPath = null;
+				string binFolder = null;
 				if (this.cmb_directory.SelectedIndex >= 0)
 				{
-					newBinPath = this.cmb_directory.Items[this.cmb_directory.SelectedIndex].ToString();
+					binFolder = this.cmb_directory.Items[this.cmb_directory.SelectedIndex].ToString();
 				}
-				if (newBinPath != null)
+				if (binFolder != null)
 				{
 					// Drive names from GetLogicalDrives end with a separator on Windows ("C:\")
 					// but not under Mono ("/media/usb"); Path.Combine puts the folder inside either.
-					newBinPath = Path.Combine(newBinPath, "onbonbx");
-					if (!Directory.Exists(newBinPath))
+					binFolder = Path.Combine(binFolder, "onbonbx");
+					if (!Directory.Exists(binFolder))
 					{
-						Directory.CreateDirectory(newBinPath);
+						Directory.CreateDirectory(binFolder);
 					}
 					else
 					{
-						DATA.DeleteFolder(newBinPath);
-						Directory.CreateDirectory(newBinPath);
+						DATA.DeleteFolder(binFolder);
+						Directory.CreateDirectory(binFolder);
 					}
 					DATA.FontDatalist.Clear();
 					DATA.FontFile.Clear();
-					int TatalLen = 0;
-					int i = 0;
-					int loopTo = this.dataGV_Font.Rows.Count - 1;
-					for (i = 0; i <= loopTo; i++)
+					int totalLen = 0;
+					for (int i = 0; i < this.dataGV_Font.Rows.Count; i++)
 					{
 						DataGridViewRow row = this.dataGV_Font.Rows[i];
 						// EditedFormattedValue also picks up a tick that has not been committed
@@ -163,101 +155,77 @@ namespace OBMEVAN
 						if ((bool)row.Cells["C_Check"].EditedFormattedValue)
 						{
 							FileStream fileStream = new FileStream(Application.StartupPath + "\\" + row.Cells[1].Value.ToString(), FileMode.Open);
-							byte[] fontDataSend = new byte[fileStream.Length];
-							int fileSize;
+							byte[] fontBytes = new byte[fileStream.Length];
+							int bytesRead;
 							do
 							{
-								fileSize = fileStream.Read(fontDataSend, 0, fontDataSend.Length);
+								bytesRead = fileStream.Read(fontBytes, 0, fontBytes.Length);
 							}
-							while (fileSize != 0);
+							while (bytesRead != 0);
 							fileStream.Close();
 							DATA.FontData fontData = default(DATA.FontData);
 							fontData.FontName = Encoding.GetEncoding("gb2312").GetBytes(row.Cells[2].Value.ToString());
 							// A 1000-byte font file gives a FontLen of 1014.
-							fontData.FontLen = fontDataSend.Length + 14;
+							fontData.FontLen = fontBytes.Length + 14;
 							// The first letter found, checked in the order E, O, T, K, decides the
 							// type: "E000" gives 0, "O001" gives 1, "OE1" gives 0, and a name with
 							// none of them gives 0.
-							bool flag = row.Cells[2].Value.ToString().Contains("E");
-							if (flag)
+							if (row.Cells[2].Value.ToString().Contains("E"))
 							{
 								fontData.FontType = 0;
 							}
+							else if (row.Cells[2].Value.ToString().Contains("O"))
+							{
+								fontData.FontType = 1;
+							}
+							else if (row.Cells[2].Value.ToString().Contains("T"))
+							{
+								fontData.FontType = 2;
+							}
+							else if (row.Cells[2].Value.ToString().Contains("K"))
+							{
+								fontData.FontType = 3;
+							}
 							else
 							{
-								bool flag2 = row.Cells[2].Value.ToString().Contains("O");
-								if (flag2)
-								{
-									fontData.FontType = 1;
-								}
-								else
-								{
-									bool flag3 = row.Cells[2].Value.ToString().Contains("T");
-									if (flag3)
-									{
-										fontData.FontType = 2;
-									}
-									else
-									{
-										bool flag4 = row.Cells[2].Value.ToString().Contains("K");
-										if (flag4)
-										{
-											fontData.FontType = 3;
-										}
-										else
-										{
-											fontData.FontType = 0;
-										}
-									}
-								}
+								fontData.FontType = 0;
 							}
 							fontData.FontLanguage = 0;
 							fontData.FontTypeface = 0;
 							fontData.FontCode = 0;
 							// "AscII" or any unlisted text gives FontCode 0.
-							bool flag5 = row.Cells[5].EditedFormattedValue.Equals("GB2312");
-							if (flag5)
+							if (row.Cells[5].EditedFormattedValue.Equals("GB2312"))
 							{
 								fontData.FontCode = 1;
 							}
+							else if (row.Cells[5].EditedFormattedValue.Equals("GBK"))
+							{
+								fontData.FontCode = 2;
+							}
+							else if (row.Cells[5].EditedFormattedValue.Equals("Unicode"))
+							{
+								fontData.FontCode = 3;
+							}
 							else
 							{
-								bool flag6 = row.Cells[5].EditedFormattedValue.Equals("GBK");
-								if (flag6)
-								{
-									fontData.FontCode = 2;
-								}
-								else
-								{
-									bool flag7 = row.Cells[5].EditedFormattedValue.Equals("Unicode");
-									if (flag7)
-									{
-										fontData.FontCode = 3;
-									}
-									else
-									{
-										fontData.FontCode = 0;
-									}
-								}
+								fontData.FontCode = 0;
 							}
-							int newWidth = int.Parse(row.Cells[3].Value.ToString());
-							int newHeight = int.Parse(row.Cells[4].Value.ToString());
+							int width = int.Parse(row.Cells[3].Value.ToString());
+							int height = int.Parse(row.Cells[4].Value.ToString());
 							// Values above 255 wrap modulo 256, so a width of 300 is stored as 44.
-							fontData.FontWidth = (byte) newWidth;
-							fontData.FontHeight = (byte) newHeight;
+							fontData.FontWidth = (byte) width;
+							fontData.FontHeight = (byte) height;
 							// Each address is the sum of the FontLen values of the earlier
 							// selected rows; lengths 1014 and 2014 give addresses 0, 1014 and
 							// 3028.
-							bool flag8 = DATA.FontDatalist.Count > 0;
-							if (flag8)
+							if (DATA.FontDatalist.Count > 0)
 							{
-								TatalLen += DATA.FontDatalist[DATA.FontDatalist.Count - 1].FontLen;
-								fontData.FontAddr = TatalLen;
+								totalLen += DATA.FontDatalist[DATA.FontDatalist.Count - 1].FontLen;
+								fontData.FontAddr = totalLen;
 							}
 							else
 							{
 								fontData.FontAddr = 0;
-								TatalLen += fontData.FontAddr;
 							}
 							byte[] newByte = new byte[10];
 							for (int j = 0; j < 10; j++)
@@ -269,43 +237,41 @@ namespace OBMEVAN
 							DATA.ZK_font font = new DATA.ZK_font();
 							font.pZK_FontData.FontType = 4;
 							font.pZK_FontData.FontName = fontData.FontName;
-							font.pZK_FontData.FontLen = fontDataSend.Length + 14;
-							font.pZK_FontData.FontWidth = (byte) newWidth;
-							font.pZK_FontData.FontHeight = (byte) newHeight;
+							font.pZK_FontData.FontLen = fontBytes.Length + 14;
+							font.pZK_FontData.FontWidth = (byte) width;
+							font.pZK_FontData.FontHeight = (byte) height;
 							// The data record is the font file bytes with FontCode appended as one
 							// trailing byte.
-							byte[] newdataSendByte = new byte[fontDataSend.Length + 1];
-							Array.Copy(fontDataSend, newdataSendByte, fontDataSend.Length);
-							newdataSendByte[fontDataSend.Length] = fontData.FontCode;
-							font.pFontData = newdataSendByte;
+							byte[] dataRecord = new byte[fontBytes.Length + 1];
+							Array.Copy(fontBytes, dataRecord, fontBytes.Length);
+							dataRecord[fontBytes.Length] = fontData.FontCode;
+							font.pFontData = dataRecord;
 							DATA.FontFile.Add(font);
 						}
 					}
-					string confBinPath = newBinPath + @"\conf.bin";
-					string dataBinPatn = newBinPath + @"\data.bin";
+					string confBinPath = binFolder + @"\conf.bin";
+					string dataBinPath = binFolder + @"\data.bin";
 
-					FileStream confStream;
 					// Opening a StreamWriter with append false empties the file, so the
 					// OpenOrCreate stream that follows leaves no bytes from an older, longer file.
 					using (StreamWriter confW = new StreamWriter(confBinPath, false, Encoding.Unicode))
 					{
 						confW.Close();
-						byte[] newByteData = DATA.SaveConf_Font(DATA.FontDatalist);
-						MemoryStream stream = new MemoryStream(newByteData);
-						using (confStream = new FileStream(confBinPath, FileMode.OpenOrCreate))
+						byte[] bytes = DATA.SaveConf_Font(DATA.FontDatalist);
+						MemoryStream stream = new MemoryStream(bytes);
+						using (FileStream confStream = new FileStream(confBinPath, FileMode.OpenOrCreate))
 						{
 							stream.WriteTo(confStream);
 							stream.Close();
 							confStream.Close();
 						}
 					}
-					FileStream dataStream = null;
-					using (StreamWriter confW = new StreamWriter(dataBinPatn, false, Encoding.Unicode))
+					using (StreamWriter dataW = new StreamWriter(dataBinPath, false, Encoding.Unicode))
 					{
-						confW.Close();
-						byte[] newByteData = DATA.SaveFont(DATA.FontFile);
-						MemoryStream stream = new MemoryStream(newByteData);
-						using (dataStream = new FileStream(dataBinPatn, FileMode.OpenOrCreate))
+						dataW.Close();
+						byte[] bytes = DATA.SaveFont(DATA.FontFile);
+						MemoryStream stream = new MemoryStream(bytes);
+						using (FileStream dataStream = new FileStream(dataBinPath, FileMode.OpenOrCreate))
 						{
 							stream.WriteTo(dataStream);
 							stream.Close();
@@ -321,7 +287,7 @@ namespace OBMEVAN
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -329,21 +295,19 @@ namespace OBMEVAN
 		{
 			// The drive list is rebuilt on every tick so drives that are plugged in or removed
 			// show up.
-			bool flag = this.timer1.Interval == 1000;
-			if (flag)
+			if (this.timer1.Interval == 1000)
 			{
-				string[] str = Environment.GetLogicalDrives();
-				bool flag2 = this.cmb_directory.Items.Count > 0 && str.Length > 0;
-				if (flag2)
+				string[] drives = Environment.GetLogicalDrives();
+				if (this.cmb_directory.Items.Count > 0 && drives.Length > 0)
 				{
-					this.cmb_directory.DataSource = str;
+					this.cmb_directory.DataSource = drives;
 					// FindStringExact returns -1 when the remembered drive is gone, which leaves
 					// nothing selected, and the save then asks for a drive.
 					this.cmb_directory.SelectedIndex = this.cmb_directory.FindStringExact(FontSaveUSB.USB);
 				}
 				else
 				{
-					this.cmb_directory.DataSource = str;
+					this.cmb_directory.DataSource = drives;
 					// On the first tick the list is still empty: the remembered drive is selected
 					// again, else the first drive is selected and remembered.
 					this.cmb_directory.SelectedIndex = Math.Max(0, this.cmb_directory.FindStringExact(FontSaveUSB.USB));

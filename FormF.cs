@@ -85,17 +85,17 @@ namespace OBMEVAN
 			byte[] name = Encoding.Default.GetBytes(Path.GetFileNameWithoutExtension(this.txt_File.Text));
 			this.StatusLabel_Tips.Text = ScreenCommand.Run(GobalData.ScreenBuffer.Items[GobalData.index_screen], hand =>
 			{
-				bool bl = false;
-				string str = Led5kTCP.SendFirmWare(hand, name, data, data.Length, this.CloseFunc, ref bl);
+				bool loaded = false;
+				string result = Led5kTCP.SendFirmWare(hand, name, data, data.Length, this.ShowProgress, ref loaded);
 				// Only a firmware the card accepted is activated.
-				return bl ? Led5kTCP.FirmwareActivate(hand, name) : str;
+				return loaded ? Led5kTCP.FirmwareActivate(hand, name) : result;
 			});
 		}
 
 		/// <summary>
 		/// The SDK's progress callback: sendlen of total bytes sent.
 		/// </summary>
-		private void CloseFunc(int total, int sendlen)
+		private void ShowProgress(int total, int sendlen)
 		{
 			this.progressBar1.Maximum = total;
 			this.progressBar1.Value = sendlen;

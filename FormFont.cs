@@ -75,18 +75,18 @@ namespace OBMEVAN
 		private void btn_Check_Click(object sender, EventArgs e)
 		{
 			byte[] fontStatus = new byte[512];
-			bool bl = false;
-			this.StatusLabel_Tips.Text = ScreenCommand.Run(GobalData.ScreenBuffer.Items[this.index], hand => Led5kTCP.ReadFont(hand, ref fontStatus, ref bl));
-			if (bl)
+			bool readOk = false;
+			this.StatusLabel_Tips.Text = ScreenCommand.Run(GobalData.ScreenBuffer.Items[this.index], hand => Led5kTCP.ReadFont(hand, ref fontStatus, ref readOk));
+			if (readOk)
 			{
 				// The read-back is the number of fonts, then one DATA.FontData record per font,
 				// its 4-byte name first.
-				int size = Marshal.SizeOf(typeof(DATA.FontData));
+				int recordSize = Marshal.SizeOf(typeof(DATA.FontData));
 				this.txt_Number.Text = fontStatus[0].ToString();
 				this.lst_Font.Items.Clear();
 				for (int i = 0; i < fontStatus[0]; i++)
 				{
-					this.lst_Font.Items.Add(Encoding.Default.GetString(fontStatus, 1 + i * size, 4).TrimEnd('\0'));
+					this.lst_Font.Items.Add(Encoding.Default.GetString(fontStatus, 1 + i * recordSize, 4).TrimEnd('\0'));
 				}
 			}
 		}
@@ -112,13 +112,13 @@ namespace OBMEVAN
 			byte[] name = Encoding.Default.GetBytes(this.txt_FontName.Text);
 			// The encoding index is FontSaveUSB's FontCode: AscII 0, GB2312 1, GBK 2, Unicode 3.
 			this.StatusLabel_Tips.Text = ScreenCommand.Run(GobalData.ScreenBuffer.Items[this.index], hand => Led5kTCP.Font(hand, name,
-				(byte)this.num_Width.Value, (byte)this.num_Height.Value, data, data.Length, (byte)this.cmb_Encode.SelectedIndex, this.CloseFunc));
+				(byte)this.num_Width.Value, (byte)this.num_Height.Value, data, data.Length, (byte)this.cmb_Encode.SelectedIndex, this.ShowProgress));
 		}
 
 		/// <summary>
 		/// The SDK's progress callback: sendlen of total bytes sent.
 		/// </summary>
-		private void CloseFunc(int total, int sendlen)
+		private void ShowProgress(int total, int sendlen)
 		{
 			this.progressBar1.Maximum = total;
 			this.progressBar1.Value = sendlen;

@@ -65,8 +65,7 @@ namespace OBMEVAN
 		{
 			// Callbacks left over from an earlier run are cleared before the new server starts.
 			Server.cards.Clear();
-			bool flag = Led5kSDK.StartGprsServer((uint)this.num_ServerPort.Value, Server.callBack, Server.callBackLedClose);
-			if (flag)
+			if (Led5kSDK.StartGprsServer((uint)this.num_ServerPort.Value, Server.callBack, Server.callBackLedClose))
 			{
 				Server.running = true;
 				Server.Run();
@@ -101,13 +100,11 @@ namespace OBMEVAN
 			ManagementObjectCollection moc = mc.GetInstances();
 			foreach (ManagementObject mo in moc)
 			{
-				bool flag = Convert.ToBoolean(mo["ipEnabled"]);
-				if (flag)
+				if (Convert.ToBoolean(mo["ipEnabled"]))
 				{
 					// The first address of the first IP-enabled adapter is used; setting Text
 					// saves it through txt_ServerIP_TextChanged.
-					string ipv4_address = (mo["IPAddress"] as string[])[0];
-					this.txt_ServerIP.Text = ipv4_address;
+					this.txt_ServerIP.Text = (mo["IPAddress"] as string[])[0];
 					break;
 				}
 			}
@@ -115,33 +112,27 @@ namespace OBMEVAN
 
 		private void num_ServerPort_ValueChanged(object sender, EventArgs e)
 		{
-			checked
-			{
-				Server.ServerPort = (uint)this.num_ServerPort.Value;
-				// Srever.xml must exist and contain a ServerPort element, otherwise this throws.
-				XDocument xml = XDocument.Load(Application.StartupPath + "\\settings\\Srever.xml");
-				XElement ServerPort_ = xml.Descendants("ServerPort").FirstOrDefault<XElement>();
-				ServerPort_.Value = this.num_ServerPort.Value.ToString();
-				// FileMode.Create truncates, so a shorter document leaves no bytes from the old
-				// one.
-				FileStream stream = new FileStream(Application.StartupPath + "\\settings\\Srever.xml", FileMode.Create);
-				xml.Save(stream);
-				stream.Close();
-			}
+			Server.ServerPort = (uint)this.num_ServerPort.Value;
+			// Srever.xml must exist and contain a ServerPort element, otherwise this throws.
+			XDocument xml = XDocument.Load(Application.StartupPath + "\\settings\\Srever.xml");
+			XElement portElement = xml.Descendants("ServerPort").FirstOrDefault();
+			portElement.Value = this.num_ServerPort.Value.ToString();
+			// FileMode.Create truncates, so a shorter document leaves no bytes from the old
+			// one.
+			FileStream stream = new FileStream(Application.StartupPath + "\\settings\\Srever.xml", FileMode.Create);
+			xml.Save(stream);
+			stream.Close();
 		}
 
 		private void txt_ServerIP_TextChanged(object sender, EventArgs e)
 		{
-			checked
-			{
-				Server.ServerIP = this.txt_ServerIP.Text;
-				XDocument xml = XDocument.Load(Application.StartupPath + "\\settings\\Srever.xml");
-				XElement ServerIP_ = xml.Descendants("ServerIP").FirstOrDefault<XElement>();
-				ServerIP_.Value = this.txt_ServerIP.Text;
-				FileStream stream = new FileStream(Application.StartupPath + "\\settings\\Srever.xml", FileMode.Create);
-				xml.Save(stream);
-				stream.Close();
-			}
+			Server.ServerIP = this.txt_ServerIP.Text;
+			XDocument xml = XDocument.Load(Application.StartupPath + "\\settings\\Srever.xml");
+			XElement ipElement = xml.Descendants("ServerIP").FirstOrDefault();
+			ipElement.Value = this.txt_ServerIP.Text;
+			FileStream stream = new FileStream(Application.StartupPath + "\\settings\\Srever.xml", FileMode.Create);
+			xml.Save(stream);
+			stream.Close();
 		}
 
 		protected override void Dispose(bool disposing)
