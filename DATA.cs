@@ -42,13 +42,13 @@ namespace OBMEVAN
             public byte[] FontReserved;          //  保留   10字节
         }
         //字库文件数据结构  
+        /// <summary>
+        /// Packed to 11 bytes (1+4+4+1+1); SaveFont copies exactly these 11 bytes in front of
+        /// each font's data.
+        /// </summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct ZK_FontData                   //字库数据结构 
         {
-            /// <summary>
-            /// Packed to 11 bytes (1+4+4+1+1); SaveFont copies exactly these 11 bytes in front of
-            /// each font's data.
-            /// </summary>
             public byte FontType;              //字库类型
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
             public byte[] FontName;               //字库名字，不包括后缀名
@@ -88,23 +88,23 @@ namespace OBMEVAN
             {
                 conf_tag[i] = 0x00;
             }
-            byte[] FontData1 = Computer_FontData(pFontDatalist);      //压入字库数据   
-            byte[] FirmWareData = Computer_FirmWareData(pFirmWarelist);//压入重定向和固件升级文件信息  
+            byte[] fontTable = Compute_FontData(pFontDatalist);      //压入字库数据   
+            byte[] FirmWareData = Compute_FirmWareData(pFirmWarelist);//压入重定向和固件升级文件信息  
             // The stored length counts the body plus two bytes, e.g. one font and one firmware:
             // body 61+31+21+1 = 114, stored 116.
-            packlen = BitConverter.GetBytes(conf_tag.Length + FontData1.Length + FirmWareData.Length + 3);
-            byte[] conf_tag_b = new byte[conf_tag.Length + FontData1.Length + FirmWareData.Length + 1];
-            Array.Copy(conf_tag, conf_tag_b, conf_tag.Length);
-            Array.Copy(FontData1, 0, conf_tag_b, conf_tag.Length, FontData1.Length);
-            Array.Copy(FirmWareData, 0, conf_tag_b, conf_tag.Length + FontData1.Length, FirmWareData.Length);
-            conf_tag_b[conf_tag_b.Length - 1] = (byte)0x00;
+            packlen = BitConverter.GetBytes(conf_tag.Length + fontTable.Length + FirmWareData.Length + 3);
+            byte[] body = new byte[conf_tag.Length + fontTable.Length + FirmWareData.Length + 1];
+            Array.Copy(conf_tag, body, conf_tag.Length);
+            Array.Copy(fontTable, 0, body, conf_tag.Length, fontTable.Length);
+            Array.Copy(FirmWareData, 0, body, conf_tag.Length + fontTable.Length, FirmWareData.Length);
+            body[body.Length - 1] = 0;
             // The CRC covers only the body, not the lead bytes or the length.
-            byte[] crca = BitConverter.GetBytes((ushort)crc16(conf_tag_b));
-            byte[] FileData = new byte[first.Length + packlen.Length + conf_tag_b.Length + crca.Length];
+            byte[] crcBytes = BitConverter.GetBytes((ushort)crc16(body));
+            byte[] FileData = new byte[first.Length + packlen.Length + body.Length + crcBytes.Length];
             Array.Copy(first, FileData, first.Length);
             Array.Copy(packlen, 0, FileData, first.Length, packlen.Length);
-            Array.Copy(conf_tag_b, 0, FileData, first.Length + packlen.Length, conf_tag_b.Length);
-            Array.Copy(crca, 0, FileData, first.Length + packlen.Length + conf_tag_b.Length, crca.Length);
+            Array.Copy(body, 0, FileData, first.Length + packlen.Length, body.Length);
+            Array.Copy(crcBytes, 0, FileData, first.Length + packlen.Length + body.Length, crcBytes.Length);
             return FileData;
         }
         /// <summary>
@@ -121,24 +121,24 @@ namespace OBMEVAN
             {
                 conf_tag[i] = 0x00;
             }
-            byte[] FontData1 = Computer_FontData(pFontDatalist);      //压入字库数据   
+            byte[] fontTable = Compute_FontData(pFontDatalist);      //压入字库数据   
 
             // Body is 61+F+2, so the stored length is again body plus two, e.g. one font: body 94,
             // stored 96.
-            packlen = BitConverter.GetBytes(conf_tag.Length + FontData1.Length + 4);
-            byte[] conf_tag_b = new byte[conf_tag.Length + FontData1.Length + 2];
-            Array.Copy(conf_tag, conf_tag_b, conf_tag.Length);
-            Array.Copy(FontData1, 0, conf_tag_b, conf_tag.Length, FontData1.Length);
+            packlen = BitConverter.GetBytes(conf_tag.Length + fontTable.Length + 4);
+            byte[] body = new byte[conf_tag.Length + fontTable.Length + 2];
+            Array.Copy(conf_tag, body, conf_tag.Length);
+            Array.Copy(fontTable, 0, body, conf_tag.Length, fontTable.Length);
 
-            conf_tag_b[conf_tag_b.Length - 2] = (byte)0x00;
-            conf_tag_b[conf_tag_b.Length - 1] = (byte)0x00;
+            body[body.Length - 2] = 0;
+            body[body.Length - 1] = 0;
 
-            byte[] crca = BitConverter.GetBytes((ushort)crc16(conf_tag_b));
-            byte[] FileData = new byte[first.Length + packlen.Length + conf_tag_b.Length + crca.Length];
+            byte[] crcBytes = BitConverter.GetBytes((ushort)crc16(body));
+            byte[] FileData = new byte[first.Length + packlen.Length + body.Length + crcBytes.Length];
             Array.Copy(first, FileData, first.Length);
             Array.Copy(packlen, 0, FileData, first.Length, packlen.Length);
-            Array.Copy(conf_tag_b, 0, FileData, first.Length + packlen.Length, conf_tag_b.Length);
-            Array.Copy(crca, 0, FileData, first.Length + packlen.Length + conf_tag_b.Length, crca.Length);
+            Array.Copy(body, 0, FileData, first.Length + packlen.Length, body.Length);
+            Array.Copy(crcBytes, 0, FileData, first.Length + packlen.Length + body.Length, crcBytes.Length);
             return FileData;
         }
 
@@ -157,19 +157,19 @@ namespace OBMEVAN
             }
 
 
-            byte[] FirmWareData = Computer_FirmWareData(pFirmWarelist);//压入重定向和固件升级文件信息  
+            byte[] FirmWareData = Compute_FirmWareData(pFirmWarelist);//压入重定向和固件升级文件信息  
             packlen = BitConverter.GetBytes(conf_tag.Length + FirmWareData.Length + 3);
-            byte[] conf_tag_b = new byte[conf_tag.Length + FirmWareData.Length + 1];
-            Array.Copy(conf_tag, conf_tag_b, conf_tag.Length);
-            Array.Copy(FirmWareData, 0, conf_tag_b, conf_tag.Length, FirmWareData.Length);
-            conf_tag_b[conf_tag_b.Length - 1] = (byte)0x00;
+            byte[] body = new byte[conf_tag.Length + FirmWareData.Length + 1];
+            Array.Copy(conf_tag, body, conf_tag.Length);
+            Array.Copy(FirmWareData, 0, body, conf_tag.Length, FirmWareData.Length);
+            body[body.Length - 1] = 0;
             // The cast to ushort makes the CRC take exactly two bytes.
-            byte[] crca = BitConverter.GetBytes((ushort)crc16(conf_tag_b));
-            byte[] FileData = new byte[first.Length + packlen.Length + conf_tag_b.Length + crca.Length];
+            byte[] crcBytes = BitConverter.GetBytes((ushort)crc16(body));
+            byte[] FileData = new byte[first.Length + packlen.Length + body.Length + crcBytes.Length];
             Array.Copy(first, FileData, first.Length);
             Array.Copy(packlen, 0, FileData, first.Length, packlen.Length);
-            Array.Copy(conf_tag_b, 0, FileData, first.Length + packlen.Length, conf_tag_b.Length);
-            Array.Copy(crca, 0, FileData, first.Length + packlen.Length + conf_tag_b.Length, crca.Length);
+            Array.Copy(body, 0, FileData, first.Length + packlen.Length, body.Length);
+            Array.Copy(crcBytes, 0, FileData, first.Length + packlen.Length + body.Length, crcBytes.Length);
             return FileData;
         }
 
@@ -179,36 +179,36 @@ namespace OBMEVAN
         /// entry because its first item sets the record size; more than 255 entries wrap in the
         /// count byte.
         /// </summary>
-        public static byte[] Computer_FontData(List<FontData> pFontDatalist)
+        public static byte[] Compute_FontData(List<FontData> pFontDatalist)
         {
             // One font gives 1 + 30 = 31 bytes.
-            Int32 flag = 1 + pFontDatalist.Count * Marshal.SizeOf(pFontDatalist[0]);
-            byte[] buffter = new byte[flag];
-            buffter[0] = (byte)pFontDatalist.Count;
+            Int32 size = 1 + pFontDatalist.Count * Marshal.SizeOf(pFontDatalist[0]);
+            byte[] buffer = new byte[size];
+            buffer[0] = (byte)pFontDatalist.Count;
             int Position = 1;
             for (int i = 0; i < pFontDatalist.Count; i++)
             {
-                Array.Copy(StructToBytes(pFontDatalist[i]), 0, buffter, Position, Marshal.SizeOf(pFontDatalist[i]));
+                Array.Copy(StructToBytes(pFontDatalist[i]), 0, buffer, Position, Marshal.SizeOf(pFontDatalist[i]));
                 Position += Marshal.SizeOf(pFontDatalist[i]);
             }
-            return buffter;
+            return buffer;
         }
         /// <summary>
-        /// Same count-then-records layout as Computer_FontData, with 20-byte records; one entry
+        /// Same count-then-records layout as Compute_FontData, with 20-byte records; one entry
         /// gives 21 bytes.
         /// </summary>
-        public static byte[] Computer_FirmWareData(List<FirmWare> pFirmWarelist)
+        public static byte[] Compute_FirmWareData(List<FirmWare> pFirmWarelist)
         {
-            Int32 flag = 1 + pFirmWarelist.Count * Marshal.SizeOf(pFirmWarelist[0]);
-            byte[] buffter = new byte[flag];
-            buffter[0] = (byte)pFirmWarelist.Count;
+            Int32 size = 1 + pFirmWarelist.Count * Marshal.SizeOf(pFirmWarelist[0]);
+            byte[] buffer = new byte[size];
+            buffer[0] = (byte)pFirmWarelist.Count;
             int Position = 1;
             for (int i = 0; i < pFirmWarelist.Count; i++)
             {
-                Array.Copy(StructToBytes(pFirmWarelist[i]), 0, buffter, Position, Marshal.SizeOf(pFirmWarelist[i]));
+                Array.Copy(StructToBytes(pFirmWarelist[i]), 0, buffer, Position, Marshal.SizeOf(pFirmWarelist[i]));
                 Position += Marshal.SizeOf(pFirmWarelist[i]);
             }
-            return buffter;
+            return buffer;
         }
         /// <summary>
         /// Copies a struct through unmanaged memory so the bytes follow its StructLayout and
@@ -250,7 +250,7 @@ namespace OBMEVAN
                     if ((crc & 0x01) == 1)
                     {
                         crc = crc >> 1;
-                        crc = (int)(crc ^ 0xa001);
+                        crc = crc ^ 0xa001;
                     }
                     else
                         crc = crc >> 1;
@@ -264,28 +264,27 @@ namespace OBMEVAN
         /// </summary>
         public static byte[] SaveFont(List<ZK_font> pFontDataFile) 
         {
-            int flag=0,pos=0;
+            int total=0,pos=0;
 
             for (int i = 0; i < pFontDataFile.Count; i++)
             {
-                flag += pFontDataFile[i].pFontData.Length + 13;
+                total += pFontDataFile[i].pFontData.Length + 13;
             }
-            byte[] buffter = new byte[flag];
+            byte[] buffer = new byte[total];
 
             for (int i = 0; i < pFontDataFile.Count; i++)
             {
                 byte[] buf = new byte[pFontDataFile[i].pFontData.Length + 11];
                 Array.Copy(StructToBytes(pFontDataFile[i].pZK_FontData), buf, 11);
                 Array.Copy(pFontDataFile[i].pFontData, 0, buf, 11, pFontDataFile[i].pFontData.Length);
-                Array.Copy(StructToBytes(pFontDataFile[i].pZK_FontData), buf, 11);
                 byte[] crc_buf = BitConverter.GetBytes((ushort)crc16(buf));
 
-                Array.Copy(buf, 0, buffter, pos, buf.Length);
+                Array.Copy(buf, 0, buffer, pos, buf.Length);
                 pos += buf.Length;
-                Array.Copy(crc_buf, 0, buffter, pos, crc_buf.Length);
+                Array.Copy(crc_buf, 0, buffer, pos, crc_buf.Length);
                 pos += 2;
             }
-            return buffter;
+            return buffer;
         }
         /// <summary>
         /// Joins firmware images back to back with no separators or lengths, so the reader must get
@@ -293,21 +292,21 @@ namespace OBMEVAN
         /// </summary>
         public static byte[] SaveFirmWare(List<byte[]> pFirmWareFile)
         {
-            int flag = 0,pos=0;
+            int total = 0,pos=0;
 
             for (int i = 0; i < pFirmWareFile.Count; i++)
             {
-                flag += pFirmWareFile[i].Length;
+                total += pFirmWareFile[i].Length;
             }
-            byte[] buffter = new byte[flag];
+            byte[] buffer = new byte[total];
 
             for (int i = 0; i < pFirmWareFile.Count; i++)
             {
 
-                Array.Copy(pFirmWareFile[i], 0, buffter, pos, pFirmWareFile[i].Length);
+                Array.Copy(pFirmWareFile[i], 0, buffer, pos, pFirmWareFile[i].Length);
                 pos += pFirmWareFile[i].Length;
             }
-            return buffter;
+            return buffer;
         }
         /// <summary>
         /// Empties the folder but keeps the folder itself. Read-only files are made normal first
@@ -320,27 +319,27 @@ namespace OBMEVAN
 
             File.SetAttributes(path, FileAttributes.Normal);
 
-            foreach (var c in Directory.GetFileSystemEntries(path))
+            foreach (var entry in Directory.GetFileSystemEntries(path))
             {
 
-                if (File.Exists(c))
+                if (File.Exists(entry))
                 {
-                    FileInfo fi = new FileInfo(c);
+                    FileInfo fi = new FileInfo(entry);
                     if (fi.Attributes.ToString().IndexOf("ReadOnly") != -1)
                         fi.Attributes = FileAttributes.Normal;
-                    System.IO.File.Delete(c);
+                    File.Delete(entry);
 
                 }
                 else
                 {
-                    DirectoryInfo dir = new DirectoryInfo(c);
+                    DirectoryInfo dir = new DirectoryInfo(entry);
                     // Directory.Delete without recursion throws on a non-empty folder, so its
                     // contents are removed first.
                     if (dir.GetFileSystemInfos().Length != 0)
                     {
                         DeleteFolder(dir.FullName);
                     }
-                    Directory.Delete(c);
+                    Directory.Delete(entry);
 
                 }
             }

@@ -24,11 +24,10 @@ namespace OBMEVAN
         /// </summary>
         static public string Client(ScreenType st, ref uint m_dwCurHand)//连接操作
         {
-            //                                    1      2      3      4      5      6      7      8      9      10     11      12   
-            byte[] Com_card = new byte[14] { 0x51, 0x58, 0x54, 0x53, 0x5C, 0xFE, 0x61, 0x62, 0x63, 0x64, 0x65, 0x66 , 0x67 ,0x68};
-            // DeviceType indexes Com_card, so it must lie in 0..13 or the lookup throws
+            byte[] cardTypes = new byte[14] { 0x51, 0x58, 0x54, 0x53, 0x5C, 0xFE, 0x61, 0x62, 0x63, 0x64, 0x65, 0x66 , 0x67 ,0x68};
+            // DeviceType indexes cardTypes, so it must lie in 0..13 or the lookup throws
             // IndexOutOfRangeException.
-            int card_type = st.DeviceType;
+            int deviceType = st.DeviceType;
             UInt16 ScreenId = Convert.ToUInt16(st.ScreenID);
             uint dwPort = 0;
             // With GobalData.Pwd set, the real card type and screen ID are used. Otherwise the
@@ -44,9 +43,9 @@ namespace OBMEVAN
                     // Only the first three entries are real rates. Buad is 1-based, so 1 selects
                     // 9600 and 3 selects 460800, while 4..6 would select a rate of 0.
                     uint[] baudRate = new uint[6] { 9600, 57600, 460800, 0, 0, 0 };
-                    int Buad = st.Buad - 1;
-                    dwPort = Led5kSDK.CreateComClient(ComPort, baudRate[Buad],
-                       (Led5kSDK.bx_5k_card_type)(Com_card[card_type]), (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, (ushort)ScreenId);
+                    int baudIndex = st.Buad - 1;
+                    dwPort = Led5kSDK.CreateComClient(ComPort, baudRate[baudIndex],
+                       (Led5kSDK.bx_5k_card_type)(cardTypes[deviceType]), (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, ScreenId);
                     // A 1-second timeout keeps each failed ping short while the retry loop walks
                     // through the baud rates.
                     Led5kSDK.SetTimeout(dwPort, 1);
@@ -58,13 +57,13 @@ namespace OBMEVAN
                     // never answered a ping.
                     while (Led5kSDK.CON_PING(dwPort) != 0)
                     {
-                        if (j != Buad)
+                        if (j != baudIndex)
                         {
                             // The previous handle is destroyed before it is replaced so that the
                             // COM port is free for the next CreateComClient.
                             Led5kSDK.Destroy(dwPort);
                             dwPort = Led5kSDK.CreateComClient(ComPort, baudRate[j],
-                                (Led5kSDK.bx_5k_card_type)(Com_card[card_type]), (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, (ushort)ScreenId);
+                                (Led5kSDK.bx_5k_card_type)(cardTypes[deviceType]), (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, ScreenId);
                         }
                         j++;
                         if (j > 2)
@@ -81,22 +80,22 @@ namespace OBMEVAN
                     {
                         // Auto-address mode broadcasts to the whole local subnet on port 5007
                         // rather than addressing one controller.
-                        byte[] sip = Encoding.ASCII.GetBytes("255.255.255.255".Trim());
+                        byte[] sip = Encoding.ASCII.GetBytes("255.255.255.255");
 
-                        uint port = Convert.ToUInt32("5007".Trim());
+                        uint port = 5007;
 
-                        byte b = (byte)0;
+                        byte netIdLen = 0;
                         byte[] pNetID = new byte[1];
-                        dwPort = Led5kSDK.CreateBroadCast(sip, port, (Led5kSDK.bx_5k_card_type)(Com_card[card_type]), pNetID, b, (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode);
+                        dwPort = Led5kSDK.CreateBroadCast(sip, port, (Led5kSDK.bx_5k_card_type)(cardTypes[deviceType]), pNetID, netIdLen, (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode);
 
                     }
                     else if (st.Net == 1) //表示手动获取
                     {
-                        byte[] ence = Encoding.ASCII.GetBytes(st.IP);
+                        byte[] ipBytes = Encoding.ASCII.GetBytes(st.IP);
                         uint port = Convert.ToUInt32(st.Port);
                         // The argument 2 and the null value are passed unchanged to CreateClient.
                         // The same pair is used for both the wired and the WiFi client.
-                        dwPort = Led5kSDK.CreateClient(ence, port, (Led5kSDK.bx_5k_card_type)(Com_card[card_type]), 2,
+                        dwPort = Led5kSDK.CreateClient(ipBytes, port, (Led5kSDK.bx_5k_card_type)(cardTypes[deviceType]), 2,
                                                                 (Led5kSDK.bx_5k_ScreenDisplayMode)(st.DisplayMode), null);
 
                     }
@@ -105,7 +104,7 @@ namespace OBMEVAN
                 {
                     byte[] ip = Encoding.ASCII.GetBytes(st.WiFiIP);
                     uint Port = Convert.ToUInt32(st.WiFiPort);
-                    dwPort = Led5kSDK.CreateClient(ip, Port, (Led5kSDK.bx_5k_card_type)(Com_card[card_type]), 2,
+                    dwPort = Led5kSDK.CreateClient(ip, Port, (Led5kSDK.bx_5k_card_type)(cardTypes[deviceType]), 2,
                         (Led5kSDK.bx_5k_ScreenDisplayMode)(st.DisplayMode), null);
                 }
             }
@@ -115,21 +114,21 @@ namespace OBMEVAN
                 {
                     byte ComPort = Convert.ToByte(st.Com.Substring(3));
                     uint[] baudRate = new uint[6] { 9600, 57600, 460800, 0, 0, 0 };
-                    int Buad = st.Buad - 1;
-                    dwPort = Led5kSDK.CreateComClient(ComPort, baudRate[Buad],
-                        (Led5kSDK.bx_5k_card_type)(Led5kSDK.bx_5k_card_type.BX_Any), (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, 0xFFFE);
+                    int baudIndex = st.Buad - 1;
+                    dwPort = Led5kSDK.CreateComClient(ComPort, baudRate[baudIndex],
+                        Led5kSDK.bx_5k_card_type.BX_Any, (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, 0xFFFE);
                     Led5kSDK.SetTimeout(dwPort, 1);
                     int j = 0;
                     while (Led5kSDK.CON_PING(dwPort) != 0)
                     {
-                        if (j != Buad)
+                        if (j != baudIndex)
                         {
                             Led5kSDK.Destroy(dwPort);
                             // Retries in this branch use the configured card type and screen ID
                             // rather than BX_Any and 0xFFFE, so only the first attempt is a
                             // wildcard.
                             dwPort = Led5kSDK.CreateComClient(ComPort, baudRate[j],
-                                (Led5kSDK.bx_5k_card_type)(Com_card[card_type]), (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, (ushort)ScreenId);
+                                (Led5kSDK.bx_5k_card_type)(cardTypes[deviceType]), (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode, ScreenId);
                         }
                         j++;
                         if (j > 2)
@@ -144,11 +143,11 @@ namespace OBMEVAN
 
                     if (st.Net == 0)   //表示自动获取
                     {
-                        byte[] sip = Encoding.ASCII.GetBytes("255.255.255.255".Trim());
-                        uint port = Convert.ToUInt32("5007".Trim());
-                        byte b = (byte)0;
+                        byte[] sip = Encoding.ASCII.GetBytes("255.255.255.255");
+                        uint port = 5007;
+                        byte netIdLen = 0;
                         byte[] pNetID = new byte[1];
-                        dwPort = Led5kSDK.CreateBroadCast(sip, port, (Led5kSDK.bx_5k_card_type)(Led5kSDK.bx_5k_card_type.BX_Any), pNetID, b, (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode);
+                        dwPort = Led5kSDK.CreateBroadCast(sip, port, Led5kSDK.bx_5k_card_type.BX_Any, pNetID, netIdLen, (Led5kSDK.bx_5k_ScreenDisplayMode)st.DisplayMode);
                         // Only this broadcast branch sets the short timeout itself. The other
                         // network handles keep whatever default the SDK gives them until a later
                         // call sets a timeout.
@@ -156,9 +155,9 @@ namespace OBMEVAN
                     }
                     else if (st.Net == 1) //表示手动获取
                     {
-                        byte[] ence = Encoding.ASCII.GetBytes(st.IP);
+                        byte[] ipBytes = Encoding.ASCII.GetBytes(st.IP);
                         uint port = Convert.ToUInt32(st.Port);
-                        dwPort = Led5kSDK.CreateClient(ence, port, (Led5kSDK.bx_5k_card_type)(Led5kSDK.bx_5k_card_type.BX_Any), 2,
+                        dwPort = Led5kSDK.CreateClient(ipBytes, port, Led5kSDK.bx_5k_card_type.BX_Any, 2,
                             (Led5kSDK.bx_5k_ScreenDisplayMode)(st.DisplayMode), null);
                     }
                 }
@@ -166,7 +165,7 @@ namespace OBMEVAN
                 {
                     byte[] ip = Encoding.ASCII.GetBytes(st.WiFiIP);
                     uint Port = Convert.ToUInt32(st.WiFiPort);
-                    dwPort = Led5kSDK.CreateClient(ip, Port, (Led5kSDK.bx_5k_card_type)(Led5kSDK.bx_5k_card_type.BX_Any), 2,
+                    dwPort = Led5kSDK.CreateClient(ip, Port, Led5kSDK.bx_5k_card_type.BX_Any, 2,
                         (Led5kSDK.bx_5k_ScreenDisplayMode)(st.DisplayMode), null);
                 }
             }
@@ -190,37 +189,37 @@ namespace OBMEVAN
         {
             // 通过句柄来设置参数
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
-            byte[] pGUID = Encoding.Default.GetBytes("C000");
+            byte[] fileName = Encoding.Default.GetBytes("C000");
 
             UInt16 ScreenId = Convert.ToUInt16(st.ScreenID);
             // The baud byte is sent as the 1-based UI index, not as the rate itself. Index 3 and
             // SendMode 4 are both sent as 7.
             byte BaudRate = (byte)st.Buad;
             if (st.SendMode == 4)
-                BaudRate = (byte)7;
+                BaudRate = 7;
             if (st.Buad == 3)
-                BaudRate = (byte)7;
+                BaudRate = 7;
             // Colour index 0, 1 and 2 map to the bit masks 1, 3 and 7, that is one, two or three
             // colour channels set.
-            byte ZR = 1;
-            if (st.Color == 0) ZR = 1;
-            else if (st.Color == 1) ZR = 3;
-            else if (st.Color == 2) ZR = 7;
-            // The local PixelMode is a transfer-speed setting chosen by link type: serial 2, mode
+            byte colorMask = 1;
+            if (st.Color == 0) colorMask = 1;
+            else if (st.Color == 1) colorMask = 3;
+            else if (st.Color == 2) colorMask = 7;
+            // The local speed is a transfer-speed setting chosen by link type: serial 2, mode
             // 1 gives 30, and everything else 5. It is separate from st.PixelMode, which is passed
             // as the last argument.
-            byte PixelMode = 5;  //彩灯 下载程序速度计划
+            byte speed = 5;  //彩灯 下载程序速度计划
             if (st.SendMode == 0)
-                PixelMode = 2;
+                speed = 2;
             else if (st.SendMode == 1)
-                PixelMode = 30;
-            int resu = Led5kSDK.OFS_SendScreenData(m_dwCurHand, 1, pGUID, ScreenId, BaudRate,
-            (UInt16)st.w, (UInt16)st.h, ZR, (byte)st.MirrorMode, (byte)st.DataOE, (byte)st.DataDA, (byte)st.RowOrder, (byte)st.FreqPar,
-            (byte)(st.OEAngle * 2), PixelMode, (byte)st.Languge, (byte)st.PixelMode);
+                speed = 30;
+            int result = Led5kSDK.OFS_SendScreenData(m_dwCurHand, 1, fileName, ScreenId, BaudRate,
+            (UInt16)st.w, (UInt16)st.h, colorMask, (byte)st.MirrorMode, (byte)st.DataOE, (byte)st.DataDA, (byte)st.RowOrder, (byte)st.FreqPar,
+            (byte)(st.OEAngle * 2), speed, (byte)st.Languge, (byte)st.PixelMode);
             string str = "";
-            if (resu != 0)
+            if (result != 0)
             {
-                str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Failed to set screen reference information!") + Led5kSDK.GetError(resu) + ":" + resu;
+                str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Failed to set screen reference information!") + Led5kSDK.GetError(result) + ":" + result;
             }
             else
             {
@@ -257,16 +256,16 @@ namespace OBMEVAN
             return str;
         }
         /// <summary>
-        /// i selects the direction and is passed through unchanged to the SDK: 1 reports a forced
+        /// onOff selects the direction and is passed unchanged to the SDK: 1 reports a forced
         /// power-on and any other value reports a power-off. The power-off messages carry no
         /// screen-name prefix.
         /// </summary>
-        static public string OnOff(UInt32 m_dwCurHand, int i)//设置强制开关屏
+        static public string OnOff(UInt32 m_dwCurHand, int onOff)//设置强制开关屏
         {
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
-            int result = Led5kSDK.SCREEN_ForceOnOff(m_dwCurHand, (byte)i);
+            int result = Led5kSDK.SCREEN_ForceOnOff(m_dwCurHand, (byte)onOff);
             string str = "";
-            if (i == 1)
+            if (onOff == 1)
             {
                 if (result != 0)
                 {
@@ -355,7 +354,7 @@ namespace OBMEVAN
             {
 
                 byte[] pData = new byte[48];
-                List<int[]> lis = new List<int[]>();
+                List<int[]> entries = new List<int[]>();
                 // The slot index is hour*2 plus the half-hour flag, so 07:30 becomes 7*2+1 = 15.
                 // The second element holds the brightness for that start slot.
                 int[] a = new int[2] { st.BTimeH1 * 2 + st.BTimeS1, st.Bright1 };
@@ -363,16 +362,16 @@ namespace OBMEVAN
                 int[] c = new int[2] { st.BTimeH3 * 2 + st.BTimeS3, st.Bright3 };
                 int[] d = new int[2] { st.BTimeH4 * 2 + st.BTimeS4, st.Bright4 };
                 if (st.BTrue1 == 1)
-                    lis.Add(a);
+                    entries.Add(a);
                 if (st.BTrue2 == 1)
-                    lis.Add(b);
+                    entries.Add(b);
                 if (st.BTrue3 == 1)
-                    lis.Add(c);
+                    entries.Add(c);
                 if (st.BTrue4 == 1)
-                    lis.Add(d);
+                    entries.Add(d);
                 // Sorting by start slot lets each enabled entry run from its own start up to the
                 // next entry's start.
-                lis.Sort(
+                entries.Sort(
                     delegate(int[] first, int[] second)
                     {
                         return first[0].CompareTo(second[0]);
@@ -393,31 +392,31 @@ namespace OBMEVAN
                             {
                                 if (st.BTrue4 == 1)
                                 {
-                                    if (i >= lis[0][0] && i < lis[1][0])
-                                        pData[i] = (byte)lis[0][1];
-                                    else if (i >= lis[1][0] && i < lis[2][0])
-                                        pData[i] = (byte)lis[1][1];
-                                    else if (i >= lis[2][0] && i < lis[3][0])
-                                        pData[i] = (byte)lis[2][1];
+                                    if (i >= entries[0][0] && i < entries[1][0])
+                                        pData[i] = (byte)entries[0][1];
+                                    else if (i >= entries[1][0] && i < entries[2][0])
+                                        pData[i] = (byte)entries[1][1];
+                                    else if (i >= entries[2][0] && i < entries[3][0])
+                                        pData[i] = (byte)entries[2][1];
                                     else
-                                        pData[i] = (byte)lis[3][1];
+                                        pData[i] = (byte)entries[3][1];
                                 }
                                 else
                                 {
-                                    if (i >= lis[0][0] && i < lis[1][0])
-                                        pData[i] = (byte)lis[0][1];
-                                    else if (i >= lis[1][0] && i < lis[2][0])
-                                        pData[i] = (byte)lis[1][1];
+                                    if (i >= entries[0][0] && i < entries[1][0])
+                                        pData[i] = (byte)entries[0][1];
+                                    else if (i >= entries[1][0] && i < entries[2][0])
+                                        pData[i] = (byte)entries[1][1];
                                     else
-                                        pData[i] = (byte)lis[2][1];
+                                        pData[i] = (byte)entries[2][1];
                                 }
                             }
                             else
                             {
-                                if (i >= lis[0][0] && i < lis[1][0])
-                                    pData[i] = (byte)lis[0][1];
+                                if (i >= entries[0][0] && i < entries[1][0])
+                                    pData[i] = (byte)entries[0][1];
                                 else
-                                    pData[i] = (byte)lis[1][1];
+                                    pData[i] = (byte)entries[1][1];
                             }
                         }
                         else
@@ -465,10 +464,10 @@ namespace OBMEVAN
             return str;
         }
         /// <summary>
-        /// On success bl is set to true and fontStatus is filled by the SDK. The returned length is
+        /// On success, success is true and fontStatus is filled by the SDK. The returned length is
         /// discarded, so callers must size fontStatus in advance.
         /// </summary>
-        static public string ReadFont(UInt32 m_dwCurHand, ref byte[] fontStatus, ref Boolean bl)//读回字库信息
+        static public string ReadFont(UInt32 m_dwCurHand, ref byte[] fontStatus, ref Boolean success)//读回字库信息
         {
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
             ushort FontStatusLen = 0;
@@ -477,12 +476,12 @@ namespace OBMEVAN
             if (Result == 0)
             {
                 str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Font information read back successfully!");
-                bl = true;
+                success = true;
             }
             else
             {
                 str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Character library information read failed!") + Led5kSDK.GetError(Result) + ":" + Result;
-                bl = false;
+                success = false;
             }
             return str;
         }
@@ -528,17 +527,17 @@ namespace OBMEVAN
                 // The buffer holds the period count followed by the packed periods, for example
                 // two periods give count 2 and 8 bytes. That needs 13 bytes when all three are
                 // enabled.
-                byte[] pGUID = new byte[13];
+                byte[] data = new byte[13];
                 for (int i = 0; i < 13; i++)
                 {
-                    pGUID[i] = 0;
+                    data[i] = 0;
                 }
-                pGUID[0] = Convert.ToByte(k / 4);
+                data[0] = Convert.ToByte(k / 4);
                 for (int i = 0; i < k; i++)
                 {
-                    pGUID[i + 1] = buf[i];
+                    data[i + 1] = buf[i];
                 }
-                result = Led5kSDK.SCREEN_TimeTurnOnOff(m_dwCurHand, pGUID, k / 4);
+                result = Led5kSDK.SCREEN_TimeTurnOnOff(m_dwCurHand, data, k / 4);
                 if (result == 0)
                 {
                     str = GobalData.index_screen_name + GobalData.allcatalog.GetString("The timing command is sent successfully!");
@@ -567,8 +566,8 @@ namespace OBMEVAN
             Led5kSDK.SetTimeout(m_dwCurHand, 10);
             // Scan data is written under the fixed name "S000". The length passed is always 87,
             // whatever the value of ScandataLen.
-            byte[] pGUID = Encoding.Default.GetBytes("S000");
-            int Result = Led5kSDK.OFS_SendScanData(m_dwCurHand, 1, pGUID, ScanData, 87);
+            byte[] fileName = Encoding.Default.GetBytes("S000");
+            int Result = Led5kSDK.OFS_SendScanData(m_dwCurHand, 1, fileName, ScanData, 87);
             string str = "";
             if (Result == 0)
             {
@@ -584,7 +583,7 @@ namespace OBMEVAN
         /// This method destroys the handle after reading, on success and on failure alike, so the
         /// caller must not use m_dwCurHand afterwards.
         /// </summary>
-        static public string ReadScreen(UInt32 m_dwCurHand, byte[] ScreenStatus, int i, ScreenType st)//读回参数设置
+        static public string ReadScreen(UInt32 m_dwCurHand, byte[] ScreenStatus, int statusLength, ScreenType st)//读回参数设置
         {
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
             ushort ScreenStatusLen = 0;
@@ -610,12 +609,12 @@ namespace OBMEVAN
         /// <param name="FirmWareData"></param>
         /// <param name="FirmWareDataLen"></param>
         /// <param name="pCloseFunc"></param>
-        /// <param name="bl">加载是否成功:true成功，false失败</param>
+        /// <param name="success">加载是否成功:true成功，false失败</param>
         /// <returns>加载结果信息</returns>
         static public string SendFirmWare(UInt32 m_dwCurHand, byte[] pFileName, 
-            byte[] FirmWareData, int FirmWareDataLen, Led5kTCP.CloseFunc pCloseFunc, ref Boolean bl)//固件加载
+            byte[] FirmWareData, int FirmWareDataLen, Led5kTCP.CloseFunc pCloseFunc, ref Boolean success)//固件加载
         {
-            // Firmware transfer gets a 20-second timeout. bl reports whether the SDK accepted the
+            // Firmware transfer has a 20-second timeout. success says whether the SDK accepted the
             // upload.
             Led5kSDK.SetTimeout(m_dwCurHand, 20);
 
@@ -625,12 +624,12 @@ namespace OBMEVAN
             if (Result == 0)
             {
                 str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Controller firmware loading successfully!");
-                bl = true;
+                success = true;
             }
             else
             {
                 str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Controller firmware loading failed!") + Led5kSDK.GetError(Result) + ":" + Result;
-                bl = false;
+                success = false;
             }   
             return str;
         }
@@ -937,7 +936,7 @@ namespace OBMEVAN
                     AreaText = new byte[Count];
                     int Count2 = 0;
 
-                    for (int i = 0; i < arr.Count(); i++)
+                    for (int i = 0; i < arr.Count; i++)
                     {
                         if (i >0)
                         {
@@ -1139,39 +1138,35 @@ namespace OBMEVAN
                         bx_5k.Speed = (byte)st.Items[i].Items[k].Speed;
                         bx_5k.StayTime = (byte)st.Items[i].Items[k].StayTime;
 
+                        string text = "";
+                        for (int j = 0; j < st.Items[i].Items[k].Items.Count; j++)
                         {
-                            string file = "";
-                            for (int j = 0; j < st.Items[i].Items[k].Items.Count; j++)
-                            {
 
-                                file += File.ReadAllText(st.Items[i].Items[k].Items[j].file);
-                            }
-                            string Text;
-                            if (file == "")
-                            {
-                                file = "  ";
-                            }
-                            Text = file;
-                            // Unlike the dynamic zone path, the raw text is handed to
-                            // Led5kProgram, and the length here is a character count.
-                            bx_5k.DataLen = Text.Length;
-                            Led5kstaticArea staticArea = new Led5kstaticArea();
-                            // bx_5k is a struct, so the assignment copies the current header into
-                            // each area before the next loop iteration changes it.
-                            staticArea.header = bx_5k;
-                            staticArea.text = Text;
-                            m_Program.m_arealist.Add(staticArea);
+                            text += File.ReadAllText(st.Items[i].Items[k].Items[j].file);
                         }
+                        if (text == "")
+                        {
+                            text = "  ";
+                        }
+                        // Unlike the dynamic zone path, the raw text is handed to
+                        // Led5kProgram, and the length here is a character count.
+                        bx_5k.DataLen = text.Length;
+                        Led5kstaticArea staticArea = new Led5kstaticArea();
+                        // bx_5k is a struct, so the assignment copies the current header into
+                        // each area before the next loop iteration changes it.
+                        staticArea.header = bx_5k;
+                        staticArea.text = text;
+                        m_Program.m_arealist.Add(staticArea);
                     }
 
-                    int resu = m_Program.SendProgram(m_dwCurHand);
-                    if (resu == 0)
+                    int result = m_Program.SendProgram(m_dwCurHand);
+                    if (result == 0)
                     {
                         str = GobalData.index_screen_name + GobalData.allcatalog.GetString("The program was successfully sent!");
                     }
                     else
                     {
-                        str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Program delivery failed!") + Led5kSDK.GetError(resu) + ":" + resu;
+                        str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Program delivery failed!") + Led5kSDK.GetError(result) + ":" + result;
                     }
                     // The pause leaves the controller time between consecutive program uploads.
                     Thread.Sleep(300);
@@ -1188,7 +1183,7 @@ namespace OBMEVAN
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
             string str = "";
             Led5kProgram m_Program = new Led5kProgram();
-            m_Program.AreaNum = (byte)st.Logos[0].Items.Count; ;
+            m_Program.AreaNum = (byte)st.Logos[0].Items.Count;
             m_Program.name = st.Logos[0].name;
             m_Program.overwrite = true;
             m_Program.ProgramWeek = st.Logos[0].play_week;//设置播放星期
@@ -1225,31 +1220,26 @@ namespace OBMEVAN
             bx_5k.Speed = (byte)st.Logos[0].Items[0].Speed;
             bx_5k.StayTime = (byte)st.Logos[0].Items[0].StayTime;
 
-         
+            // The file path itself becomes the area text. The file is not read here, unlike in
+            // SendProgram.
+            string text = st.Logos[0].Items[0].Items[0].file;
+            if (text == "")
             {
-                // The file path itself becomes the area text. The file is not read here, unlike in
-                // SendProgram.
-                string file = st.Logos[0].Items[0].Items[0].file;
-                string Text;
-                if (file == "")
-                {
-                    file = "  ";
-                }
-                Text = file;
-                bx_5k.DataLen = Text.Length;
-                Led5kstaticArea staticArea = new Led5kstaticArea();
-                staticArea.header = bx_5k;
-                staticArea.text = Text;
-                m_Program.m_arealist.Add(staticArea);
+                text = "  ";
             }
-            int resu = m_Program.SendProgram(m_dwCurHand);
-            if (resu == 0)
+            bx_5k.DataLen = text.Length;
+            Led5kstaticArea staticArea = new Led5kstaticArea();
+            staticArea.header = bx_5k;
+            staticArea.text = text;
+            m_Program.m_arealist.Add(staticArea);
+            int result = m_Program.SendProgram(m_dwCurHand);
+            if (result == 0)
             {
                 str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Set successfully!");
             }
             else
             {
-                str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Setup failed!") + Led5kSDK.GetError(resu) + ":" + resu;
+                str = GobalData.index_screen_name + GobalData.allcatalog.GetString("Setup failed!") + Led5kSDK.GetError(result) + ":" + result;
             }
             return str;
         }
@@ -1257,8 +1247,7 @@ namespace OBMEVAN
         static public string DelLOGO(UInt32 m_dwCurHand)//删除LOGO
         {
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
-            byte[] cs_name = new byte[5];
-            cs_name = Encoding.Default.GetBytes("LOGO");
+            byte[] cs_name = Encoding.Default.GetBytes("LOGO");
             int Result = Led5kSDK.OFS_DeleteFile(m_dwCurHand, 1, cs_name);
             string str = "";
             if (Result == 0)
@@ -1292,26 +1281,25 @@ namespace OBMEVAN
         /// Builds the same P### name as SendProgram, so ID 1 maps to P000. Returns the raw SDK
         /// result rather than a message.
         /// </summary>
-        static public int Lock_Program(UInt32 m_dwCurHand, int Lock, int name)//节目锁
+        static public int Lock_Program(UInt32 m_dwCurHand, int lockFlag, int programId)//节目锁
         {
             Led5kSDK.SetTimeout(m_dwCurHand, 5);
-            string name1 = "";
-            if (name > 10 && name <= 100)
+            string programName = "";
+            if (programId > 10 && programId <= 100)
             {
-                name1 = "P0" + (name - 1);   //设置节目名字
+                programName = "P0" + (programId - 1);   //设置节目名字
             }
-            else if (name > 100)
+            else if (programId > 100)
             {
-                name1 = "P" + (name - 1);   //设置节目名字
+                programName = "P" + (programId - 1);   //设置节目名字
             }
             else
             {
-                name1 = "P00" + (name - 1);   //设置节目名字
+                programName = "P00" + (programId - 1);   //设置节目名字
             }
 
-            byte[] cs_name = Encoding.Default.GetBytes(name1);
-            int Result = Led5kSDK.SCREEN_LockProgram(m_dwCurHand, (byte)Lock, 1, cs_name);
-            return Result;
+            byte[] cs_name = Encoding.Default.GetBytes(programName);
+            return Led5kSDK.SCREEN_LockProgram(m_dwCurHand, (byte)lockFlag, 1, cs_name);
         }
         static public string SetFontInformation(UInt32 m_dwCurHand, byte[] ScreenStatus)//设置播放时的编码格式
         {
@@ -1427,17 +1415,14 @@ namespace OBMEVAN
             }
             return str;
         }
-        /// <summary>
-        /// Static shared state: AreaText and the area headers are rebuilt on every send, so
-        /// concurrent sends would overwrite each other.
-        /// </summary>
+        // Static shared state: AreaText and the area headers are rebuilt on every send, so
+        // concurrent sends would overwrite each other.
         public static bool err_ok = false;
         public delegate void CloseFunc(Int32 total, Int32 sendlen);
         public static byte[] AreaText;
         public static Led5kSDK.bx_5k_area_header bx_area;
         public static Led5kSDK.bx_5k_area_header bx_5k;
         public static Led5kSDK.bx_5k_sound sound;
-        private static Comparison<int[]> p;
     }
 
 }

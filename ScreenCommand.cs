@@ -11,24 +11,24 @@ namespace OBMEVAN
 	/// </summary>
 	static class ScreenCommand
 	{
-		public static string Run(ScreenType a, Func<uint, string> command)
+		public static string Run(ScreenType screen, Func<uint, string> command)
 		{
-			uint m_dwCurHand = 0;
-			if (a.SendMode != 1 && a.SendMode != 4) {
-				Led5kTCP.Client(a, ref m_dwCurHand);
-				string str = command(m_dwCurHand);
-				Led5kTCP.Destroy(m_dwCurHand);
+			uint hand = 0;
+			if (screen.SendMode != 1 && screen.SendMode != 4) {
+				Led5kTCP.Client(screen, ref hand);
+				string str = command(hand);
+				Led5kTCP.Destroy(hand);
 				return str;
 			}
 			if (Server.running && Server.ID_list.Count > 0) {
-				if (a.SendMode == 1) {
-					m_dwCurHand = Server.ref_hand(a.GprsID);
+				if (screen.SendMode == 1) {
+					hand = Server.ref_hand(screen.GprsID);
 				}
-				if (a.SendMode == 4) {
-					m_dwCurHand = Server.ref_hand(a.DTUID);
+				if (screen.SendMode == 4) {
+					hand = Server.ref_hand(screen.DTUID);
 				}
 			}
-			return command(m_dwCurHand);
+			return command(hand);
 		}
 	}
 }

@@ -321,7 +321,7 @@ namespace OBMEVAN{
 			static public void ZK_RefreshControllerType(
 
 			int nControllerType_TW,
-			int nControllerTypeint,
+			int nControllerType,
 			int nWidth, int nHeight,
 			int nModuleType,
 			int bUSBMode,//bUSBMode只用于RXC_SID_SERIAL
@@ -331,7 +331,7 @@ namespace OBMEVAN{
 			){
 				RefreshControllerType(
 				nControllerType_TW,
-				nControllerTypeint,
+				nControllerType,
 				nWidth, nHeight,
 				nModuleType,
 				bUSBMode,//bUSBMode只用于RXC_SID_SERIAL
@@ -346,10 +346,10 @@ namespace OBMEVAN{
 				IntPtr Parent, //窗口句柄
 				IntPtr ParentForm
 				){
-				return (IntPtr)(ShowRxcs_Connection(
+				return ShowRxcs_Connection(
 					Parent, //窗口句柄
 					ParentForm
-				));
+				);
 			}
 			
 			
@@ -357,10 +357,10 @@ namespace OBMEVAN{
 				IntPtr Parent, //窗口句柄
 				IntPtr ParentForm
 				){
-				return (IntPtr)(ShowRxcs_Scan(
+				return ShowRxcs_Scan(
 					Parent, //窗口句柄
 					ParentForm
-				));
+				);
 			}
 			
 			
@@ -368,10 +368,10 @@ namespace OBMEVAN{
 				IntPtr Parent, //窗口句柄
 				IntPtr ParentForm
 				){
-				return (IntPtr)(ShowRxcs_DisplayMode(
+				return ShowRxcs_DisplayMode(
 					Parent, //窗口句柄
 					ParentForm
-				));
+				);
 			}
 			
 			
@@ -379,10 +379,10 @@ namespace OBMEVAN{
 				IntPtr Parent, //窗口句柄
 				IntPtr ParentForm
 				){
-				return (IntPtr)(ShowRxcs_Firmware(
+				return ShowRxcs_Firmware(
 					Parent, //窗口句柄
 					ParentForm
-				));
+				);
 			}
 			
 			
@@ -390,10 +390,10 @@ namespace OBMEVAN{
 				IntPtr Parent, //窗口句柄
 				IntPtr ParentForm
 				){
-				return (IntPtr)(ShowTxc_Firmware(
+				return ShowTxc_Firmware(
 					Parent, //窗口句柄
 					ParentForm
-				));
+				);
 			}
 			
 			
@@ -402,10 +402,10 @@ namespace OBMEVAN{
 				IntPtr Parent, //窗口句柄
 				IntPtr ParentForm
 				){
-				return (IntPtr)(ShowMfc_Firmware(
+				return ShowMfc_Firmware(
 					Parent, //窗口句柄
 					ParentForm
-				));
+				);
 			}
 			
 			
@@ -432,7 +432,7 @@ namespace OBMEVAN{
 				// The native call takes a pointer rather than a string, so the path is copied into
 				// a null-terminated UTF-16 unmanaged block first, and freed after the call.
 				IntPtr ScreenFile_p = Marshal.StringToHGlobalUni(ScreenFile);
-				int result = (int)(RefreshScreenInfo(
+				int result = RefreshScreenInfo(
 					nScreenOrd,
 					ScreenFile_p,
 					nControllerType_TW,
@@ -444,7 +444,7 @@ namespace OBMEVAN{
 					DefScan,
 					DefConf_Num,
 					bCurrent_Save
-				));
+				);
 				Marshal.FreeHGlobal(ScreenFile_p);
 				return result;
 			}
@@ -452,8 +452,8 @@ namespace OBMEVAN{
 			
 			static public int ZK_GetScreenOutputCount(
 				){
-				return (int)(GetScreenOutputCount(
-				));
+				return GetScreenOutputCount(
+				);
 			}
 			
 			
@@ -463,11 +463,11 @@ namespace OBMEVAN{
 				int nModuleType, 
 				int bUSBMode
 				){
-				return (int)(RefreshScreenSize(
+				return RefreshScreenSize(
 					nWidth, nHeight,
 					nModuleType, 
 					bUSBMode
-				));
+				);
 			}
 			
 			
@@ -490,7 +490,7 @@ namespace OBMEVAN{
 				int ScreenRemarkLen = ScreenRemark.Length;
 				IntPtr ScreenFile_p = Marshal.StringToHGlobalUni(ScreenFile);
 				IntPtr File_p = Marshal.StringToHGlobalUni(File);
-				int result = (int)(SendScreenInfo(
+				int result = SendScreenInfo(
 					nScreenOrd,
 					ScreenRemark_p, 
 					ScreenRemarkLen, 
@@ -499,7 +499,7 @@ namespace OBMEVAN{
 					ScreenFile_p,
 					nSendCmd,
 					File_p
-				));
+				);
 				Marshal.FreeHGlobal(ScreenRemark_p);
 				Marshal.FreeHGlobal(ScreenFile_p);
 				Marshal.FreeHGlobal(File_p);
@@ -521,7 +521,7 @@ namespace OBMEVAN{
 				// remark throws NullReferenceException on this line.
 				int ScreenRemarkLen = ScreenRemark.Length;
 				IntPtr ScreenFile_p = Marshal.StringToHGlobalUni(ScreenFile);
-				int result = (int)(SendScreenSize(
+				int result = SendScreenSize(
 					nScreenOrd,
 					ScreenRemark_p, 
 					ScreenRemarkLen,
@@ -530,7 +530,7 @@ namespace OBMEVAN{
 					ScreenFile_p,
 					nWidth, nHeight,
 					nDoorNum
-				));
+				);
 				Marshal.FreeHGlobal(ScreenRemark_p);
 				Marshal.FreeHGlobal(ScreenFile_p);
 				return result;
@@ -546,25 +546,19 @@ namespace OBMEVAN{
 			static public void ZK_SendInfo(object xser_threadobject){
 				// Unboxing copies the struct, so later changes the starting thread makes to its
 				// own copy are not seen here.
-				XSer_ThreadObject obj=(XSer_ThreadObject)xser_threadobject;
-				int nScreenOrd=obj.nScreenOrd;
-				string ScreenName=obj.ScreenName;
-				int MessageHdl=obj.MessageHdl;
-				int SelfHdl=obj.SelfHdl;
+				XSer_ThreadObject threadObject=(XSer_ThreadObject)xser_threadobject;
 				// ScanPath must not be null, because the next line calls a method on it.
-				string ScanPath=obj.ScanPath;
+				string ScanPath=threadObject.ScanPath;
 				ScanPath=ScanPath.Replace("\\","\\");
-				int nXSerSendCmd=obj.nXSerSendCmd;
-				string File=obj.File;
 				// The int result of the send is not passed back to the thread's starter.
 				ZK_SendScreenInfo(
-					nScreenOrd,
-					ScreenName,
-					MessageHdl,
-					SelfHdl,
+					threadObject.nScreenOrd,
+					threadObject.ScreenName,
+					threadObject.MessageHdl,
+					threadObject.SelfHdl,
 					ScanPath,
-					nXSerSendCmd,
-					File
+					threadObject.nXSerSendCmd,
+					threadObject.File
 				);
 					
 			}

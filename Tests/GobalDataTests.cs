@@ -68,7 +68,7 @@ namespace OBMEVAN.Tests
             var area = new GobalData();
             area.ReadAreaLists();
 
-            Assert.Equal(14, n.Controller.Length); // one per card byte of Led5kTCP.Client's Com_card
+            Assert.Equal(14, n.Controller.Length); // one per card byte of Led5kTCP.Client's cardTypes
             foreach (int[] perType in new[] { n.Hmax, n.Hmin, n.Wmax, n.Wmin, n.WH_list[0], n.WH_list[1], n.WH_list[2] })
                 Assert.Equal(n.Controller.Length, perType.Length);
             Assert.Same(n.WH_list[2], n.WH);
