@@ -30,10 +30,9 @@ namespace OBMEVAN
                     p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     Graphics g = vp.CreateGraphics();
                     g.DrawRectangle(p, 0, 0, vp.Width - 1, vp.Height - 1);
-                    string drawStr = str;
                     Font font = new Font("@宋体", 10);
                     Rectangle re1 = new Rectangle(0, 0, width, height);
-                    g.DrawString(drawStr, font, Brushes.Red, re1);
+                    g.DrawString(str, font, Brushes.Red, re1);
                     font.Dispose();
                     p.Dispose();
                     g.Dispose();
@@ -77,9 +76,8 @@ namespace OBMEVAN
                     g.FillRectangle(myBrush, re1);
                     g.DrawRectangle(p, 0, 0, vp.Width - 1, vp.Height - 1);
 
-                    string drawStr = str;
                     Font font = new Font("@宋体", 10);
-                    g.DrawString(drawStr, font, Brushes.Red, re1);
+                    g.DrawString(str, font, Brushes.Red, re1);
                     font.Dispose();
                     myBrush.Dispose();
                     p.Dispose();

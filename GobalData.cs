@@ -9,8 +9,7 @@ using System.Xml.XPath;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.Drawing;
-//***
-using System.Windows.Forms ;
+using System.Windows.Forms;
 using System.Threading;
 using System.Collections.Concurrent;
 using GNU.Gettext;
@@ -26,8 +25,8 @@ namespace OBMEVAN
     /// </summary>
     public class GobalData
     {
-        public static GNU.Gettext.GettextResourceManager allcatalog = new GNU.Gettext.GettextResourceManager();
-        public static YBLedAsynColorCard.Language.LanguageTypeEnum languageTypeEnum = YBLedAsynColorCard.Language.LanguageTypeEnum.Auto;
+        public static GettextResourceManager allcatalog = new GettextResourceManager();
+        public static LanguageTypeEnum languageTypeEnum = LanguageTypeEnum.Auto;
         /// <summary>
         /// Sequential layout keeps the fields in the Win32 COPYDATASTRUCT order sent with
         /// WM_COPYDATA, so fields must not be reordered or retyped.
@@ -40,7 +39,7 @@ namespace OBMEVAN
             public IntPtr lpData;
         }
         /// <summary>
-        /// Filled by nScreen() from same-named groups in ScreenTYPE.xml. Hmax, Wmax and the WH
+        /// Filled by nScreen() from the groups of ScreenTYPE.xml. Hmax, Wmax and the WH
         /// arrays are indexed by a screen's DeviceType, so entry i in each belongs to device type
         /// i.
         /// </summary>
@@ -217,23 +216,23 @@ namespace OBMEVAN
             n_nScreen nS = new n_nScreen();
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(Application.StartupPath + "\\settings\\ScreenTYPE.xml"); //把xml文件当做一个数据类加载进内存
-            XmlNode firstNode = xmlDoc.SelectSingleNode("/group/DeviceType");
-            nS.Controller = new string[firstNode.ChildNodes.Count];
-            for (int i = 0; i < firstNode.ChildNodes.Count; i++)
+            XmlNode deviceTypeNode = xmlDoc.SelectSingleNode("/group/DeviceType");
+            nS.Controller = new string[deviceTypeNode.ChildNodes.Count];
+            for (int i = 0; i < deviceTypeNode.ChildNodes.Count; i++)
             {
-                nS.Controller[i] = allcatalog.GetString(firstNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.Controller[i] = allcatalog.GetString(deviceTypeNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
-            XmlNode LintNode = xmlDoc.SelectSingleNode("/group/ConnnectMode");
-            nS.ConnectMode = new string[LintNode.ChildNodes.Count];
-            for (int i = 0; i < LintNode.ChildNodes.Count; i++)
+            XmlNode connectModeNode = xmlDoc.SelectSingleNode("/group/ConnnectMode");
+            nS.ConnectMode = new string[connectModeNode.ChildNodes.Count];
+            for (int i = 0; i < connectModeNode.ChildNodes.Count; i++)
             {
-                nS.ConnectMode[i] = allcatalog.GetString(LintNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.ConnectMode[i] = allcatalog.GetString(connectModeNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
-            XmlNode BandNode = xmlDoc.SelectSingleNode("/group/Band");
-            nS.Baudrate = new string[BandNode.ChildNodes.Count];
-            for (int i = 0; i < BandNode.ChildNodes.Count; i++)
+            XmlNode baudNode = xmlDoc.SelectSingleNode("/group/Band");
+            nS.Baudrate = new string[baudNode.ChildNodes.Count];
+            for (int i = 0; i < baudNode.ChildNodes.Count; i++)
             {
-                nS.Baudrate[i] = allcatalog.GetString(BandNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.Baudrate[i] = allcatalog.GetString(baudNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode ColorNode = xmlDoc.SelectSingleNode("/group/Color");
             nS.ScreenColor = new string[ColorNode.ChildNodes.Count];
@@ -283,11 +282,11 @@ namespace OBMEVAN
             }
             nS.WH_list.Add(nS.WH);
 
-            XmlNode DatdNode = xmlDoc.SelectSingleNode("/group/DA");
-            nS.DataPolarity = new string[DatdNode.ChildNodes.Count];
-            for (int i = 0; i < DatdNode.ChildNodes.Count; i++)
+            XmlNode dataPolarityNode = xmlDoc.SelectSingleNode("/group/DA");
+            nS.DataPolarity = new string[dataPolarityNode.ChildNodes.Count];
+            for (int i = 0; i < dataPolarityNode.ChildNodes.Count; i++)
             {
-                nS.DataPolarity[i] = allcatalog.GetString(DatdNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.DataPolarity[i] = allcatalog.GetString(dataPolarityNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode OENode = xmlDoc.SelectSingleNode("/group/OE");
             nS.OEPolarity = new string[OENode.ChildNodes.Count];
@@ -313,11 +312,11 @@ namespace OBMEVAN
             {
                 nS.RowOrder[i] = allcatalog.GetString(RowNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
-            XmlNode DataNode = xmlDoc.SelectSingleNode("/group/Dataflow");
-            nS.DataFlow = new string[DataNode.ChildNodes.Count];
-            for (int i = 0; i < DataNode.ChildNodes.Count; i++)
+            XmlNode dataFlowNode = xmlDoc.SelectSingleNode("/group/Dataflow");
+            nS.DataFlow = new string[dataFlowNode.ChildNodes.Count];
+            for (int i = 0; i < dataFlowNode.ChildNodes.Count; i++)
             {
-                nS.DataFlow[i] = allcatalog.GetString(DataNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.DataFlow[i] = allcatalog.GetString(dataFlowNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode LineNode = xmlDoc.SelectSingleNode("/group/Line");
             nS.Line = new string[LineNode.ChildNodes.Count];
@@ -337,11 +336,11 @@ namespace OBMEVAN
             {
                 nS.Str[i] = allcatalog.GetString(StrNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
-            XmlNode ConnnectNode = xmlDoc.SelectSingleNode("/group/Connnect");
-            nS.Connect = new string[ConnnectNode.ChildNodes.Count];
-            for (int i = 0; i < ConnnectNode.ChildNodes.Count; i++)
+            XmlNode connectNode = xmlDoc.SelectSingleNode("/group/Connnect");
+            nS.Connect = new string[connectNode.ChildNodes.Count];
+            for (int i = 0; i < connectNode.ChildNodes.Count; i++)
             {
-                nS.Connect[i] = allcatalog.GetString(ConnnectNode.ChildNodes.Item(i).InnerText); //获取子节点
+                nS.Connect[i] = allcatalog.GetString(connectNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             XmlNode WmaxNode = xmlDoc.SelectSingleNode("/group/Wmax");
             nS.Wmax = new int[WmaxNode.ChildNodes.Count];
@@ -365,7 +364,7 @@ namespace OBMEVAN
         /// written back to read.xml so the next start finds it. Either way, Hand.SaveSFile points
         /// at the file that was loaded.
         /// </summary>
-        public static ObservableCollection<OBMEVAN.info.mode.AbstractTreeNode> ReadXml()
+        public static ObservableCollection<AbstractTreeNode> ReadXml()
         {
             
             XmlDocument xmlDoc = new XmlDocument();
@@ -374,7 +373,7 @@ namespace OBMEVAN
 
             string FilePath = xmlDoc.SelectSingleNode("/Screenfile/Body").InnerText;
 
-            ObservableCollection<OBMEVAN.info.mode.AbstractTreeNode> obsCollection;
+            ObservableCollection<AbstractTreeNode> obsCollection;
             GroupNodeHelper gHelper = new GroupNodeHelper();
 
 
@@ -387,37 +386,34 @@ namespace OBMEVAN
             }
             else
             {
-                using ( StreamWriter sw = new StreamWriter(DefaultFileName,true,System.Text.Encoding.Unicode))
+                using ( StreamWriter sw = new StreamWriter(DefaultFileName,true,Encoding.Unicode))
                 {
                     sw.Close();
                     obsCollection = gHelper.ReadFromFile(DefaultFileName);
                     Hand.SaveSFile = DefaultFileName;
 
                     //************读写入****
-                    XmlDocument _xmlDoc = new XmlDocument();
-                    _xmlDoc.Load(Application.StartupPath + "\\settings\\read.xml");
+                    XmlDocument readDoc = new XmlDocument();
+                    readDoc.Load(Application.StartupPath + "\\settings\\read.xml");
                     //选择body并更新
-                    XmlNode Body = _xmlDoc.SelectSingleNode("/Screenfile/Body");
-                    Body.InnerText = Hand.SaveSFile;
-                    _xmlDoc.Save(Application.StartupPath + "\\settings\\read.xml");
+                    XmlNode body = readDoc.SelectSingleNode("/Screenfile/Body");
+                    body.InnerText = Hand.SaveSFile;
+                    readDoc.Save(Application.StartupPath + "\\settings\\read.xml");
                 }
             }
             return obsCollection;
         }
 
 
-        public static ObservableCollection<OBMEVAN.info.mode.AbstractTreeNode> AddXml()
+        public static ObservableCollection<AbstractTreeNode> AddXml()
         {
-            ObservableCollection<OBMEVAN.info.mode.AbstractTreeNode> addobsCollection;
-            GroupNodeHelper gHelper = new GroupNodeHelper();
-            addobsCollection = gHelper.ReadFromFile(Application.StartupPath + "\\settings\\Add.xml");
-            return addobsCollection;
+            return new GroupNodeHelper().ReadFromFile(Application.StartupPath + "\\settings\\Add.xml");
         }
         /// <summary>
         /// Re-reads read.xml and the screen program from disk on every call, so callbacks see what
         /// is saved, not an in-memory copy. Screens are the children of the first root node, in
         /// nScreenOrd order. Returns null when nScreenOrd is past the last screen. A negative
-        /// value, or a file with no root node, throws instead.
+        /// value throws instead.
         /// </summary>
         public static ScreenNode GetScreenNode(int nScreenOrd)
         {
@@ -479,34 +475,34 @@ namespace OBMEVAN
                     Led5kSDK.SetTimeout(hDev, 2);
 
                  
-                    // Buffers of 5, 9 and 20 bytes receive the firmware data. s2 is decoded with
+                    // Buffers of 5, 9 and 20 bytes receive the firmware data. firmwareVersion is decoded with
                     // the system ANSI code page and must parse as an integer. Any parse failure
                     // lands in the catch, so the method returns 0 for that controller.
-                    byte[] s1 = new byte[5];
-                    for (int i = 0; i < s1.Length; i++)
+                    byte[] firmwareName = new byte[5];
+                    for (int i = 0; i < firmwareName.Length; i++)
                     {
-                        s1[i] = (byte)0;
+                        firmwareName[i] = (byte)0;
                     }
-                    byte[] s2 = new byte[9];
-                    for (int i = 0; i < s2.Length; i++)
+                    byte[] firmwareVersion = new byte[9];
+                    for (int i = 0; i < firmwareVersion.Length; i++)
                     {
-                        s2[i] = (byte)0;
+                        firmwareVersion[i] = (byte)0;
                     }
-                    byte[] s3 = new byte[20];
-                    for (int i = 0; i < s3.Length; i++)
+                    byte[] firmwareDate = new byte[20];
+                    for (int i = 0; i < firmwareDate.Length; i++)
                     {
-                        s3[i] = (byte)0;
+                        firmwareDate[i] = (byte)0;
                     }                
-                    Led5kTCP.CheckCurrentFirmware(hDev, s1, s2, s3);
+                    Led5kTCP.CheckCurrentFirmware(hDev, firmwareName, firmwareVersion, firmwareDate);
                     //根据控制器版本号设置JSB扫描方式
-                    if (Int32.Parse(System.Text.Encoding.Default.GetString(s2)) >= 18041700/*JG5B*/ )
+                    if (Int32.Parse(Encoding.Default.GetString(firmwareVersion)) >= 18041700/*JG5B*/ )
                     {
                         nScan_Mode = 0xFE;
                     }
                     else nScan_Mode = 0xFF;//默认为JSB（OE下降沿移出）
               
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // The caller gets 0 and cannot close a handle that Led5kTCP.Client opened.
                     if (node.Obj.SendMode != 1 && node.Obj.SendMode != 4)
@@ -572,9 +568,9 @@ namespace OBMEVAN
             nResult = 11;
             byte byte1 = (byte)((nSendCmd >> 8) & 0xFF);
             byte byte0 = (byte)(nSendCmd & 0xFF);
-            byte[] data1 = new byte[nSendLen];
-            Marshal.Copy(pSendData, data1, 0, nSendLen);
-            int ret = Led5kSDK.SendBuff((UInt32)dwhand, byte1, byte0, data1, (UInt16)nSendLen);
+            byte[] data = new byte[nSendLen];
+            Marshal.Copy(pSendData, data, 0, nSendLen);
+            int ret = Led5kSDK.SendBuff((UInt32)dwhand, byte1, byte0, data, (UInt16)nSendLen);
             if (ret == 0)
                 return 0;
             return 1;
@@ -601,13 +597,13 @@ namespace OBMEVAN
             byte[] data = new byte[nSendLen];
             Marshal.Copy(pSendData, data, 0, nSendLen);
 
-            byte[] ReadData = new byte[4096];
+            byte[] readData = new byte[4096];
             short n = 0;
 
-            int ret = Led5kSDK.SendAndRecvBuff((UInt32)dwhand, byte1, byte0, data, (UInt16)nSendLen, ReadData, ref n);
+            int ret = Led5kSDK.SendAndRecvBuff((UInt32)dwhand, byte1, byte0, data, (UInt16)nSendLen, readData, ref n);
             if (ret == 0)
             {
-                Marshal.Copy(ReadData, 0, pReadData, n);
+                Marshal.Copy(readData, 0, pReadData, n);
                 nReadLen = n;
                 return 0;
             }
@@ -622,34 +618,34 @@ namespace OBMEVAN
         public static void stdcall_SendInfo_TW(//发送多条信息，发送相应消息
             int MessageHdl,
             int SelfHdl,
-            int nscreenord,
+            int nScreenOrd,
             int nSendCmd,
             IntPtr pFile,
             int nFileLen)
         {
-            ScreenNode node = GetScreenNode(nscreenord);
+            ScreenNode node = GetScreenNode(nScreenOrd);
             if (node != null)
             {
                 try
                 {
                     ScreenType screeninfo = node.Obj;
-                    XSer_ZK.XSer_ThreadObject hoh = new XSer_ZK.XSer_ThreadObject();
-                    hoh.MessageHdl = MessageHdl;
-                    hoh.SelfHdl = SelfHdl;
-                    hoh.nScreenOrd = nscreenord;
-                    hoh.nXSerSendCmd = nSendCmd;
+                    XSer_ZK.XSer_ThreadObject threadObject = new XSer_ZK.XSer_ThreadObject();
+                    threadObject.MessageHdl = MessageHdl;
+                    threadObject.SelfHdl = SelfHdl;
+                    threadObject.nScreenOrd = nScreenOrd;
+                    threadObject.nXSerSendCmd = nSendCmd;
                     string sendpath = ProjectPath + screeninfo.scan_path;
-                    hoh.ScreenName = screeninfo.ScreenName;
-                    hoh.ScanPath = sendpath;
-                    hoh.File = Marshal.PtrToStringUni(pFile);
+                    threadObject.ScreenName = screeninfo.ScreenName;
+                    threadObject.ScanPath = sendpath;
+                    threadObject.File = Marshal.PtrToStringUni(pFile);
                     ScreenSendInfo workdata = new ScreenSendInfo();
                     workdata.ScreenInfo=node ;
                     workdata.Hwnd = new IntPtr(MessageHdl);
                     workdata.SendThread = new Thread(new ParameterizedThreadStart(XSer_ZK.ZK_SendInfo));
                     workdata.SendThread.Priority = ThreadPriority.Normal;
-                    workdata.SendThread.Start(hoh);
+                    workdata.SendThread.Start(threadObject);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                 }
 
@@ -662,7 +658,7 @@ namespace OBMEVAN
         /// screen's DeviceType indexes the Hmax, Wmax and WH groups, so each needs an entry for
         /// that type. nScreenHeight of 0 raises DivideByZeroException.
         /// </summary>
-        public static void stdcall_GetScreenInfo_TW(//发送数据
+        public static void stdcall_GetScreenInfo_TW(//获取屏幕信息
             int nScreenOrd,
             ref int nScreenWidth,
             ref int nScreenHeight,
@@ -678,24 +674,24 @@ namespace OBMEVAN
             nScreenHeight = screeninfo.h;
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(Application.StartupPath + "\\settings\\ScreenTYPE.xml"); //把xml文件当做一个数据类加载进内存
-            XmlNode secondNode = xmlDoc.SelectSingleNode("/group/WH");
-            XmlNode threeNode = xmlDoc.SelectSingleNode("/group/Hmax");
-            int[] Hmax = new int[threeNode.ChildNodes.Count];
-            for (int i = 0; i < threeNode.ChildNodes.Count; i++)
+            XmlNode whNode = xmlDoc.SelectSingleNode("/group/WH");
+            XmlNode hmaxNode = xmlDoc.SelectSingleNode("/group/Hmax");
+            int[] Hmax = new int[hmaxNode.ChildNodes.Count];
+            for (int i = 0; i < hmaxNode.ChildNodes.Count; i++)
             {
-                Hmax[i] = int.Parse(threeNode.ChildNodes.Item(i).InnerText); //获取子节点
+                Hmax[i] = int.Parse(hmaxNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
-            int[] WH = new int[secondNode.ChildNodes.Count];
-            for (int i = 0; i < secondNode.ChildNodes.Count; i++)
+            int[] WH = new int[whNode.ChildNodes.Count];
+            for (int i = 0; i < whNode.ChildNodes.Count; i++)
             {
-                WH[i] = int.Parse(secondNode.ChildNodes.Item(i).InnerText); //获取子节点
+                WH[i] = int.Parse(whNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             nMaxHeight = Hmax[screeninfo.DeviceType];
-            XmlNode fiveNode = xmlDoc.SelectSingleNode("/group/Wmax");
-            int[] Wmax = new int[fiveNode.ChildNodes.Count];
-            for (int i = 0; i < fiveNode.ChildNodes.Count; i++)
+            XmlNode wmaxNode = xmlDoc.SelectSingleNode("/group/Wmax");
+            int[] Wmax = new int[wmaxNode.ChildNodes.Count];
+            for (int i = 0; i < wmaxNode.ChildNodes.Count; i++)
             {
-                Wmax[i] = int.Parse(fiveNode.ChildNodes.Item(i).InnerText); //获取子节点
+                Wmax[i] = int.Parse(wmaxNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
             nMaxWidth = Wmax[screeninfo.DeviceType];
             if (screeninfo.Color == 0)
@@ -734,16 +730,16 @@ namespace OBMEVAN
         /// </summary>
         public static int GetXMLAttributeValue(XmlElement xml_element, string szattribute, int ADefault = 0)
         {
-            int nType = ADefault;
+            int result = ADefault;
             if (xml_element.HasAttribute(szattribute))
             {
-                nType = Convert.ToInt32(xml_element.Attributes[szattribute].Value);
+                result = Convert.ToInt32(xml_element.Attributes[szattribute].Value);
             }
             else
             {
                 xml_element.SetAttribute(szattribute, ADefault.ToString());
             }
-            return nType;
+            return result;
         }
         /// <summary>
         /// Accepts "True"/"False" in any case. A missing attribute is written back as
@@ -751,29 +747,29 @@ namespace OBMEVAN
         /// </summary>
         public static bool GetXMLAttributeValue(XmlElement xml_element, string szattribute, bool ADefault = false)
         {
-            bool bResult = ADefault;
+            bool result = ADefault;
             if (xml_element.HasAttribute(szattribute))
             {
-                bResult = Convert.ToBoolean(xml_element.Attributes[szattribute].Value);
+                result = Convert.ToBoolean(xml_element.Attributes[szattribute].Value);
             }
             else
             {
                 xml_element.SetAttribute(szattribute, ADefault.ToString());
             }
-            return bResult;
+            return result;
         }
         public static string GetXMLAttributeValue(XmlElement xml_element, string szattribute, string ADefault = "")
         {
-            string bResult = ADefault;
+            string result = ADefault;
             if (xml_element.HasAttribute(szattribute))
             {
-                bResult = xml_element.Attributes[szattribute].Value;
+                result = xml_element.Attributes[szattribute].Value;
             }
             else
             {
                 xml_element.SetAttribute(szattribute, ADefault);
             }
-            return bResult;
+            return result;
         }
         /// <summary>
         /// Unlike the attribute readers, a missing node is not written back. The XPath is evaluated
@@ -781,24 +777,24 @@ namespace OBMEVAN
         /// </summary>
         public static string GetXMLNodeValue(XmlElement xml_element, string sznodename, string ADefault = "")
         {
-            string bResult = ADefault;
+            string result = ADefault;
             if (xml_element.SelectSingleNode(sznodename) != null)
             {
-                bResult = xml_element.SelectSingleNode(sznodename).InnerText;
+                result = xml_element.SelectSingleNode(sznodename).InnerText;
             }
-            return bResult;
+            return result;
         }
         /// <summary>
         /// Empty or non-numeric node text throws FormatException.
         /// </summary>
         public static int GetXMLNodeValue(XmlElement xml_element, string sznodename, int ADefault = 0)
         {
-            int bResult = ADefault;
+            int result = ADefault;
             if (xml_element.SelectSingleNode(sznodename) != null)
             {
-                bResult=Convert.ToInt32( xml_element.SelectSingleNode(sznodename).InnerText);
+                result=Convert.ToInt32( xml_element.SelectSingleNode(sznodename).InnerText);
             }
-            return bResult;
+            return result;
         }
 
         /// <summary>
@@ -822,9 +818,7 @@ namespace OBMEVAN
                         {
                             return null;
                         }
-                        XmlNode l_node = temp_node.ChildNodes[ndevice_index];
-
-                        return (XmlElement)l_node;
+                        return (XmlElement)device_list[ndevice_index];
                     }
                     return null;
                 }

@@ -7,6 +7,8 @@ namespace YBLedAsynColorCard.Language
 {
     /// <summary>
     /// 语言类型枚举
+    /// Each Description holds the culture code returned by GetDescription; Auto carries "auto"
+    /// rather than a culture.
     /// </summary>
     public enum LanguageTypeEnum
     {
@@ -82,10 +84,6 @@ namespace YBLedAsynColorCard.Language
         [Description("vi")]
         Vietnamese,
 
-        /// <summary>
-        /// Each Description holds the culture code returned by GetDescription; Auto carries "auto"
-        /// rather than a culture.
-        /// </summary>
         [Description("kk")]
         Kazakh,
 

@@ -24,7 +24,7 @@ namespace OBMEVAN.info.mode
 		public object DataType {get; protected set;}
 		public string Icon { get; protected set; }
 		public virtual string DisplayName { get; protected set; }
-		public virtual string screenName { get; protected set; }
+		public virtual string NodeName { get; protected set; }
 		
 		public bool IsSelected {
 			get{ return isSelected;}
@@ -89,8 +89,7 @@ namespace OBMEVAN.info.mode
 				var formatter = new BinaryFormatter();
 				formatter.Serialize(objectStream, this);
 				objectStream.Seek(0, SeekOrigin.Begin);
-				var obj = (AbstractTreeNode)formatter.Deserialize(objectStream);
-				return obj;
+				return (AbstractTreeNode)formatter.Deserialize(objectStream);
 			}
 		}
 	}

@@ -11,13 +11,13 @@ namespace OBMEVAN.info.mode
         /// </summary>
         public static string GuidTo16String()
         {
-            Int64 i0 = 1;
+            Int64 product = 1;
             Guid guid = Guid.NewGuid();
             foreach (byte b in guid.ToByteArray())
             {
-                i0 *= ((int)b + 1);
+                product *= b + 1;
             }
-            return string.Format("{0:x}", i0 - (DateTime.Now.Ticks));//加上当前时间的Ticks  防止随机数生成器重复 
+            return string.Format("{0:x}", product - DateTime.Now.Ticks);//加上当前时间的Ticks  防止随机数生成器重复 
         }
 
     }

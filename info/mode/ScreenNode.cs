@@ -13,12 +13,12 @@ namespace OBMEVAN.info.mode
     public class ScreenNode : AbstractTreeNode
     {
         /// <summary>
-        /// 屏幕枚举
+        /// 屏幕
         /// </summary>
         internal ScreenType Obj { get; set; }
 
 
-        public override string screenName
+        public override string NodeName
         {
             get
             {
@@ -48,8 +48,7 @@ namespace OBMEVAN.info.mode
         public override void AddChildNode(AbstractTreeNode node)
         {
             Children.Add(node);
-            ScreenType program = Obj;
-            program.Items.Add((ScreenProgramType)node.DataType);
+            Obj.Items.Add((ScreenProgramType)node.DataType);
         }
 
         /// <summary>
@@ -59,8 +58,7 @@ namespace OBMEVAN.info.mode
         public override void RemoveChildNode(AbstractTreeNode node)
         {
             Children.Remove(node);
-            ScreenType program = Obj;
-            program.Items.Remove((ScreenProgramType)node.DataType);
+            Obj.Items.Remove((ScreenProgramType)node.DataType);
         }
 
 
@@ -116,7 +114,7 @@ namespace OBMEVAN.info.mode
             CanEditNode = true;
             Icon = "";
             DisplayName = Obj.ScreenName;
-            screenName = Obj.ScreenName;
+            NodeName = Obj.ScreenName;
             // DataType and Obj refer to the same ScreenType, so edits through either are seen in
             // the saved XML.
             DataType = Obj;
@@ -127,16 +125,16 @@ namespace OBMEVAN.info.mode
         /// Wraps an already loaded ScreenType as is; no defaults are filled, so a null Items list
         /// there would make AddChildNode throw.
         /// </summary>
-        public ScreenNode(ScreenType gt)
+        public ScreenNode(ScreenType screen)
         {
-            Obj = gt;
+            Obj = screen;
             CanAddChild = true;
             CanDeleteNode = true;
             CanEditNode = true;
             Icon = "";
-            DisplayName = gt.ScreenName;
-            screenName = gt.ScreenName;
-            DataType = gt;
+            DisplayName = screen.ScreenName;
+            NodeName = screen.ScreenName;
+            DataType = screen;
         }
     }
 }

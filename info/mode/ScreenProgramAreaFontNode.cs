@@ -11,7 +11,7 @@ namespace OBMEVAN.info.mode
         /// The name is read from Obj on every access, so a rename of Obj.name shows up without
         /// resetting this property. Obj must not be null, or this getter throws.
         /// </summary>
-        public override string screenName
+        public override string NodeName
         {
             get
             {
@@ -60,25 +60,25 @@ namespace OBMEVAN.info.mode
             this.CanEditNode = true;
             Icon = "";
             this.DisplayName = Obj.name;
-            this.screenName = Obj.name;
+            this.NodeName = Obj.name;
             DataType = Obj;
         }
 
         /// <summary>
-        /// The node keeps gt itself and does not copy it, so edits through Obj change the caller's
-        /// object. A null gt throws at gt.name.
+        /// The node keeps area itself and does not copy it, so edits through Obj change the caller's
+        /// object. A null area throws at area.name.
         /// </summary>
-        public ScreenProgramAreaFontNode(ScreenProgramAreaFont gt)
+        public ScreenProgramAreaFontNode(ScreenProgramAreaFont area)
         {
-            Obj = gt;
+            Obj = area;
 
             this.CanAddChild = true;
             this.CanDeleteNode = true;
             this.CanEditNode = true;
             Icon = "";
-            this.DisplayName = gt.name;
-            this.screenName = gt.name;
-            DataType = gt;
+            this.DisplayName = area.name;
+            this.NodeName = area.name;
+            DataType = area;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace OBMEVAN.info.mode
             get;
             set;
         }
-        public override string screenName { get => Obj.name; }
+        public override string NodeName { get => Obj.name; }
         public override string DisplayName { get => Obj.name; }
         
         public override AbstractTreeNode SelectedNode { get => this; }
@@ -42,35 +42,35 @@ namespace OBMEVAN.info.mode
         {
             // Every node built this way gets a new identifier and an empty item list, and always
             // starts with the same default name.
-            ScreenProgramType ctl = new ScreenProgramType();
-            ctl.name = "节目1";
-            ctl.unique_identifier = Classkey.GuidTo16String();
-            ctl.Items = new List<ScreenProgramAreaFont>();
-            Obj = ctl;
+            ScreenProgramType program = new ScreenProgramType();
+            program.name = "节目1";
+            program.unique_identifier = Classkey.GuidTo16String();
+            program.Items = new List<ScreenProgramAreaFont>();
+            Obj = program;
             CanAddChild = true;
             CanDeleteNode = true;
             CanEditNode = true;
             Icon = "";
-            DisplayName = ctl.name;
-            screenName = ctl.name;
-            DataType = ctl;
+            DisplayName = program.name;
+            NodeName = program.name;
+            DataType = program;
         }
         /// <summary>
         /// 重载构造函数,初始化程序
         /// </summary>
-        /// <param name="gt">节目</param>
-        public ScreenProgramNode(ScreenProgramType gt)
+        /// <param name="program">节目</param>
+        public ScreenProgramNode(ScreenProgramType program)
         {
             // The given program is kept as passed in. Its identifier and Items are not filled in
             // here, and a null argument makes the name reads below throw.
-            Obj = gt;
+            Obj = program;
             CanAddChild = true;
             CanDeleteNode = true;
             CanEditNode = true;
             Icon = "";
-            DisplayName = gt.name;
-            screenName = gt.name;
-            DataType = gt;
+            DisplayName = program.name;
+            NodeName = program.name;
+            DataType = program;
         }
     }
 }

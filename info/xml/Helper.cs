@@ -47,26 +47,26 @@ namespace OBMEVAN.info.xml
         /// <summary>
         /// 数据格式化为Xml
         /// </summary>
-        /// <param name="pt"></param>
+        /// <param name="screen"></param>
         /// <returns></returns>
-        public static String Serialize(Screen pt)
+        public static String Serialize(Screen screen)
         {
             // A null screen yields the literal text "Null" instead of throwing, so callers must
             // not assume the result is always parseable XML.
-            if (pt == null) return "Null";
-            return pt.Serialize();
+            if (screen == null) return "Null";
+            return screen.Serialize();
         }
 
         /// <summary>
         /// 存放文件
         /// </summary>
-        /// <param name="pt"></param>
+        /// <param name="screen"></param>
         /// <param name="fileName"></param>
-        public static void SaveToFile(Screen pt, String fileName)
+        public static void SaveToFile(Screen screen, String fileName)
         {
             // A null screen is silently ignored and no file is written or touched.
-            if (pt == null) return;
-            pt.SaveToFile(fileName);
+            if (screen == null) return;
+            screen.SaveToFile(fileName);
         }
     }
 }
