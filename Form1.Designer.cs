@@ -46,7 +46,7 @@ namespace OBMEVAN
 			this.AgainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 			this.PingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.BrihtToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.BrightToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.TimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
 			this.FormatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -62,7 +62,7 @@ namespace OBMEVAN
 			this.DelDynamicToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.MenuItem_setServer = new System.Windows.Forms.ToolStripMenuItem();
 			this.CommonTSMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.SavaFonttSMen = new System.Windows.Forms.ToolStripMenuItem();
+			this.FontSaveUSBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.SendToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.LanguageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -226,7 +226,7 @@ namespace OBMEVAN
 									this.AgainToolStripMenuItem,
 									this.toolStripSeparator5,
 									this.PingToolStripMenuItem,
-									this.BrihtToolStripMenuItem,
+									this.BrightToolStripMenuItem,
 									this.TimeToolStripMenuItem,
 									this.toolStripSeparator6,
 									this.FormatToolStripMenuItem,
@@ -271,12 +271,12 @@ namespace OBMEVAN
 			this.PingToolStripMenuItem.Text = "Monitor devices";
 			this.PingToolStripMenuItem.Click += new System.EventHandler(this.PingToolStripMenuItem_Click);
 			// 
-			// BrihtToolStripMenuItem
+			// BrightToolStripMenuItem
 			// 
-			this.BrihtToolStripMenuItem.Name = "BrihtToolStripMenuItem";
-			this.BrihtToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
-			this.BrihtToolStripMenuItem.Text = "Adjust Brightness";
-			this.BrihtToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton13_Click);
+			this.BrightToolStripMenuItem.Name = "BrightToolStripMenuItem";
+			this.BrightToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
+			this.BrightToolStripMenuItem.Text = "Adjust Brightness";
+			this.BrightToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton13_Click);
 			// 
 			// TimeToolStripMenuItem
 			// 
@@ -373,17 +373,17 @@ namespace OBMEVAN
 			// CommonTSMenuItem
 			// 
 			this.CommonTSMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-									this.SavaFonttSMen});
+									this.FontSaveUSBToolStripMenuItem});
 			this.CommonTSMenuItem.Name = "CommonTSMenuItem";
 			this.CommonTSMenuItem.Size = new System.Drawing.Size(120, 21);
 			this.CommonTSMenuItem.Text = "Advanced setting";
 			// 
-			// SavaFonttSMen
+			// FontSaveUSBToolStripMenuItem
 			// 
-			this.SavaFonttSMen.Name = "SavaFonttSMen";
-			this.SavaFonttSMen.Size = new System.Drawing.Size(152, 22);
-			this.SavaFonttSMen.Text = "FontSaveUSB";
-			this.SavaFonttSMen.Click += new System.EventHandler(this.SavaFonttSMen_Click);
+			this.FontSaveUSBToolStripMenuItem.Name = "FontSaveUSBToolStripMenuItem";
+			this.FontSaveUSBToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+			this.FontSaveUSBToolStripMenuItem.Text = "FontSaveUSB";
+			this.FontSaveUSBToolStripMenuItem.Click += new System.EventHandler(this.FontSaveUSBToolStripMenuItem_Click);
 			// 
 			// SendToolStripMenuItem
 			// 
@@ -421,7 +421,7 @@ namespace OBMEVAN
 			this.englishToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.englishToolStripMenuItem.Tag = "English";
 			this.englishToolStripMenuItem.Text = "English";
-			this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.englishToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// chineseToolStripMenuItem
 			// 
@@ -429,7 +429,7 @@ namespace OBMEVAN
 			this.chineseToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.chineseToolStripMenuItem.Tag = "SimplifiedChinese";
 			this.chineseToolStripMenuItem.Text = "SimplifiedChinese";
-			this.chineseToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.chineseToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// traditionalChineseToolStripMenuItem
 			// 
@@ -437,7 +437,7 @@ namespace OBMEVAN
 			this.traditionalChineseToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.traditionalChineseToolStripMenuItem.Tag = "TraditionalChinese";
 			this.traditionalChineseToolStripMenuItem.Text = "TraditionalChinese";
-			this.traditionalChineseToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.traditionalChineseToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// koreanToolStripMenuItem
 			// 
@@ -445,7 +445,7 @@ namespace OBMEVAN
 			this.koreanToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.koreanToolStripMenuItem.Tag = "Korean";
 			this.koreanToolStripMenuItem.Text = "Korean";
-			this.koreanToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.koreanToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// japaneseToolStripMenuItem
 			// 
@@ -453,7 +453,7 @@ namespace OBMEVAN
 			this.japaneseToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.japaneseToolStripMenuItem.Tag = "Japanese";
 			this.japaneseToolStripMenuItem.Text = "Japanese";
-			this.japaneseToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.japaneseToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// frenchToolStripMenuItem
 			// 
@@ -461,7 +461,7 @@ namespace OBMEVAN
 			this.frenchToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.frenchToolStripMenuItem.Tag = "French";
 			this.frenchToolStripMenuItem.Text = "French";
-			this.frenchToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.frenchToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// russianToolStripMenuItem
 			// 
@@ -469,7 +469,7 @@ namespace OBMEVAN
 			this.russianToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.russianToolStripMenuItem.Tag = "Russian";
 			this.russianToolStripMenuItem.Text = "Russian";
-			this.russianToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.russianToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// thaiToolStripMenuItem
 			// 
@@ -477,7 +477,7 @@ namespace OBMEVAN
 			this.thaiToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.thaiToolStripMenuItem.Tag = "Thai";
 			this.thaiToolStripMenuItem.Text = "Thai";
-			this.thaiToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.thaiToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// arabicToolStripMenuItem
 			// 
@@ -485,7 +485,7 @@ namespace OBMEVAN
 			this.arabicToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.arabicToolStripMenuItem.Tag = "Arabic";
 			this.arabicToolStripMenuItem.Text = "Arabic";
-			this.arabicToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.arabicToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// germanToolStripMenuItem
 			// 
@@ -493,7 +493,7 @@ namespace OBMEVAN
 			this.germanToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.germanToolStripMenuItem.Tag = "German";
 			this.germanToolStripMenuItem.Text = "German";
-			this.germanToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.germanToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// spanishToolStripMenuItem
 			// 
@@ -501,7 +501,7 @@ namespace OBMEVAN
 			this.spanishToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.spanishToolStripMenuItem.Tag = "Spanish";
 			this.spanishToolStripMenuItem.Text = "Spanish";
-			this.spanishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.spanishToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// portugueseToolStripMenuItem
 			// 
@@ -509,7 +509,7 @@ namespace OBMEVAN
 			this.portugueseToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.portugueseToolStripMenuItem.Tag = "Portuguese";
 			this.portugueseToolStripMenuItem.Text = "Portuguese";
-			this.portugueseToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.portugueseToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// vietnameseToolStripMenuItem
 			// 
@@ -517,7 +517,7 @@ namespace OBMEVAN
 			this.vietnameseToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.vietnameseToolStripMenuItem.Tag = "Vietnamese";
 			this.vietnameseToolStripMenuItem.Text = "Vietnamese";
-			this.vietnameseToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.vietnameseToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// kazakhToolStripMenuItem
 			// 
@@ -525,7 +525,7 @@ namespace OBMEVAN
 			this.kazakhToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.kazakhToolStripMenuItem.Tag = "Kazakh";
 			this.kazakhToolStripMenuItem.Text = "Kazakh";
-			this.kazakhToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.kazakhToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// croatianToolStripMenuItem
 			// 
@@ -533,7 +533,7 @@ namespace OBMEVAN
 			this.croatianToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.croatianToolStripMenuItem.Tag = "Croatian";
 			this.croatianToolStripMenuItem.Text = "Croatian";
-			this.croatianToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.croatianToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// turkishToolStripMenuItem
 			// 
@@ -541,7 +541,7 @@ namespace OBMEVAN
 			this.turkishToolStripMenuItem.Size = new System.Drawing.Size(183, 22);
 			this.turkishToolStripMenuItem.Tag = "Turkish";
 			this.turkishToolStripMenuItem.Text = "Turkish";
-			this.turkishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
+			this.turkishToolStripMenuItem.Click += new System.EventHandler(this.LanguageMenuItem_Click);
 			// 
 			// HelpToolStripMenuItem
 			// 
@@ -556,7 +556,7 @@ namespace OBMEVAN
 			this.AboutToolStripMenuItem.Name = "AboutToolStripMenuItem";
 			this.AboutToolStripMenuItem.Size = new System.Drawing.Size(111, 22);
 			this.AboutToolStripMenuItem.Text = "About";
-			this.AboutToolStripMenuItem.Click += new System.EventHandler(this.关于ToolStripMenuItem_Click);
+			this.AboutToolStripMenuItem.Click += new System.EventHandler(this.AboutToolStripMenuItem_Click);
 			// 
 			// toolStripProgressBar1
 			// 
@@ -986,7 +986,7 @@ namespace OBMEVAN
 		private System.Windows.Forms.ToolStripMenuItem AgainToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
 		private System.Windows.Forms.ToolStripMenuItem PingToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem BrihtToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem BrightToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem TimeToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem FormatToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem ONToolStripMenuItem;
@@ -1040,7 +1040,7 @@ namespace OBMEVAN
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
 		private System.Windows.Forms.ToolStripMenuItem SpeechtoolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem CommonTSMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem SavaFonttSMen;
+		private System.Windows.Forms.ToolStripMenuItem FontSaveUSBToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem MenuItem_setServer;
 		private System.Windows.Forms.Timer timer1;
 	}

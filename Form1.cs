@@ -27,14 +27,14 @@ namespace OBMEVAN
 		/// One preview form serves the whole session; preview clears it and refills it on each
 		/// selection.
 		/// </summary>
-		FPreview frm = new FPreview();
+		FPreview previewForm = new FPreview();
 		public string SelectLanguage = "zh-CHS";
 		public LanguageTypeEnum languageTypeEnum;
 		ObjectPropertiesStore store = new ObjectPropertiesStore();
 		/// <summary>
 		/// Stays 0 until the form is shown; Form1_SizeChanged checks it.
 		/// </summary>
-		int number;
+		int formShown;
         
 		public Form1()
 		{
@@ -58,10 +58,10 @@ namespace OBMEVAN
 							
 			// Precondition: ReadXml yields a root first, and every child of that root is a
 			// ScreenNode; otherwise the index or the cast throws.
-			List<AbstractTreeNode> List = GobalData.ReadXml().ToList();
+			List<AbstractTreeNode> nodes = GobalData.ReadXml().ToList();
 			GobalData.ScreenBuffer.Items.Clear();
-			for (int i = 0; i < List[0].Children.Count(); i++) {
-				ScreenNode node = (ScreenNode)List[0].Children[i];
+			for (int i = 0; i < nodes[0].Children.Count(); i++) {
+				ScreenNode node = (ScreenNode)nodes[0].Children[i];
 				GobalData.ScreenBuffer.Items.Add(node.Obj);
 			}
 		}
@@ -82,21 +82,21 @@ namespace OBMEVAN
 		{
 			// OnInitXml is given the window handle, which exists by the time Load runs.
 			GobalData.OnInitXml(this.Handle);
-			uCscreen1.SetPreview(frm); //上
-			uCfontarea1.SetPreview(frm); //中
-			uCprogram1.SetPreview(frm); //下
-			this.add();
+			uCscreen1.SetPreview(previewForm); //上
+			uCfontarea1.SetPreview(previewForm); //中
+			uCprogram1.SetPreview(previewForm); //下
+			this.RebuildTree();
 			// Needs at least one screen. Selecting it raises AfterSelect, which runs the first
 			// preview.
 			treeView1.SelectedNode = treeView1.Nodes[0];
 			Enable(treeView1.Nodes[0]);
-			VisiBle(treeView1.Nodes[0]);
+			ShowPanelFor(treeView1.Nodes[0]);
 		}
-		public void Enable(TreeNode e)
+		public void Enable(TreeNode node)
 		{
 			// Level 0 is a screen, so zone commands are off. toolStripButton7 is only ever
 			// disabled in this form.
-			if (e.Level == 0)
+			if (node.Level == 0)
 			{
 				toolStripButton5.Enabled = false;
 				toolStripButton7.Enabled = false;
@@ -112,66 +112,66 @@ namespace OBMEVAN
 				DelAreaToolStripMenuItem.Enabled = true;
 			}
 		}
-		public void VisiBle(TreeNode e)
+		public void ShowPanelFor(TreeNode node)
 		{
 			// Level 0 is a screen, level 1 a program or dynamic zone, and anything deeper a text
 			// zone.
-			if (e.Level == 0)
+			if (node.Level == 0)
 			{
-				uCscreen1.UC_Screen(e); //显示屏
+				uCscreen1.UC_Screen(node); //显示屏
 				uCscreen1.Visible = true;
 				uCprogram1.Visible = false; //节目
 				uCfontarea1.Visible = false; //动文
 			}
-			else if (e.Level == 1)
+			else if (node.Level == 1)
 			{
-				uCprogram1.UC_program(e); //节目
+				uCprogram1.UC_program(node); //节目
 				uCscreen1.Visible = false;
 				uCprogram1.Visible = true;
 				uCfontarea1.Visible = false;
 			}
 			else
 			{
-				uCfontarea1.UC_fontarea(e);
+				uCfontarea1.UC_fontarea(node);
 				uCscreen1.Visible = false;
 				uCprogram1.Visible = false;
 				uCfontarea1.Visible = true;
 			}
 		}
 		/// <summary>
-		/// Resolves e at any depth up to a text zone to its screen node, and records that screen's
+		/// Resolves node at any depth up to a text zone to its screen node, and records that screen's
 		/// index and name in GobalData. Null does nothing.
 		/// </summary>
-		public void USE(TreeNode e)
+		public void SetCurrentScreen(TreeNode node)
 		{
-			if (e == null)
+			if (node == null)
 			{
 				return;
 			}
-			TreeNode node;
-			if (e.Parent != null)
+			TreeNode screenNode;
+			if (node.Parent != null)
 			{
-				TreeNode parent = e.Parent;
+				TreeNode parent = node.Parent;
 				//得到界面
 				if (parent.Level == 0)
 				{
-					node = parent;
+					screenNode = parent;
 				}
 				else
 				{
-					node = parent.Parent;
+					screenNode = parent.Parent;
 				}
 			}
 			else
 			{
-				node = e;
+				screenNode = node;
 			}
-			// If no ScreenID matches node.Name, index_screen and index_screen_name keep their
+			// If no ScreenID matches screenNode.Name, index_screen and index_screen_name keep their
 			// earlier values, and the commands that follow act on that earlier screen.
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
 				ScreenType screens = GobalData.ScreenBuffer.Items[i];
 				//遍历观察每个界面是否与点击的界面相同
-				if (node.Name == screens.ScreenID.ToString()) {
+				if (screenNode.Name == screens.ScreenID.ToString()) {
 					GobalData.index_screen = i;
 					GobalData.index_screen_name = screens.ScreenName;
 				}
@@ -181,21 +181,21 @@ namespace OBMEVAN
 		/// Rebuilds the whole tree from ScreenBuffer, with images 1 for a program, 2 for a text
 		/// zone and 3 for a dynamic zone. Text zones get no state image, so they cannot be checked.
 		/// </summary>
-		public void add()
+		public void RebuildTree()
 		{
 			treeView1.Nodes.Clear();
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
-				ScreenType screenba = GobalData.ScreenBuffer.Items[i];
+				ScreenType screen = GobalData.ScreenBuffer.Items[i];
 				System.Windows.Forms.TreeNode tn = new System.Windows.Forms.TreeNode();
-				tn.Text = screenba.ScreenName;
+				tn.Text = screen.ScreenName;
 				// Node Name carries the ID and Text the display name; the handlers look up buffer
 				// items by Name.
-				tn.Name = screenba.ScreenID.ToString();
+				tn.Name = screen.ScreenID.ToString();
 				// Send modes 1 and 4 show image 6 unless Server.running is true and Server.ID_list
 				// holds the screen's GprsID or DTUID. Other modes always show image 0.
-				if (screenba.SendMode == 4 || screenba.SendMode == 1) {
+				if (screen.SendMode == 4 || screen.SendMode == 1) {
 					if (Server.running && Server.ID_list.Count > 0) {
-						if (Server.ID_list.Contains(screenba.GprsID) || Server.ID_list.Contains(screenba.DTUID)) {
+						if (Server.ID_list.Contains(screen.GprsID) || Server.ID_list.Contains(screen.DTUID)) {
 							tn.SelectedImageIndex = 0;
 							tn.ImageIndex = 0;
 						}
@@ -216,15 +216,15 @@ namespace OBMEVAN
 				tn.Checked = true;
 				// ScreenCheck 1 shows the checked state image 4; any other value shows the
 				// unchecked 5.
-				if (screenba.ScreenCheck == 1) {
+				if (screen.ScreenCheck == 1) {
 					tn.StateImageIndex = 4;
 				}
 				else {
 					tn.StateImageIndex = 5;
 				}
 				treeView1.Nodes.Add(tn);
-				for (int j = 0; j < screenba.Items.Count; j++) {
-					ScreenProgramType screenprogram = screenba.Items[j];
+				for (int j = 0; j < screen.Items.Count; j++) {
+					ScreenProgramType screenprogram = screen.Items[j];
 					System.Windows.Forms.TreeNode tn1 = new System.Windows.Forms.TreeNode();
 					tn1.Text = screenprogram.name;
 					tn1.Name = screenprogram.ProgramID.ToString();
@@ -250,11 +250,11 @@ namespace OBMEVAN
 				}
 				// Dynamic zones hang directly under the screen, at the same level as programs and
 				// after them.
-				for (int j1 = 0; j1 < screenba.DynamicAreas.Count; j1++) {
-					ScreenProgramAreaDynamic dynamAlarea = screenba.DynamicAreas[j1];
+				for (int j1 = 0; j1 < screen.DynamicAreas.Count; j1++) {
+					ScreenProgramAreaDynamic dynamAlarea = screen.DynamicAreas[j1];
 					System.Windows.Forms.TreeNode tn1 = new System.Windows.Forms.TreeNode();
 					tn1.Text = dynamAlarea.name;
-					tn1.Name = dynamAlarea.AreaID.ToString();
+					tn1.Name = dynamAlarea.AreaID;
 					tn1.SelectedImageIndex = 3;
 					tn1.ImageIndex = 3;
 					tn1.Checked = true;
@@ -270,35 +270,35 @@ namespace OBMEVAN
 			treeView1.ExpandAll();
 		}
 		/// <summary>
-		/// Fills frm with one panel per zone of the screen that owns e, sized and placed as on the
-		/// board, showing each zone's first file as text.
+		/// Fills previewForm with one panel per zone of the screen that owns node, sized and placed
+		/// as on the board, showing each zone's first file as text.
 		/// </summary>
-		public void preview(TreeNode e)
+		public void preview(TreeNode node)
 		{
 			// Set once: under Mono setting TopLevel again hides the form.
-			if (frm.TopLevel) frm.TopLevel = false;
-			frm.Dock = DockStyle.None;
-			frm.DeleteAll();
+			if (previewForm.TopLevel) previewForm.TopLevel = false;
+			previewForm.Dock = DockStyle.None;
+			previewForm.DeleteAll();
 			string b = "";
 			string c = "";
 			//得到当前选中的界面
-			if (e.Level == 0) {
-				b = e.Text;
+			if (node.Level == 0) {
+				b = node.Text;
 			}
-			else if (e.Level == 1) {
-				c = e.Text;
-				b = e.Parent.Text;
+			else if (node.Level == 1) {
+				c = node.Text;
+				b = node.Parent.Text;
 			}
 			else {
-				c = e.Parent.Text;
-				b = e.Parent.Parent.Text;
+				c = node.Parent.Text;
+				b = node.Parent.Parent.Text;
 			}
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
 				ScreenType screens = GobalData.ScreenBuffer.Items[i];
 				//遍历观察每个界面是否与点击的界面相同
-				if (b == screens.ScreenName.ToString()) {
-					frm.Text = e.Text;
-					frm.Size = new Size(screens.w, screens.h);
+				if (b == screens.ScreenName) {
+					previewForm.Text = node.Text;
+					previewForm.Size = new Size(screens.w, screens.h);
 					int x = 0;
 					int y = 0;
 					// Centres the screen in panel1 when it fits: a panel 890 wide and a screen 256
@@ -317,16 +317,17 @@ namespace OBMEVAN
 					{
 						y = 0;
 					}
-					frm.Location = new Point(x, y);
+					previewForm.Location = new Point(x, y);
 					for (int dd = 0; dd < screens.DynamicAreas.Count(); dd++) {
 						ScreenProgramAreaDynamic srprogram = screens.DynamicAreas[dd];
 						Panel pnl = new Panel();
 						// The key joins AreaID and Area, so dynamic zones that share an AreaID
-						// still get distinct controls. The frm.DrawArea call below uses the same key.
+						// still get distinct controls. The previewForm.DrawArea call below uses the
+						// same key.
 						pnl.Name = srprogram.AreaID + srprogram.Area;
 						pnl.Location = new Point(srprogram.AreaX, srprogram.AreaY);
 						pnl.Size = new Size(srprogram.AreaWidth, srprogram.AreaHeight);
-						frm.Controls.Add(pnl);
+						previewForm.Controls.Add(pnl);
 						string text = "";
 						if (srprogram.Items.Count() > 0) {
 							try {
@@ -336,7 +337,7 @@ namespace OBMEVAN
 								MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
 							}
 						}
-						frm.DrawArea(srprogram.AreaID.ToString() + srprogram.Area, srprogram.AreaWidth, srprogram.AreaHeight, text);
+						previewForm.DrawArea(srprogram.AreaID + srprogram.Area, srprogram.AreaWidth, srprogram.AreaHeight, text);
 					}
 					// The first program's text zones are drawn by default. This needs every screen
 					// to hold at least one program.
@@ -346,7 +347,7 @@ namespace OBMEVAN
 						pnl.Name = srprogramfont.AreaID.ToString();
 						pnl.Location = new Point(srprogramfont.AreaX, srprogramfont.AreaY);
 						pnl.Size = new Size(srprogramfont.AreaWidth, srprogramfont.AreaHeight);
-						frm.Controls.Add(pnl);
+						previewForm.Controls.Add(pnl);
 						string text = "";
 						if (srprogramfont.Items.Count() > 0) {
 							try {
@@ -356,7 +357,7 @@ namespace OBMEVAN
 								MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
 							}
 						}
-						frm.DrawArea(srprogramfont.AreaID.ToString(), srprogramfont.AreaWidth, srprogramfont.AreaHeight, text);
+						previewForm.DrawArea(srprogramfont.AreaID.ToString(), srprogramfont.AreaWidth, srprogramfont.AreaHeight, text);
 					}
 					if (c != "") {
 						for (int i1 = 0; i1 < screens.Items.Count; i1++) {
@@ -367,7 +368,7 @@ namespace OBMEVAN
 								// time.
 								for (int j1 = 0; j1 < screens.Items[0].Items.Count; j1++) {
 									ScreenProgramAreaFont areafont1 = screens.Items[0].Items[j1];								
-									frm.delete(areafont1.AreaID.ToString());
+									previewForm.delete(areafont1.AreaID.ToString());
 								}
 								for (int j1 = 0; j1 < programArea.Items.Count; j1++) {
 									ScreenProgramAreaFont areafont = programArea.Items[j1];
@@ -375,7 +376,7 @@ namespace OBMEVAN
 									pnl.Name = areafont.AreaID.ToString();
 									pnl.Location = new Point(areafont.AreaX, areafont.AreaY);
 									pnl.Size = new Size(areafont.AreaWidth, areafont.AreaHeight);
-									frm.Controls.Add(pnl);
+									previewForm.Controls.Add(pnl);
 									string text = "";
 									if (areafont.Items.Count() > 0) {
 										try {
@@ -385,7 +386,7 @@ namespace OBMEVAN
 											MessageBox.Show(GobalData.allcatalog.GetString("Error in message file path!"));
 										}
 									}
-									frm.DrawArea(areafont.AreaID.ToString(), areafont.AreaWidth, areafont.AreaHeight, text);
+									previewForm.DrawArea(areafont.AreaID.ToString(), areafont.AreaWidth, areafont.AreaHeight, text);
 								}
 								break;
 							}
@@ -427,9 +428,8 @@ namespace OBMEVAN
 			                                       MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
 			{
 				XmlDocument xmlDoc = new XmlDocument();				
-				XmlDeclaration xmldecl;
 				// The new file is declared GB2312 and holds only an empty root element "First".
-				xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "GB2312", null);
+				XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "GB2312", null);
 				xmlDoc.AppendChild(xmldecl);
 				
 				XmlElement root = xmlDoc.CreateElement("First");
@@ -439,11 +439,11 @@ namespace OBMEVAN
 					Hand.SaveSFile = Application.StartupPath + "\\ScreenPrograms\\Screen.xml";
 					xmlDoc.Save(Hand.SaveSFile);
 					
-					XmlDocument xmlDoc_Read = new XmlDocument();
-					xmlDoc_Read.Load(Application.StartupPath + "\\settings\\read.xml");
-					XmlNode xmlNode_Copies = xmlDoc_Read.SelectSingleNode("/Screenfile/Body");
-					xmlNode_Copies.InnerText = Hand.SaveSFile;
-					xmlDoc_Read.Save(Application.StartupPath + "\\settings\\read.xml");
+					XmlDocument readXml = new XmlDocument();
+					readXml.Load(Application.StartupPath + "\\settings\\read.xml");
+					XmlNode bodyNode = readXml.SelectSingleNode("/Screenfile/Body");
+					bodyNode.InnerText = Hand.SaveSFile;
+					readXml.Save(Application.StartupPath + "\\settings\\read.xml");
 				}
 				catch(Exception er)
 				{
@@ -452,23 +452,23 @@ namespace OBMEVAN
 					return;
 				}
 				for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
-					ScreenType screenba = GobalData.ScreenBuffer.Items[i];
-					if (node.Name == screenba.ScreenID.ToString()) {
+					ScreenType screen = GobalData.ScreenBuffer.Items[i];
+					if (node.Name == screen.ScreenID.ToString()) {
 						// The selected screen is cut down to its first program, emptied; its other
 						// programs and all its dynamic zones are dropped. Other screens stay as
 						// they are and are also saved into the new file.
-						screenba.Items[0].Items.Clear();
-						ScreenProgramType sp = screenba.Items[0];
-						screenba.Items.Clear();
-						screenba.DynamicAreas.Clear();
-						screenba.Items.Add(sp);
+						screen.Items[0].Items.Clear();
+						ScreenProgramType sp = screen.Items[0];
+						screen.Items.Clear();
+						screen.DynamicAreas.Clear();
+						screen.Items.Add(sp);
 					}
-					GobalData.ScreenBuffer.Items[i] = screenba;
+					GobalData.ScreenBuffer.Items[i] = screen;
 				}
 				OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
-				this.add();
+				this.RebuildTree();
 				treeView1.SelectedNode = treeView1.Nodes[node.Name];
-				this.VisiBle(node);
+				this.ShowPanelFor(node);
 			}
 		}
 		//打开节目文件
@@ -478,32 +478,32 @@ namespace OBMEVAN
 			if (System.IO.File.Exists(Hand.SaveSFile)) {
 				OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
 			}
-			OpenFileDialog OpenSvsr_file=new OpenFileDialog(); 
-            OpenSvsr_file.Multiselect = false;
-			OpenSvsr_file.InitialDirectory = Application.StartupPath + "\\ScreenPrograms";
-			OpenSvsr_file.Title = GobalData.allcatalog.GetString("Please select a file");
+			OpenFileDialog openDialog=new OpenFileDialog(); 
+            openDialog.Multiselect = false;
+			openDialog.InitialDirectory = Application.StartupPath + "\\ScreenPrograms";
+			openDialog.Title = GobalData.allcatalog.GetString("Please select a file");
 			// "*.xml*" also matches names that have more text after ".xml".
-			OpenSvsr_file.Filter = "(*.xml*)|*.xml*"; 
-			if (OpenSvsr_file.ShowDialog() == DialogResult.OK) {
-				string fileName = OpenSvsr_file.FileName; 
+			openDialog.Filter = "(*.xml*)|*.xml*"; 
+			if (openDialog.ShowDialog() == DialogResult.OK) {
+				string fileName = openDialog.FileName; 
 				GroupNodeHelper reader = new GroupNodeHelper();
 				var collection = reader.ReadFromFile(fileName);
 				Hand.SaveSFile = fileName;
-				List<AbstractTreeNode> List = collection.ToList();
+				List<AbstractTreeNode> nodes = collection.ToList();
 				GobalData.ScreenBuffer.Items.Clear();
-				for (int i = 0; i < List[0].Children.Count(); i++) {
-					ScreenNode node = (ScreenNode)List[0].Children[i];
+				for (int i = 0; i < nodes[0].Children.Count(); i++) {
+					ScreenNode node = (ScreenNode)nodes[0].Children[i];
 					GobalData.ScreenBuffer.Items.Add(node.Obj);
 				}
 			}
 			// This runs even when the dialog is cancelled: the tree is rebuilt and read.xml is
 			// rewritten with the unchanged path.
-			this.add();
-			XmlDocument xmlDoc_Read = new XmlDocument();
-			xmlDoc_Read.Load(Application.StartupPath + "\\settings\\read.xml");
-			XmlNode xmlNode_Copies = xmlDoc_Read.SelectSingleNode("/Screenfile/Body");
-			xmlNode_Copies.InnerText = Hand.SaveSFile;
-			xmlDoc_Read.Save(Application.StartupPath + "\\settings\\read.xml");
+			this.RebuildTree();
+			XmlDocument readXml = new XmlDocument();
+			readXml.Load(Application.StartupPath + "\\settings\\read.xml");
+			XmlNode bodyNode = readXml.SelectSingleNode("/Screenfile/Body");
+			bodyNode.InnerText = Hand.SaveSFile;
+			readXml.Save(Application.StartupPath + "\\settings\\read.xml");
 			treeView1.SelectedNode = treeView1.Nodes[0];
 		}
 		//打包节目文件
@@ -519,29 +519,29 @@ namespace OBMEVAN
 					Directory.CreateDirectory(filepath);
 				}
 				Hand.SaveSFile = filepath + "\\screen.xml";
-				XmlDocument xmlDoc_Read = new XmlDocument();
-				xmlDoc_Read.Load(Application.StartupPath + "\\settings\\read.xml");
-				XmlNode xmlNode_Copies = xmlDoc_Read.SelectSingleNode("/Screenfile/Body");
-				xmlNode_Copies.InnerText = Hand.SaveSFile;
-				xmlDoc_Read.Save(Application.StartupPath + "\\settings\\read.xml");
+				XmlDocument readXml = new XmlDocument();
+				readXml.Load(Application.StartupPath + "\\settings\\read.xml");
+				XmlNode bodyNode = readXml.SelectSingleNode("/Screenfile/Body");
+				bodyNode.InnerText = Hand.SaveSFile;
+				readXml.Save(Application.StartupPath + "\\settings\\read.xml");
 				for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
-					ScreenType screenba = GobalData.ScreenBuffer.Items[i];
-					string filepath1 = filepath + @"\" + screenba.ScreenName; 
+					ScreenType screen = GobalData.ScreenBuffer.Items[i];
+					string filepath1 = filepath + @"\" + screen.ScreenName; 
 					Directory.CreateDirectory(filepath1);
-					for (int j = 0; j < screenba.Items.Count; j++) {
-						ScreenProgramType pp = screenba.Items[j];
+					for (int j = 0; j < screen.Items.Count; j++) {
+						ScreenProgramType pp = screen.Items[j];
 						string filepath2 = filepath1 + @"\" + pp.name; 
 						Directory.CreateDirectory(filepath2);
-						for (int k = 0; k < screenba.Items[j].Items.Count; k++) {
-							ScreenProgramAreaFont f = screenba.Items[j].Items[k];
+						for (int k = 0; k < screen.Items[j].Items.Count; k++) {
+							ScreenProgramAreaFont f = screen.Items[j].Items[k];
 							string filepath3 = filepath2 + @"\" + f.name; 
 							Directory.CreateDirectory(filepath3);
-							for (int y = 0; y < screenba.Items[j].Items[k].Items.Count; y++) {
-								string fileName = Path.GetFileName(screenba.Items[j].Items[k].Items[y].file);
+							for (int y = 0; y < screen.Items[j].Items[k].Items.Count; y++) {
+								string fileName = Path.GetFileName(screen.Items[j].Items[k].Items[y].file);
 								string filepath4 = filepath3 + @"\" + fileName; 
-								FileInfo MySvsr_file=new FileInfo(screenba.Items[j].Items[k].Items[y].file); 
-								if (screenba.Items[j].Items[k].Items[y].file != filepath4)
-									MySvsr_file.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
+								FileInfo sourceFile=new FileInfo(screen.Items[j].Items[k].Items[y].file); 
+								if (screen.Items[j].Items[k].Items[y].file != filepath4)
+									sourceFile.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
 								// The buffer path is switched to the copy, so the XML saved below
 								// points into the new folder. CopyTo with true overwrites a file
 								// of the same name; a file that already is the copy (packed there
@@ -550,22 +550,22 @@ namespace OBMEVAN
 							}
 						}
 					}
-					for (int j = 0; j < screenba.DynamicAreas.Count; j++) {
-						ScreenProgramAreaDynamic dyna = screenba.DynamicAreas[j];
+					for (int j = 0; j < screen.DynamicAreas.Count; j++) {
+						ScreenProgramAreaDynamic dyna = screen.DynamicAreas[j];
 						string filepath2 = filepath1 + @"\" + dyna.name; 
 						Directory.CreateDirectory(filepath2);
-						for (int y = 0; y < screenba.DynamicAreas[j].Items.Count; y++) {
-							string fileName = Path.GetFileName(screenba.DynamicAreas[j].Items[y].file);
+						for (int y = 0; y < screen.DynamicAreas[j].Items.Count; y++) {
+							string fileName = Path.GetFileName(screen.DynamicAreas[j].Items[y].file);
 							string filepath4 = filepath2 + @"\" + fileName; 
-							FileInfo MySvsr_file = new FileInfo(screenba.DynamicAreas[j].Items[y].file); 
-							if (screenba.DynamicAreas[j].Items[y].file != filepath4)
-								MySvsr_file.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
+							FileInfo sourceFile = new FileInfo(screen.DynamicAreas[j].Items[y].file); 
+							if (screen.DynamicAreas[j].Items[y].file != filepath4)
+								sourceFile.CopyTo(filepath4, true);//复制文件，true表示可以覆盖同名文件
 							GobalData.ScreenBuffer.Items[i].DynamicAreas[j].Items[y].file = filepath4;
 						}
 					}
 				}
 				OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
-				this.add();
+				this.RebuildTree();
 				treeView1.SelectedNode = treeView1.Nodes[0];
 			}
 		}
@@ -582,13 +582,12 @@ namespace OBMEVAN
 				TreeNode parent = currentNode.Parent;
 				if (parent.Level == 0)
 				{
-					ScreenProgramType screenpro1 = this.addprogram(parent.Name, toolStripButton4.Text);
+					ScreenProgramType screenpro1 = this.AddProgram(parent.Name, toolStripButton4.Text);
 					TreeNode tn1 = new TreeNode();
 					tn1.Text = screenpro1.name;
 					tn1.Name = screenpro1.ProgramID.ToString();
 					tn1.SelectedImageIndex = 1;
 					tn1.ImageIndex = 1;
-					tn1.StateImageIndex = 4;
 					tn1.Checked = true;
 					if (screenpro1.is_checked == 1) {
 						tn1.StateImageIndex = 4;
@@ -604,13 +603,12 @@ namespace OBMEVAN
 					TreeNode grandParent = parent.Parent;
 					if (grandParent.Level == 0)
 					{
-						ScreenProgramType screenpro1 = this.addprogram(grandParent.Name, toolStripButton4.Text);
+						ScreenProgramType screenpro1 = this.AddProgram(grandParent.Name, toolStripButton4.Text);
 						TreeNode tn1 = new TreeNode();
 						tn1.Text = screenpro1.name;
 						tn1.Name = screenpro1.ProgramID.ToString();
 						tn1.SelectedImageIndex = 1;
 						tn1.ImageIndex = 1;
-						tn1.StateImageIndex = 4;
 						tn1.Checked = true;
 						if (screenpro1.is_checked == 1) {
 							tn1.StateImageIndex = 4;
@@ -625,13 +623,12 @@ namespace OBMEVAN
 			}
 			else
 			{
-				ScreenProgramType screenpro = this.addprogram(currentNode.Name, toolStripButton4.Text);
+				ScreenProgramType screenpro = this.AddProgram(currentNode.Name, toolStripButton4.Text);
 				System.Windows.Forms.TreeNode tn1 = new System.Windows.Forms.TreeNode();
 				tn1.Text = screenpro.name;
 				tn1.Name = screenpro.ProgramID.ToString();
 				tn1.SelectedImageIndex = 1;
 				tn1.ImageIndex = 1;
-				tn1.StateImageIndex = 4;
 				tn1.Checked = true;
 				if (screenpro.is_checked == 1) {
 					tn1.StateImageIndex = 4;
@@ -643,39 +640,39 @@ namespace OBMEVAN
 				treeView1.SelectedNode = tn1;
 			}
 		}
-		public ScreenProgramType addprogram(string name, string pro)
+		public ScreenProgramType AddProgram(string screenId, string namePrefix)
 		{
-			List<AbstractTreeNode> List = GobalData.AddXml().ToList();
-			ScreenNode node = (ScreenNode)List[0].Children[0];
+			List<AbstractTreeNode> nodes = GobalData.AddXml().ToList();
+			ScreenNode node = (ScreenNode)nodes[0].Children[0];
 			// The template's first text zone is removed, so the new program starts without it.
 			node.Obj.Items[0].Items.Remove(node.Obj.Items[0].Items[0]);
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
-				ScreenType screenba = GobalData.ScreenBuffer.Items[i];
+				ScreenType screen = GobalData.ScreenBuffer.Items[i];
 				//遍历查找节目列表
-				int[] ProgramList = new int[screenba.Items.Count];
+				int[] usedIds = new int[screen.Items.Count];
 				//遍历观察每个界面是否与点击的界面相同
-				if (name == screenba.ScreenID.ToString()) {
-					if (screenba.Items.Count > 0) {
-						for (int j = 0; j < screenba.Items.Count; j++) {
-							ProgramList[j] = screenba.Items[j].ProgramID;
+				if (screenId == screen.ScreenID.ToString()) {
+					if (screen.Items.Count > 0) {
+						for (int j = 0; j < screen.Items.Count; j++) {
+							usedIds[j] = screen.Items[j].ProgramID;
 						}
 						// Takes the smallest positive ID not yet in use: IDs {1, 2, 4} give 3, and
 						// {1, 2, 3} give 4. Running Length + 1 times means a free value is always
 						// found.
-						for (int j = 0; j < ProgramList.Length + 1; j++) {
-							int index2 = Array.IndexOf(ProgramList, j + 1);
-							if (index2 == -1) {
+						for (int j = 0; j < usedIds.Length + 1; j++) {
+							int index = Array.IndexOf(usedIds, j + 1);
+							if (index == -1) {
 								node.Obj.Items[0].ProgramID = j + 1;
 								// The name is the button text plus the ID, so it follows the UI
 								// language, e.g. "Program3" while the button reads "Program".
-								node.Obj.Items[0].name = pro + node.Obj.Items[0].ProgramID;
+								node.Obj.Items[0].name = namePrefix + node.Obj.Items[0].ProgramID;
 								GobalData.ScreenBuffer.Items[i].Items.Add(node.Obj.Items[0]);
 								break;
 							}
 						}						
 					} else {
 						node.Obj.Items[0].ProgramID = 1;
-						node.Obj.Items[0].name = pro + node.Obj.Items[0].ProgramID;
+						node.Obj.Items[0].name = namePrefix + node.Obj.Items[0].ProgramID;
 						GobalData.ScreenBuffer.Items[i].Items.Add(node.Obj.Items[0]);
 					}
 					break;
@@ -683,7 +680,7 @@ namespace OBMEVAN
 			}
 			OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
 			// This returns the same instance just stored in ScreenBuffer, so the caller's tree
-			// node and the buffer describe one program. If name matched no screen, the program is
+			// node and the buffer describe one program. If screenId matched no screen, the program is
 			// returned without being stored anywhere.
 			return node.Obj.Items[0];
 		}
@@ -698,9 +695,9 @@ namespace OBMEVAN
 			// Precondition: the selection is not a screen. Enable disables this command at level
 			// 0, where the else-if would read a null Parent. A node named "Area" is a dynamic zone
 			// and takes no text zones.
-			if (currentNode.Level == 1 & currentNode.Name != "Area")
+			if (currentNode.Level == 1 && currentNode.Name != "Area")
 			{
-				ScreenProgramAreaFont srprogramfont = this.addarea(currentNode.Parent.Name, currentNode.Name, toolStripButton5.Text, 0);
+				ScreenProgramAreaFont srprogramfont = this.AddFontArea(currentNode.Parent.Name, currentNode.Name, toolStripButton5.Text, 0);
 				TreeNode tn1 = new TreeNode();
 				tn1.Text = srprogramfont.name;
 				tn1.Name = srprogramfont.AreaID.ToString();
@@ -709,10 +706,10 @@ namespace OBMEVAN
 				currentNode.Nodes.Add(tn1);
 				treeView1.SelectedNode = tn1;
 			} 
-			else if (currentNode.Parent.Level == 1 & currentNode.Parent.Name != "Area")
+			else if (currentNode.Parent.Level == 1 && currentNode.Parent.Name != "Area")
 			{
 				TreeNode node = currentNode.Parent;
-				ScreenProgramAreaFont srprogramfont = this.addarea(node.Parent.Name, node.Name, toolStripButton5.Text, 0);
+				ScreenProgramAreaFont srprogramfont = this.AddFontArea(node.Parent.Name, node.Name, toolStripButton5.Text, 0);
 				TreeNode tn1 = new TreeNode();
 				tn1.Text = srprogramfont.name;
 				tn1.Name = srprogramfont.AreaID.ToString();
@@ -722,37 +719,37 @@ namespace OBMEVAN
 				treeView1.SelectedNode = tn1;
 			}
 		}
-		public ScreenProgramAreaFont addarea(string Fname, string Pname, string Aname, int type)
+		public ScreenProgramAreaFont AddFontArea(string screenId, string programId, string namePrefix, int type)
 		{
-			List<AbstractTreeNode> List = GobalData.AddXml().ToList();
-			ScreenNode node = (ScreenNode)List[0].Children[0];
+			List<AbstractTreeNode> nodes = GobalData.AddXml().ToList();
+			ScreenNode node = (ScreenNode)nodes[0].Children[0];
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
 				ScreenType screens = GobalData.ScreenBuffer.Items[i];
 				//遍历观察每个界面是否与点击的界面相同
-				if (Fname == screens.ScreenID.ToString()) {
-					for (int f0 = 0; f0 < screens.Items.Count; f0++) {
+				if (screenId == screens.ScreenID.ToString()) {
+					for (int p = 0; p < screens.Items.Count; p++) {
 						//遍历观察每个界面是否与点击的界面相同
-						if (Pname == screens.Items[f0].ProgramID.ToString()) {
-							int[] ProgramList = new int[screens.Items[f0].Items.Count];
-							if (screens.Items[f0].Items.Count > 0) {
-								for (int j = 0; j < screens.Items[f0].Items.Count; j++) {
-									ProgramList[j] = screens.Items[f0].Items[j].AreaID;
+						if (programId == screens.Items[p].ProgramID.ToString()) {
+							int[] usedIds = new int[screens.Items[p].Items.Count];
+							if (screens.Items[p].Items.Count > 0) {
+								for (int j = 0; j < screens.Items[p].Items.Count; j++) {
+									usedIds[j] = screens.Items[p].Items[j].AreaID;
 								}
 								// Same smallest-free rule, per program: AreaIDs {2, 3} give 1.
-								for (int j = 0; j < ProgramList.Length + 1; j++) {
-									int index2 = Array.IndexOf(ProgramList, j + 1);
-									if (index2 == -1) {
+								for (int j = 0; j < usedIds.Length + 1; j++) {
+									int index = Array.IndexOf(usedIds, j + 1);
+									if (index == -1) {
 										node.Obj.Items[0].Items[0].AreaID = j + 1;
-										node.Obj.Items[0].Items[0].name = Aname + node.Obj.Items[0].Items[0].AreaID;
-										GobalData.ScreenBuffer.Items[i].Items[f0].Items.Add(node.Obj.Items[0].Items[0]);
+										node.Obj.Items[0].Items[0].name = namePrefix + node.Obj.Items[0].Items[0].AreaID;
+										GobalData.ScreenBuffer.Items[i].Items[p].Items.Add(node.Obj.Items[0].Items[0]);
 										break;
 									}
 								}
 								break;
 							} else {
 								node.Obj.Items[0].Items[0].AreaID = 1;
-								node.Obj.Items[0].Items[0].name = Aname + node.Obj.Items[0].Items[0].AreaID;
-								GobalData.ScreenBuffer.Items[i].Items[f0].Items.Add(node.Obj.Items[0].Items[0]);
+								node.Obj.Items[0].Items[0].name = namePrefix + node.Obj.Items[0].Items[0].AreaID;
+								GobalData.ScreenBuffer.Items[i].Items[p].Items.Add(node.Obj.Items[0].Items[0]);
 								break;
 							}
 						}
@@ -776,10 +773,10 @@ namespace OBMEVAN
 				TreeNode parent = currentNode.Parent;
 				if (parent.Level == 0)
 				{
-					ScreenProgramAreaDynamic dynamAlarea = this.ADDarea(parent.Name, toolStripButton6.Text);
+					ScreenProgramAreaDynamic dynamAlarea = this.AddDynamicArea(parent.Name, toolStripButton6.Text);
 					TreeNode tn1 = new TreeNode();
 					tn1.Text = dynamAlarea.name;
-					// The node Name is the zone's AreaID. delete and treeView1_MouseClick treat a
+					// The node Name is the zone's AreaID. DeleteSelected and treeView1_MouseClick treat a
 					// level-1 node whose Name is "Area" as a dynamic zone.
 					tn1.Name = dynamAlarea.AreaID;
 					tn1.SelectedImageIndex = 3;
@@ -792,7 +789,7 @@ namespace OBMEVAN
 					TreeNode grandParent = parent.Parent;
 					if (grandParent.Level == 0)
 					{
-						ScreenProgramAreaDynamic dynamAlarea = this.ADDarea(grandParent.Name, toolStripButton6.Text);
+						ScreenProgramAreaDynamic dynamAlarea = this.AddDynamicArea(grandParent.Name, toolStripButton6.Text);
 						TreeNode tn1 = new TreeNode();
 						tn1.Text = dynamAlarea.name;
 						tn1.Name = dynamAlarea.AreaID;
@@ -806,10 +803,10 @@ namespace OBMEVAN
 			}
 			else
 			{
-				ScreenProgramAreaDynamic dynamAlarea = this.ADDarea(currentNode.Name, toolStripButton6.Text);
+				ScreenProgramAreaDynamic dynamAlarea = this.AddDynamicArea(currentNode.Name, toolStripButton6.Text);
 				System.Windows.Forms.TreeNode tn1 = new System.Windows.Forms.TreeNode();
 				tn1.Text = dynamAlarea.name;
-				tn1.Name = dynamAlarea.AreaID.ToString();
+				tn1.Name = dynamAlarea.AreaID;
 				tn1.SelectedImageIndex = 3;
 				tn1.ImageIndex = 3;
 				tn1.StateImageIndex = 4;
@@ -817,34 +814,34 @@ namespace OBMEVAN
 				treeView1.SelectedNode = tn1;
 			}
 		}
-		public ScreenProgramAreaDynamic ADDarea(string Fname, string Aname)
+		public ScreenProgramAreaDynamic AddDynamicArea(string screenId, string namePrefix)
 		{
-			List<AbstractTreeNode> List = GobalData.AddXml().ToList();
-			ScreenNode node = (ScreenNode)List[0].Children[0];
+			List<AbstractTreeNode> nodes = GobalData.AddXml().ToList();
+			ScreenNode node = (ScreenNode)nodes[0].Children[0];
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
 				ScreenType screens = GobalData.ScreenBuffer.Items[i];
 				//遍历查找节目列表
-				int[] ProgramList = new int[screens.DynamicAreas.Count];
+				int[] usedIds = new int[screens.DynamicAreas.Count];
 				//遍历观察每个界面是否与点击的界面相同
-				if (Fname == screens.ScreenID.ToString()) {
+				if (screenId == screens.ScreenID.ToString()) {
 					if (screens.DynamicAreas.Count > 0) {
 						for (int j = 0; j < screens.DynamicAreas.Count; j++) {
-							ProgramList[j] = screens.DynamicAreas[j].Area;
+							usedIds[j] = screens.DynamicAreas[j].Area;
 						}
 						// Dynamic zones are numbered by Area, not AreaID. The smallest free Area
 						// is used, e.g. Areas {1, 3} give 2.
-						for (int j = 0; j < ProgramList.Length + 1; j++) {
-							int index2 = Array.IndexOf(ProgramList, j + 1);
-							if (index2 == -1) {
+						for (int j = 0; j < usedIds.Length + 1; j++) {
+							int index = Array.IndexOf(usedIds, j + 1);
+							if (index == -1) {
 								node.Obj.DynamicAreas[0].Area = j + 1;
-								node.Obj.DynamicAreas[0].name = Aname + node.Obj.DynamicAreas[0].Area;
+								node.Obj.DynamicAreas[0].name = namePrefix + node.Obj.DynamicAreas[0].Area;
 								GobalData.ScreenBuffer.Items[i].DynamicAreas.Add(node.Obj.DynamicAreas[0]);
 								break;
 							}
 						}
 					} else {
 						node.Obj.DynamicAreas[0].Area = 1;
-						node.Obj.DynamicAreas[0].name = Aname + node.Obj.DynamicAreas[0].Area;
+						node.Obj.DynamicAreas[0].name = namePrefix + node.Obj.DynamicAreas[0].Area;
 						GobalData.ScreenBuffer.Items[i].DynamicAreas.Add(node.Obj.DynamicAreas[0]);
 					}
 					break;
@@ -856,16 +853,16 @@ namespace OBMEVAN
 		//删除区
 		void toolStripButton8_Click(object sender, EventArgs e)
 		{
-			// The tree node is removed only when delete reports the buffer item gone. Screen nodes
+			// The tree node is removed only when DeleteSelected reports the buffer item gone. Screen nodes
 			// have no parent, so they are never deleted here.
-			if (treeView1.SelectedNode.Parent != null && this.delete()) {
+			if (treeView1.SelectedNode.Parent != null && this.DeleteSelected()) {
 				treeView1.SelectedNode.Remove();
 			}
 		}
 		//删除区
-		public bool delete()
+		public bool DeleteSelected()
 		{
-			bool flga = true;
+			bool removeNode = true;
 			TreeNode currentNode = treeView1.SelectedNode;
 			for (int i = 0; i < GobalData.ScreenBuffer.Items.Count(); i++) {
 				ScreenType screens = GobalData.ScreenBuffer.Items[i];
@@ -878,7 +875,7 @@ namespace OBMEVAN
 								// by ProgramID.
 								if (currentNode.Text == screens.DynamicAreas[j].name) {
 									GobalData.ScreenBuffer.Items[i].DynamicAreas.Remove(screens.DynamicAreas[j]);
-									flga = true;
+									removeNode = true;
 									break;
 								}
 							}
@@ -893,18 +890,17 @@ namespace OBMEVAN
 									// nodes are cleared.
 									if (screens.Items.Count > 1) {
 										GobalData.ScreenBuffer.Items[i].Items.Remove(screens.Items[j]);
-										flga = true;
+										removeNode = true;
 										break;
 									} else {
 										if (MessageBox.Show(GobalData.allcatalog.GetString("Display at least one program, whether to empty the program information?"),
 										                    GobalData.allcatalog.GetString("Prompt"), MessageBoxButtons.YesNo) == DialogResult.Yes) {
 											GobalData.ScreenBuffer.Items[i].Items[j].Items.Clear();
-											TreeNode selectedNode = treeView1.SelectedNode;
-											selectedNode.Nodes.Clear();
-											flga = false;
+											currentNode.Nodes.Clear();
+											removeNode = false;
 											break;
 										} else {
-											flga = false;
+											removeNode = false;
 											break;
 										}
 									}
@@ -920,7 +916,7 @@ namespace OBMEVAN
 								for (int y = 0; y < screens.Items[j].Items.Count; y++) {
 									if (currentNode.Text == screens.Items[j].Items[y].name) {
 										GobalData.ScreenBuffer.Items[i].Items[j].Items.Remove(screens.Items[j].Items[y]);
-										flga = true;
+										removeNode = true;
 										break;
 									}
 								}
@@ -931,10 +927,7 @@ namespace OBMEVAN
 				}
 			}
 			OBMEVAN.info.xml.Helper.SaveToFile(GobalData.ScreenBuffer, Hand.SaveSFile);
-			return flga;
-		}
-		void treeView1_Click(object sender, System.EventArgs e)
-		{
+			return removeNode;
 		}
 		void treeView1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -961,7 +954,7 @@ namespace OBMEVAN
 											ScreenProgramAreaDynamic areadynamic = screens.DynamicAreas[j];
 											// Only dynamic zones with Type 0 and programs with
 											// Type 1 are matched.
-											if (areadynamic.AreaID.ToString() == c.Name
+											if (areadynamic.AreaID == c.Name
 											    && areadynamic.name == c.Text && areadynamic.Type == 0) {
 												GobalData.ScreenBuffer.Items[i].DynamicAreas[j].is_checked = 1;
 												break;
@@ -1037,7 +1030,7 @@ namespace OBMEVAN
 										if (c.Name.Equals("Area")) {
 											for (int j = 0; j < screens.DynamicAreas.Count; j++) {
 												ScreenProgramAreaDynamic areadynamic = screens.DynamicAreas[j];
-												if (areadynamic.AreaID.ToString() == c.Name
+												if (areadynamic.AreaID == c.Name
 												    && areadynamic.name == c.Text && areadynamic.Type == 0) {
 													GobalData.ScreenBuffer.Items[i].DynamicAreas[j].is_checked = 0;
 													break;
@@ -1082,10 +1075,10 @@ namespace OBMEVAN
 		void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 			Enable(e.Node);
-			VisiBle(e.Node);
+			ShowPanelFor(e.Node);
 			preview(e.Node);
-			USE(e.Node);
-			// USE has just set index_screen from e.Node, so this reads the screen of the new
+			SetCurrentScreen(e.Node);
+			// SetCurrentScreen has just set index_screen from e.Node, so this reads the screen of the new
 			// selection. Speech is offered only for DeviceType 9, 10 or 11.
 			if (GobalData.ScreenBuffer.Items[GobalData.index_screen].DeviceType == 9 ||
 			    GobalData.ScreenBuffer.Items[GobalData.index_screen].DeviceType == 10||
@@ -1104,11 +1097,11 @@ namespace OBMEVAN
 			DialogResult result = FormVerif.ShowDialog();
 			if (result == DialogResult.OK) {
 				// 设置屏参
-				Form2 formhe = new Form2(); 
-				formhe.ShowDialog(this);
-				this.add();
-				// add puts the tree roots in ScreenBuffer order, so the root at index_screen is
-				// the screen that USE last resolved.
+				Form2 screenSettingsForm = new Form2(); 
+				screenSettingsForm.ShowDialog(this);
+				this.RebuildTree();
+				// RebuildTree puts the tree roots in ScreenBuffer order, so the root at index_screen is
+				// the screen that SetCurrentScreen last resolved.
 				treeView1.SelectedNode = treeView1.Nodes[GobalData.index_screen];	
 			}
 			else
@@ -1121,23 +1114,23 @@ namespace OBMEVAN
 			FormBright form = new FormBright(); 
 			form.ShowDialog(this);
 		}
-		void englishToolStripMenuItem_Click(object sender, EventArgs e)
+		void LanguageMenuItem_Click(object sender, EventArgs e)
 		{
 			string priorlanguage = GobalData.CurrentLanguage;
 			
-			string descriptionName = (string)((ToolStripMenuItem)sender).Tag;
+			string memberName = (string)((ToolStripMenuItem)sender).Tag;
 			// The Tag must be a LanguageTypeEnum member name. The member with value 0 takes the
 			// language from MUI.YB_Get_Language_Type.
-			int languageobj = (int)Enum.Parse(typeof(LanguageTypeEnum), descriptionName);
+			LanguageTypeEnum language = (LanguageTypeEnum)Enum.Parse(typeof(LanguageTypeEnum), memberName);
 			string selectLanguageString = "";
-			if (languageobj == 0) {
+			if (language == LanguageTypeEnum.Auto) {
 				languageTypeEnum = MUI.YB_Get_Language_Type();
 				selectLanguageString = LanguageTypeDescription.GetDescription(languageTypeEnum);
 			}
 			else
 			{
-				selectLanguageString = LanguageTypeDescription.GetDescription((LanguageTypeEnum)languageobj);
-				languageTypeEnum = (LanguageTypeEnum)languageobj;
+				selectLanguageString = LanguageTypeDescription.GetDescription(language);
+				languageTypeEnum = language;
 			}
 
 			// The form is re-localized only when the language actually changes; OnInitXml below
@@ -1150,25 +1143,24 @@ namespace OBMEVAN
 				OnInitParamSettings();
 				Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
 				// Bound is reset on both panels before they are re-localized and re-bound to
-				// frm.
+				// previewForm.
 				uCfontarea1.Bound = 0;
 				uCprogram1.Bound = 0;
 				Localizer.Revert(this, store);
 				Localizer.Localize(this, GobalData.allcatalog, store);
 				OnInitLanguage();
 								
-				uCscreen1.SetPreview(frm); //上
-				uCfontarea1.SetPreview(frm); //中
-				uCprogram1.SetPreview(frm); //下
-				VisiBle(treeView1.SelectedNode);
+				uCscreen1.SetPreview(previewForm); //上
+				uCfontarea1.SetPreview(previewForm); //中
+				uCprogram1.SetPreview(previewForm); //下
+				ShowPanelFor(treeView1.SelectedNode);
 			}
 			GobalData.OnInitXml(this.Handle);
 		}		
 		//打开屏幕
 		void ONToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
+			this.SetCurrentScreen(treeView1.SelectedNode);
 			ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 			// Any send mode other than 1 and 4 opens a connection for this one command and
 			// destroys it afterwards. The status label shows Client's result first, and the
@@ -1197,8 +1189,7 @@ namespace OBMEVAN
 		//关闭屏幕
 		void OFFToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
+			this.SetCurrentScreen(treeView1.SelectedNode);
 			ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 			if (a.SendMode != 1 && a.SendMode != 4) {
 				toolStripStatusLabel1.Text = Led5kTCP.Client(a, ref m_dwCurHand);
@@ -1219,8 +1210,7 @@ namespace OBMEVAN
 		}
 		void AgainToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
+			this.SetCurrentScreen(treeView1.SelectedNode);
 			// Reset and Format run only after FormVerification returns OK.
 			FormVerification FormVerif = new FormVerification(false);
 			DialogResult result = FormVerif.ShowDialog();
@@ -1247,8 +1237,7 @@ namespace OBMEVAN
 		//检测屏幕
 		void PingToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
+			this.SetCurrentScreen(treeView1.SelectedNode);
 			ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 			if (a.SendMode != 1 && a.SendMode != 4) {
 				toolStripStatusLabel1.Text = Led5kTCP.Client(a, ref m_dwCurHand);
@@ -1270,8 +1259,7 @@ namespace OBMEVAN
 		//同步时间
 		void TimeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
+			this.SetCurrentScreen(treeView1.SelectedNode);
 			ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 			if (a.SendMode != 1 && a.SendMode != 4) {
 				toolStripStatusLabel1.Text = Led5kTCP.Client(a, ref m_dwCurHand);
@@ -1292,8 +1280,7 @@ namespace OBMEVAN
 		}
 		void FormatToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
+			this.SetCurrentScreen(treeView1.SelectedNode);
 			FormVerification FormVerif = new FormVerification(false);
 			DialogResult result = FormVerif.ShowDialog();
 			if (result == DialogResult.OK) {
@@ -1323,45 +1310,44 @@ namespace OBMEVAN
 		}
 		void FontToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// Uses the index_screen left by the last USE; the selection is not resolved again
+			// Uses the index_screen left by the last SetCurrentScreen; the selection is not resolved again
 			// here.
 			FormFont sffont = new FormFont(GobalData.index_screen);
 			sffont.ShowDialog(this);
 		}
 		void toolStripButton15_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
-			List<area_size> areasize = new List<area_size>();
-			bool flga = false;
+			this.SetCurrentScreen(treeView1.SelectedNode);
+			List<area_size> areas = new List<area_size>();
+			bool overlapFound = false;
 			for (int i = 0; i < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items.Count(); i++) {
-				areasize.Clear();
+				areas.Clear();
 				bool overlap = false;
 				if (GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].is_checked == 1) {
 					for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items.Count(); j++) {
-						area_size a = default(area_size);
-						a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaX;
-						a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaY;
-						a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaWidth;
-						a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaHeight;
-						areasize.Add(a);
+						area_size area = new area_size();
+						area.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaX;
+						area.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaY;
+						area.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaWidth;
+						area.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaHeight;
+						areas.Add(area);
 					}	
 					// A checked program's text zones are tested against each other and, when
 					// DisplayMode is 0, against the dynamic zones. Any overlap blocks the send.
 					if (GobalData.ScreenBuffer.Items[GobalData.index_screen].DisplayMode == 0) {
 						for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas.Count(); j++) {
-							area_size a = default(area_size);
-							a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaX;
-							a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaY;
-							a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaWidth;
-							a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaHeight;
-							areasize.Add(a);
+							area_size area = new area_size();
+							area.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaX;
+							area.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaY;
+							area.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaWidth;
+							area.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaHeight;
+							areas.Add(area);
 						}	
 					}
-					for (int j = 0; j < areasize.Count(); j++) {
-						Rectangle rect1 = new Rectangle(areasize[j].X, areasize[j].Y, areasize[j].width, areasize[j].height);
-						for (int y = j + 1; y < areasize.Count(); y++) {
-							Rectangle rect2 = new Rectangle(areasize[y].X, areasize[y].Y, areasize[y].width, areasize[y].height);
+					for (int j = 0; j < areas.Count(); j++) {
+						Rectangle rect1 = new Rectangle(areas[j].X, areas[j].Y, areas[j].width, areas[j].height);
+						for (int k = j + 1; k < areas.Count(); k++) {
+							Rectangle rect2 = new Rectangle(areas[k].X, areas[k].Y, areas[k].width, areas[k].height);
 							// IntersectsWith needs a shared area, so touching edges pass:
 							// {0,0,64,16} and {64,0,64,16} do not overlap.
 							if (rect1.IntersectsWith(rect2)) {
@@ -1370,14 +1356,14 @@ namespace OBMEVAN
 							}
 						}
 						if (overlap) {
-							flga = true;
+							overlapFound = true;
 							MessageBox.Show(GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].name + GobalData.allcatalog.GetString("Regional overlap"));
 							break;
 						}
 					}
 				}
 			}
-			if (!flga) {
+			if (!overlapFound) {
 				ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 				if (a.SendMode != 1 && a.SendMode != 4) {
 					toolStripStatusLabel1.Text = Led5kTCP.Client(a, ref m_dwCurHand);
@@ -1418,12 +1404,11 @@ namespace OBMEVAN
 		//发送所有动态区
 		void toolStripButton16_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
-			List<area_size> areasize = new List<area_size>();
-			bool flga = false;
+			this.SetCurrentScreen(treeView1.SelectedNode);
+			List<area_size> areas = new List<area_size>();
+			bool overlapFound = false;
 			for (int i = 0; i < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items.Count(); i++) {
-				areasize.Clear();
+				areas.Clear();
 				bool overlap = false;
 				if (GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].is_checked == 1) {
 					// Here the dynamic zones are always tested, and text zones only when
@@ -1431,40 +1416,40 @@ namespace OBMEVAN
 					// goes ahead.
 					if (GobalData.ScreenBuffer.Items[GobalData.index_screen].DisplayMode == 0) {
 						for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items.Count(); j++) {
-							area_size a = default(area_size);
-							a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaX;
-							a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaY;
-							a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaWidth;
-							a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaHeight;
-							areasize.Add(a);
+							area_size area = new area_size();
+							area.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaX;
+							area.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaY;
+							area.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaWidth;
+							area.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].Items[j].AreaHeight;
+							areas.Add(area);
 						}	
 					}
 					for (int j = 0; j < GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas.Count(); j++) {
-						area_size a = default(area_size);
-						a.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaX;
-						a.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaY;
-						a.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaWidth;
-						a.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaHeight;
-						areasize.Add(a);
+						area_size area = new area_size();
+						area.X = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaX;
+						area.Y = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaY;
+						area.width = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaWidth;
+						area.height = GobalData.ScreenBuffer.Items[GobalData.index_screen].DynamicAreas[j].AreaHeight;
+						areas.Add(area);
 					}	
-					for (int j = 0; j < areasize.Count(); j++) {
-						Rectangle rect1 = new Rectangle(areasize[j].X, areasize[j].Y, areasize[j].width, areasize[j].height);
-						for (int y = j + 1; y < areasize.Count(); y++) {
-							Rectangle rect2 = new Rectangle(areasize[y].X, areasize[y].Y, areasize[y].width, areasize[y].height);
+					for (int j = 0; j < areas.Count(); j++) {
+						Rectangle rect1 = new Rectangle(areas[j].X, areas[j].Y, areas[j].width, areas[j].height);
+						for (int k = j + 1; k < areas.Count(); k++) {
+							Rectangle rect2 = new Rectangle(areas[k].X, areas[k].Y, areas[k].width, areas[k].height);
 							if (rect1.IntersectsWith(rect2)) {
 								overlap = true;
 								break;
 							}
 						}
 						if (overlap) {
-							flga = true;
+							overlapFound = true;
 							MessageBox.Show(GobalData.ScreenBuffer.Items[GobalData.index_screen].Items[i].name + GobalData.allcatalog.GetString("Regional overlap"));
 							break;
 						}
 					}
 				}
 			}
-			if (!flga) {
+			if (!overlapFound) {
 				ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 				if (a.SendMode != 1 && a.SendMode != 4) {
 					toolStripStatusLabel1.Text = Led5kTCP.Client(a, ref m_dwCurHand);
@@ -1486,22 +1471,20 @@ namespace OBMEVAN
 		}
 		void Form1_Shown(object sender, EventArgs e)
 		{
-			frm.Show();
-			// Adding frm to panel1 works only because it is no longer a top-level form. preview
+			previewForm.Show();
+			// Adding previewForm to panel1 works only because it is no longer a top-level form. preview
 			// set TopLevel to false when Form1_Load selected the first node, and that happens
 			// before Shown.
-			panel1.Controls.Add(frm);
-			TreeNode d = treeView1.SelectedNode;
-			preview(d);
+			panel1.Controls.Add(previewForm);
+			preview(treeView1.SelectedNode);
 			// Until this is 1, Form1_SizeChanged skips the preview, so the resize from the
-			// maximised start cannot lay out frm before it sits in panel1.
-			number = 1;
+			// maximised start cannot lay out previewForm before it sits in panel1.
+			formShown = 1;
 		}
 		void Form1_SizeChanged(object sender, EventArgs e)
 		{
-			if (number == 1) {
-				TreeNode tn = treeView1.SelectedNode;
-				preview(tn);
+			if (formShown == 1) {
+				preview(treeView1.SelectedNode);
 			}
 		}
 		void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -1520,11 +1503,10 @@ namespace OBMEVAN
 				e.Cancel = true;
 			}
 		}
-		//情空动态区
+		//清空动态区
 		void DelDynamicToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode currentNode = treeView1.SelectedNode;
-			this.USE(currentNode);
+			this.SetCurrentScreen(treeView1.SelectedNode);
 			ScreenType a = GobalData.ScreenBuffer.Items[GobalData.index_screen];
 			if (a.SendMode != 1 && a.SendMode != 4) {
 				toolStripStatusLabel1.Text = Led5kTCP.Client(a, ref m_dwCurHand);
@@ -1551,40 +1533,40 @@ namespace OBMEVAN
 		{
 			FormLogo mf = new FormLogo(GobalData.index_screen);
 			mf.ShowDialog();
-			this.add();
+			this.RebuildTree();
 			treeView1.SelectedNode = treeView1.Nodes[GobalData.index_screen];
 		}
-		void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
+		void AboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			About about = new About();
 			about.ShowDialog();
 		}
 		void toolAddScreen_Click(object sender, EventArgs e)
 		{
-			AddScreen AScreen = new AddScreen();
-			AScreen.ShowDialog();
-			this.add();
+			AddScreen addScreenForm = new AddScreen();
+			addScreenForm.ShowDialog();
+			this.RebuildTree();
 			// The tree is rebuilt after the dialog, and the first screen is selected again.
 			treeView1.SelectedNode = treeView1.Nodes[0];
 		}
 		void SpeechtoolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			FormVoice frm = new FormVoice(GobalData.index_screen);
-			frm.ShowDialog(this);
+			FormVoice voiceForm = new FormVoice(GobalData.index_screen);
+			voiceForm.ShowDialog(this);
 		}
-		void SavaFonttSMen_Click(object sender, EventArgs e)
+		void FontSaveUSBToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			FontSaveUSB fc = new FontSaveUSB();
 			fc.ShowDialog();
 		}
 		void MenuItem_setServer_Click(object sender, EventArgs e)
 		{
-			SetServer set = new SetServer();
-			set.ShowDialog();
+			SetServer setServerForm = new SetServer();
+			setServerForm.ShowDialog();
 			// The tree is rebuilt only when Server.running is true; the screen at index_screen is
 			// reselected either way.
 			if (Server.running) {
-				this.add();
+				this.RebuildTree();
 			}
 			treeView1.SelectedNode = treeView1.Nodes[GobalData.index_screen];
 			// The timer runs only while Server.running is true.
@@ -1598,7 +1580,7 @@ namespace OBMEVAN
 			if (timer1.Interval == 2000) {
 				if (Server.list_num != Server.ID_list.Count) {
 					Server.list_num = Server.ID_list.Count;
-					this.add();
+					this.RebuildTree();
 					treeView1.SelectedNode = treeView1.Nodes[GobalData.index_screen];
 				}
 			}

@@ -63,7 +63,7 @@ namespace OBMEVAN.Tests
         public void Dispose()
         {
             form.Dispose();
-            Get<FPreview>("frm").Dispose();
+            Get<FPreview>("previewForm").Dispose();
             card.Stop();
             File.WriteAllText(readXml, savedRead);
             Hand.SaveSFile = savedSave;
@@ -144,7 +144,7 @@ namespace OBMEVAN.Tests
         public void PreviewShowsTheDynamicZoneAndOneProgramsZones(int[] at, int y, int width)
         {
             Select(at);
-            FPreview frm = Get<FPreview>("frm");
+            FPreview frm = Get<FPreview>("previewForm");
             Assert.Equal(new[] { "Area1", "1" }, frm.Controls.Cast<Control>().Select(c => c.Name));
             Assert.Equal(new Rectangle(0, 0, 128, 32), frm.Controls["Area1"].Bounds);
             Assert.Equal(new Rectangle(0, y, width, 32 - y), frm.Controls["1"].Bounds);
@@ -194,8 +194,8 @@ namespace OBMEVAN.Tests
         [InlineData(new[] { 1, 0, 0 })]
         public void UseResolvesAnyNodeToItsScreen(int[] at)
         {
-            form.USE(Tree.Nodes[0]);
-            form.USE(Node(at));
+            form.SetCurrentScreen(Tree.Nodes[0]);
+            form.SetCurrentScreen(Node(at));
             Assert.Equal(1, GobalData.index_screen);
             Assert.Equal("Hall", GobalData.index_screen_name);
         }
@@ -276,11 +276,11 @@ namespace OBMEVAN.Tests
                 Answer(DialogResult.OK, () => Click(handler));
                 Assert.Same(Tree.Nodes[0], Tree.SelectedNode);
 
-                typeof(Form1).GetField("number", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 1);
+                typeof(Form1).GetField("formShown", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 1);
                 Click("Form1_SizeChanged");
                 Click("toolStripButton8_Click");
-                Call("englishToolStripMenuItem_Click", Get<ToolStripMenuItem>("japaneseToolStripMenuItem"), EventArgs.Empty);
-                Call("englishToolStripMenuItem_Click", Get<ToolStripMenuItem>("englishToolStripMenuItem"), EventArgs.Empty);
+                Call("LanguageMenuItem_Click", Get<ToolStripMenuItem>("japaneseToolStripMenuItem"), EventArgs.Empty);
+                Call("LanguageMenuItem_Click", Get<ToolStripMenuItem>("englishToolStripMenuItem"), EventArgs.Empty);
             }
             finally
             {
@@ -321,9 +321,9 @@ namespace OBMEVAN.Tests
         public void LanguageMenuRelabelsTheFormAndBack()
         {
             Func<string[]> labels = () => new[] { Get<ToolStripButton>("toolStripButton4").Text, Get<ToolStripMenuItem>("FileToolStripMenuItem").Text, GobalData.CurrentLanguage };
-            Call("englishToolStripMenuItem_Click", Get<ToolStripMenuItem>("japaneseToolStripMenuItem"), EventArgs.Empty);
+            Call("LanguageMenuItem_Click", Get<ToolStripMenuItem>("japaneseToolStripMenuItem"), EventArgs.Empty);
             Assert.Equal(new[] { "番組", "ファイル", "ja" }, labels());
-            Call("englishToolStripMenuItem_Click", Get<ToolStripMenuItem>("englishToolStripMenuItem"), EventArgs.Empty);
+            Call("LanguageMenuItem_Click", Get<ToolStripMenuItem>("englishToolStripMenuItem"), EventArgs.Empty);
             Assert.Equal(new[] { "Program", "File", "en" }, labels());
         }
     }
