@@ -186,22 +186,22 @@ namespace OBMEVAN
             }
             nList.Add(n_List_eight);
 
-            XmlNode nightNode = xmlDoc.SelectSingleNode("/group/areaSoundVolume");
-            List<string> n_List_night = new List<string>();
-            for (int i = 0; i < nightNode.ChildNodes.Count; i++)
+            XmlNode nineNode = xmlDoc.SelectSingleNode("/group/areaSoundVolume");
+            List<string> n_List_nine = new List<string>();
+            for (int i = 0; i < nineNode.ChildNodes.Count; i++)
             {
-                n_List_night.Add(nightNode.ChildNodes.Item(i).InnerText); //获取子节点
+                n_List_nine.Add(nineNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
-            nList.Add(n_List_night);
+            nList.Add(n_List_nine);
 
             //时间类
-            XmlNode nightTimeNode = xmlDoc.SelectSingleNode("/group/areatimes");
-            List<string> n_List_nightTime = new List<string>();
-            for (int i = 0; i < nightTimeNode.ChildNodes.Count; i++)
+            XmlNode tenNode = xmlDoc.SelectSingleNode("/group/areatimes");
+            List<string> n_List_ten = new List<string>();
+            for (int i = 0; i < tenNode.ChildNodes.Count; i++)
             {
-                n_List_nightTime.Add(nightTimeNode.ChildNodes.Item(i).InnerText); //获取子节点
+                n_List_ten.Add(tenNode.ChildNodes.Item(i).InnerText); //获取子节点
             }
-            nList.Add(n_List_nightTime);
+            nList.Add(n_List_ten);
 
         }
 

@@ -16,7 +16,7 @@ namespace OBMEVAN.Tests
 {
     /// <summary>
     /// The editor panels on a temp program file made from settings/Add.xml and loaded through
-    /// settings/read.xml the way Form1 loads it; the tree nodes are built as Form1.add builds them.
+    /// settings/read.xml the way Form1 loads it; the tree nodes are built as Form1.RebuildTree builds them.
     /// </summary>
     [Collection("ProgramFile")]
     public class PanelTests : IDisposable
